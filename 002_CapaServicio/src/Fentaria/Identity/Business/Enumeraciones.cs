@@ -1,0 +1,35 @@
+namespace Fentaria.Identity.Business
+{
+    public enum EnumNacionalidad
+    {
+        NACIONAL,
+        EXTRANJERO
+    }
+
+    public enum EnumMano
+    {
+        DERECHA,
+        IZQUIERDA
+    }
+
+    public enum EnumDedo
+    {
+        PULGAR,
+        INDICE,
+        MEDIO,
+        ANULAR,
+        MENIQUE
+    }
+
+    public enum EnumTipoMarcaje
+    {
+        ENTRADA,
+        SALIDA
+    }
+
+    public enum EnumRol
+    {
+        Administrador,
+        Sistema
+    }
+}
