@@ -3,7 +3,6 @@ using System.Data;
 using System.Configuration;
 using System.Windows.Forms;
 using System.Data.SqlClient;
-using Ve.Fentaria.Util.Seguridad;
 using Fentaria.Identity;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -11,7 +10,6 @@ using System.Linq;
 using CapaServicio.Abstracta;
 using CapaServicio.Facade;
 using FastReport;
-using Ve.Fentaria.Util.DTO.ModuloPlanilla;
 using Telerik.WinControls.UI;
 using Ve.Fentaria.Util.DTO;
 

@@ -14,13 +14,11 @@ using Telerik.WinControls;
 using Telerik.WinControls.Localization;
 using Telerik.WinControls.UI.Localization;
 using Fentaria.Identity.Business;
-using Fentaria.Identity.Frontier;
 using Fentaria.Identity.Wizard;
 using Fentaria.Identity.Properties;
 
 using Fentaria.Identity;
 
-using Fentaria.Identity.Reportes;
 
 namespace Fentaria.Identity
 {
@@ -105,7 +103,7 @@ namespace Fentaria.Identity
 		private static void EntrarMarcaje()
 		{
 			CnCadenaConexion = ConfigurationManager.ConnectionStrings["BD_MARCAJE"].ToString();
-			Fentaria.Identity.Reportes.Modulo.CnCadenaConexion = ConfigurationManager.ConnectionStrings["BD_MARCAJE"].ToString();
+			Modulo.CnCadenaConexion = ConfigurationManager.ConnectionStrings["BD_MARCAJE"].ToString();
 			Util.Tipo = ConfigurationManager.AppSettings["Tipo"].ToString();
 			Util.CantMaxMarcajeDiaria = Settings.Default.CantMarcajesDiario;
 

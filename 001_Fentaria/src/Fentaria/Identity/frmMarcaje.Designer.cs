@@ -71,7 +71,6 @@ namespace Fentaria.Identity
             // 
             // bwReloj
             // 
-            this.bwReloj.DoWork += new System.ComponentModel.DoWorkEventHandler(this.bwReloj_DoWork);
             // 
             // radGroupBox1
             // 

@@ -6,7 +6,6 @@ using System.Data.SqlClient;
 using Fentaria.Identity.Business;
 using log4net;
 using FastReport;
-using Ve.Fentaria.Util.Util;
 using Ve.Fentaria.Util.DTO;
 using CapaServicio.Facade;
 using Telerik.WinControls;

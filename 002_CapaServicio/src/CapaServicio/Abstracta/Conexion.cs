@@ -7,6 +7,7 @@ using Microsoft.Practices.EnterpriseLibrary.Data;
 using Microsoft.Practices.EnterpriseLibrary.Data.Sql;
 using log4net;
 using Fentaria.Identity.Business;
+using ModuloC = Fentaria.Identity.Modulo;
 
 #endregion //NUGET
 

@@ -7,6 +7,7 @@ using log4net;
 using CapaServicio.Abstracta;
 using CapaServicio.Dto;
 using Ve.Fentaria.Util.DTO;
+using ModuloC = Fentaria.Identity.Modulo;
 using Fentaria.Identity.Business;
 
 #endregion //NUGET
