@@ -3,7 +3,8 @@ namespace Fentaria.Identity.Business
     public enum EnumNacionalidad
     {
         NACIONAL,
-        EXTRANJERO
+        EXTRANJERO,
+        Panameña
     }
 
     public enum EnumMano
@@ -30,6 +31,7 @@ namespace Fentaria.Identity.Business
     public enum EnumRol
     {
         Administrador,
-        Sistema
+        Sistema,
+        Supervisor
     }
 }
