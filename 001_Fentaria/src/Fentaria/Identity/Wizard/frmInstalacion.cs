@@ -16,6 +16,7 @@ namespace Fentaria.Identity.Wizard
     using System.IO;
     using System.Windows.Forms;
     using Telerik.WinControls;
+    using Telerik.WinControls.UI;
     using Variado;
 
     public partial class frmInstalacion : RadForm

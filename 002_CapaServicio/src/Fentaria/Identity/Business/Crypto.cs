@@ -3,8 +3,9 @@ using System.IO;
 using System.Security.Cryptography;
 using System.Text;
 using log4net;
+using Fentaria.Identity.Business;
 
-namespace Fentaria.Identity.Business
+namespace Fentaria.Identity
 {
     /// <summary>
     /// Clase que permite cifrar y descifrar textos (claves de acceso de los usuarios y clave maestra

@@ -1,0 +1,84 @@
+// Stand-in for Telerik UI for WinForms: RadForm and ShapedForm, plain WinForms forms carrying the
+// extra designer properties (theme, element tree, size grip, shape).
+using System;
+using System.ComponentModel;
+using System.Drawing;
+using System.Windows.Forms;
+
+namespace Telerik.WinControls.UI
+{
+    public enum SizeGripDisplay { Auto, Show, Hide }
+
+    /// <summary>A themed form: a Form with the theme name and element tree the designers set.</summary>
+    public class RadForm : Form, ISupportInitialize
+    {
+        private RootRadElement _root;
+
+        public RadForm()
+        {
+        }
+
+        [Browsable(false)]
+        public RootRadElement RootElement { get { return _root ?? (_root = new RootRadElement(this)); } }
+
+        public string ThemeName { get; set; }
+        public bool AllowTheming { get; set; } = true;
+        public Color BackColorRadialCenter { get; set; }
+        public ImageAlign BackgroundImageAlignment { get; set; }
+        public SizeGripDisplay SizeGripDisplay
+        {
+            get { return SizeGripStyle == SizeGripStyle.Hide ? SizeGripDisplay.Hide : SizeGripDisplay.Auto; }
+            set { SizeGripStyle = value == SizeGripDisplay.Hide ? SizeGripStyle.Hide : value == SizeGripDisplay.Show ? SizeGripStyle.Show : SizeGripStyle.Auto; }
+        }
+
+        public RadElement GetChildAt(int index) { return RootElement.GetChildAt(index); }
+
+        void ISupportInitialize.BeginInit() { }
+        void ISupportInitialize.EndInit() { }
+    }
+
+    /// <summary>A borderless form whose outline follows its Shape.</summary>
+    public class ShapedForm : Form
+    {
+        private ElementShape _shape;
+
+        public ShapedForm()
+        {
+            FormBorderStyle = FormBorderStyle.None;
+        }
+
+        public ElementShape Shape
+        {
+            get { return _shape; }
+            set { _shape = value; ApplyShape(); }
+        }
+
+        public Color BorderColor { get; set; } = Color.Gray;
+        public int BorderWidth { get; set; } = 1;
+
+        protected override void OnSizeChanged(EventArgs e)
+        {
+            base.OnSizeChanged(e);
+            ApplyShape();
+        }
+
+        private void ApplyShape()
+        {
+            if (_shape == null || Width <= 0 || Height <= 0) { Region = null; return; }
+            using (var path = _shape.CreatePath(new Rectangle(0, 0, Width, Height)))
+                Region = new Region(path);
+        }
+    }
+}
+
+namespace System.Windows.Forms
+{
+    /// <summary>
+    /// Alignment of a RadForm background image (the frmMarcaje designer names it in this namespace;
+    /// the WinForms reference assemblies have no such type).
+    /// </summary>
+    public enum ImageAlign
+    {
+        TopLeft, TopCenter, TopRight, MiddleLeft, MiddleCenter, MiddleRight, BottomLeft, BottomCenter, BottomRight
+    }
+}

@@ -1,0 +1,358 @@
+// Stand-in for Telerik UI for WinForms: menus and menu items, the drop-down button, the status
+// strip with its label elements and separators, the panorama with tile groups and live tiles,
+// and the page view. Items are RadItems shown through WinForms tool strip items or buttons.
+using System;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Drawing;
+using System.Linq;
+using System.Windows.Forms;
+
+namespace Telerik.WinControls.UI
+{
+    public enum RadStatusBarLayoutStyle { Overflow, Stack }
+    public enum PageViewMode { Strip, Stack, Outlook, ExplorerBar, Backstage, NavigationView }
+
+    /// <summary>Keeps a tool strip item collection in step with a RadItemCollection.</summary>
+    internal static class StripSync
+    {
+        public static void Attach(RadItemCollection items, ToolStripItemCollection target)
+        {
+            items.Inserted = (index, item) => target.Insert(Math.Min(index, target.Count), item.ToolStripItem);
+            items.Removed = item => target.Remove(item.ToolStripItem);
+            items.Cleared = () => target.Clear();
+        }
+    }
+
+    public class RadMenuItem : RadItem
+    {
+        public RadMenuItem() { Items = new RadItemCollection(); StripSync.Attach(Items, ((ToolStripMenuItem)ToolStripItem).DropDownItems); }
+        public RadMenuItem(string text) : this() { Text = text; }
+        public RadMenuItem(string text, object tag) : this(text) { Tag = tag; }
+
+        public RadItemCollection Items { get; private set; }
+        public bool IsChecked { get { return ((ToolStripMenuItem)ToolStripItem).Checked; } set { ((ToolStripMenuItem)ToolStripItem).Checked = value; } }
+        public bool CheckOnClick { get { return ((ToolStripMenuItem)ToolStripItem).CheckOnClick; } set { ((ToolStripMenuItem)ToolStripItem).CheckOnClick = value; } }
+
+        protected override ToolStripItem CreateToolStripItem() { return new ToolStripMenuItem(); }
+    }
+
+    public class RadMenuSeparatorItem : RadItem
+    {
+        protected override ToolStripItem CreateToolStripItem() { return new ToolStripSeparator(); }
+    }
+
+    public class RadMenu : MenuStrip, ISupportInitialize
+    {
+        private RootRadElement _root;
+
+        public RadMenu()
+        {
+            Items = new RadItemCollection();
+            StripSync.Attach(Items, base.Items);
+        }
+
+        [Browsable(false)]
+        public RootRadElement RootElement { get { return _root ?? (_root = new RootRadElement(this)); } }
+        public string ThemeName { get; set; }
+        public RadElement GetChildAt(int index) { return RootElement.GetChildAt(index); }
+        void ISupportInitialize.BeginInit() { }
+        void ISupportInitialize.EndInit() { }
+
+        public new RadItemCollection Items { get; private set; }
+        public bool AllItemsEqualHeight { get; set; }
+    }
+
+    /// <summary>A button that opens its Items as a drop-down menu.</summary>
+    public class RadDropDownButton : Button, ISupportInitialize
+    {
+        private RootRadElement _root;
+        private readonly ContextMenuStrip _menu = new ContextMenuStrip();
+
+        public RadDropDownButton()
+        {
+            Items = new RadItemCollection();
+            StripSync.Attach(Items, _menu.Items);
+        }
+
+        [Browsable(false)]
+        public RootRadElement RootElement { get { return _root ?? (_root = new RootRadElement(this)); } }
+        public string ThemeName { get; set; }
+        public RadElement GetChildAt(int index) { return RootElement.GetChildAt(index); }
+        void ISupportInitialize.BeginInit() { }
+        void ISupportInitialize.EndInit() { }
+
+        public RadItemCollection Items { get; private set; }
+        public ContentAlignment TextAlignment { get { return TextAlign; } set { TextAlign = value; } }
+        public ContentAlignment ImageAlignment { get { return ImageAlign; } set { ImageAlign = value; } }
+        public bool ShowArrow { get; set; } = true;
+
+        protected override void OnClick(EventArgs e)
+        {
+            base.OnClick(e);
+            if (_menu.Items.Count > 0) _menu.Show(this, new Point(0, Height));
+        }
+
+        protected override void OnPaint(PaintEventArgs pevent)
+        {
+            base.OnPaint(pevent);
+            if (!ShowArrow) return;
+            int x = Width - 12, y = Height / 2 - 1;
+            using (var b = new SolidBrush(Enabled ? ForeColor : SystemColors.GrayText))
+                pevent.Graphics.FillPolygon(b, new[] { new Point(x, y), new Point(x + 7, y), new Point(x + 3, y + 4) });
+        }
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing) _menu.Dispose();
+            base.Dispose(disposing);
+        }
+    }
+
+    public class RadStatusStrip : StatusStrip, ISupportInitialize
+    {
+        private RootRadElement _root;
+
+        public RadStatusStrip()
+        {
+            Items = new RadItemCollection();
+            StripSync.Attach(Items, base.Items);
+        }
+
+        [Browsable(false)]
+        public RootRadElement RootElement { get { return _root ?? (_root = new RootRadElement(this)); } }
+        public string ThemeName { get; set; }
+        public RadElement GetChildAt(int index) { return RootElement.GetChildAt(index); }
+        void ISupportInitialize.BeginInit() { }
+        void ISupportInitialize.EndInit() { }
+
+        public new RadItemCollection Items { get; private set; }
+        public new RadStatusBarLayoutStyle LayoutStyle { get; set; }
+
+        /// <summary>Lets a label element take the strip's spare width.</summary>
+        public void SetSpring(RadItem item, bool spring)
+        {
+            if (item.ToolStripItem is ToolStripStatusLabel label) label.Spring = spring;
+        }
+    }
+
+    /// <summary>A text (and image) item of a status strip.</summary>
+    public class RadLabelElement : RadItem
+    {
+        public RadLabelElement() { }
+        public RadLabelElement(string text) { Text = text; }
+        protected override ToolStripItem CreateToolStripItem() { return new ToolStripStatusLabel(); }
+    }
+
+    public class CommandBarSeparator : RadItem
+    {
+        public Orientation Orientation { get; set; } = Orientation.Vertical;
+        public bool VisibleInOverflowMenu { get; set; }
+        protected override ToolStripItem CreateToolStripItem() { return new ToolStripSeparator(); }
+    }
+
+    /// <summary>A tile: placed on its group's grid by Row, Column, RowSpan and ColSpan.</summary>
+    public class RadTileElement : RadItem
+    {
+        private int _row, _column, _rowSpan = 1, _colSpan = 1;
+
+        public int Row { get { return _row; } set { _row = value; Changed(); } }
+        public int Column { get { return _column; } set { _column = value; Changed(); } }
+        public int RowSpan { get { return _rowSpan; } set { _rowSpan = Math.Max(1, value); Changed(); } }
+        public int ColSpan { get { return _colSpan; } set { _colSpan = Math.Max(1, value); Changed(); } }
+        public ImageLayout ImageLayout { get; set; }
+        public bool AllowDrag { get; set; }
+    }
+
+    /// <summary>A live tile: shows its text and image and raises Click when enabled.</summary>
+    public class RadLiveTileElement : RadTileElement
+    {
+        public RadLiveTileElement() { Items = new RadItemCollection(); }
+        public RadItemCollection Items { get; private set; }
+        public int ContentChangeInterval { get; set; }
+        public int AnimationFrames { get; set; }
+        public int AnimationInterval { get; set; }
+    }
+
+    /// <summary>A titled group of tiles in a panorama.</summary>
+    public class TileGroupElement : RadItem
+    {
+        private int _rowsCount;
+        private Size _cellSize = Size.Empty;
+
+        public TileGroupElement()
+        {
+            Items = new RadItemCollection();
+            Items.Inserted = (i, item) => { item.AppearanceChanged += ItemChanged; Changed(); };
+            Items.Removed = item => { item.AppearanceChanged -= ItemChanged; Changed(); };
+            Items.Cleared = Changed;
+        }
+
+        private void ItemChanged(object sender, EventArgs e) { Changed(); }
+
+        public RadItemCollection Items { get; private set; }
+        public int RowsCount { get { return _rowsCount; } set { _rowsCount = value; Changed(); } }
+        public Size CellSize { get { return _cellSize; } set { _cellSize = value; Changed(); } }
+    }
+
+    /// <summary>
+    /// A scrolling surface of tile groups laid out left to right; each tile is a flat button that
+    /// shows the tile's text, image and colours.
+    /// </summary>
+    public class RadPanorama : Panel, ISupportInitialize
+    {
+        private RootRadElement _root;
+        private readonly Dictionary<RadItem, Control> _shown = new Dictionary<RadItem, Control>();
+        private Size _cellSize = new Size(200, 200);
+        private int _rowsCount = 1;
+        private bool _showGroups;
+
+        public RadPanorama()
+        {
+            AutoScroll = true;
+            Groups = new RadItemCollection();
+            Items = new RadItemCollection();
+            foreach (var collection in new[] { Groups, Items })
+            {
+                collection.Inserted = (i, item) => { item.AppearanceChanged += ItemChanged; LayoutTiles(); };
+                collection.Removed = item => { item.AppearanceChanged -= ItemChanged; LayoutTiles(); };
+                collection.Cleared = LayoutTiles;
+            }
+        }
+
+        [Browsable(false)]
+        public RootRadElement RootElement { get { return _root ?? (_root = new RootRadElement(this)); } }
+        public string ThemeName { get; set; }
+        public RadElement GetChildAt(int index) { return RootElement.GetChildAt(index); }
+        void ISupportInitialize.BeginInit() { }
+        void ISupportInitialize.EndInit() { LayoutTiles(); }
+
+        public RadItemCollection Groups { get; private set; }
+        public RadItemCollection Items { get; private set; }
+        public bool ShowGroups { get { return _showGroups; } set { _showGroups = value; LayoutTiles(); } }
+        public int RowsCount { get { return _rowsCount; } set { _rowsCount = Math.Max(1, value); LayoutTiles(); } }
+        public Size CellSize { get { return _cellSize; } set { _cellSize = value; LayoutTiles(); } }
+        public int ColumnsCount { get; set; }
+        public bool AutoArrangeNewTiles { get; set; }
+        public bool AllowDragDrop { get; set; }
+        public bool EnableZooming { get; set; }
+        public int ScrollBarThickness { get; set; }
+        public ScrollBars ScrollBarAlignment { get; set; }
+        public Image PanelImage { get { return BackgroundImage; } set { BackgroundImage = value; } }
+        public Size PanelImageSize { get; set; }
+
+        private void ItemChanged(object sender, EventArgs e) { LayoutTiles(); }
+
+        protected override void OnFontChanged(EventArgs e) { base.OnFontChanged(e); LayoutTiles(); }
+
+        private void LayoutTiles()
+        {
+            SuspendLayout();
+            var keep = new HashSet<RadItem>();
+            const int margin = 5, groupGap = 40;
+            int headerHeight = _showGroups ? 32 : 0;
+            int x = 20 - HorizontalScroll.Value, top = 20 - VerticalScroll.Value;
+
+            var groups = Groups.OfType<TileGroupElement>().Select(g => (Group: g, Tiles: (IEnumerable<RadItem>)g.Items)).ToList();
+            if (Items.Count > 0) groups.Add((null, Items));   // tiles placed directly on the panorama
+
+            foreach (var (g, tiles) in groups)
+            {
+                if (g != null && g.Visibility == ElementVisibility.Collapsed) continue;
+                var cell = g == null || g.CellSize.IsEmpty ? _cellSize : g.CellSize;
+                int width = 0;
+                if (_showGroups && g != null)
+                {
+                    var header = (Label)Show(g, () => new Label { AutoSize = true });
+                    header.Text = g.Text;
+                    header.Font = g.Font ?? new Font(Font.FontFamily, 14f);
+                    header.ForeColor = g.ForeColor.IsEmpty ? ForeColor : g.ForeColor;
+                    header.BackColor = Color.Transparent;
+                    header.Location = new Point(x, top);
+                    keep.Add(g);
+                    width = header.PreferredWidth;
+                }
+                foreach (var tile in tiles.OfType<RadTileElement>())
+                {
+                    if (tile.Visibility == ElementVisibility.Collapsed) continue;
+                    var button = (Button)Show(tile, () => CreateTileButton(tile));
+                    keep.Add(tile);
+                    button.Bounds = new Rectangle(x + tile.Column * cell.Width + margin, top + headerHeight + tile.Row * cell.Height + margin,
+                                                  tile.ColSpan * cell.Width - 2 * margin, tile.RowSpan * cell.Height - 2 * margin);
+                    button.Text = tile.Text;
+                    button.Image = tile.Image;
+                    button.TextAlign = tile.TextAlignment;
+                    button.ImageAlign = tile.ImageAlignment;
+                    button.TextImageRelation = tile.Image == null ? TextImageRelation.Overlay : tile.TextImageRelation;
+                    button.BackColor = tile.BackColor.IsEmpty ? Color.FromArgb(0, 114, 198) : tile.BackColor;
+                    button.ForeColor = tile.ForeColor.IsEmpty ? Color.White : tile.ForeColor;
+                    if (tile.Font != null) button.Font = tile.Font;
+                    button.Enabled = tile.Enabled;
+                    button.Visible = tile.Visibility == ElementVisibility.Visible;
+                    width = Math.Max(width, (tile.Column + tile.ColSpan) * cell.Width);
+                }
+                x += width + groupGap;
+            }
+
+            foreach (var gone in _shown.Keys.Where(k => !keep.Contains(k)).ToList())
+            {
+                Controls.Remove(_shown[gone]);
+                _shown[gone].Dispose();
+                _shown.Remove(gone);
+            }
+            ResumeLayout();
+        }
+
+        private Control Show(RadItem item, Func<Control> create)
+        {
+            if (!_shown.TryGetValue(item, out var control))
+            {
+                control = create();
+                _shown[item] = control;
+                Controls.Add(control);
+            }
+            return control;
+        }
+
+        private static Button CreateTileButton(RadTileElement tile)
+        {
+            var button = new Button { FlatStyle = FlatStyle.Flat, TabStop = true, Cursor = Cursors.Hand };
+            button.FlatAppearance.BorderSize = 0;
+            button.Click += (s, e) => tile.PerformClick();
+            return button;
+        }
+    }
+
+    public class RadPageViewPage : TabPage
+    {
+        public RadPageViewPage() { }
+        public RadPageViewPage(string text) : base(text) { }
+        public string Title { get { return Text; } set { Text = value; } }
+        public Size ItemSize { get; set; }
+        public string Description { get; set; }
+        public Image Image { get; set; }
+    }
+
+    /// <summary>Pages shown as tabs.</summary>
+    public class RadPageView : TabControl, ISupportInitialize
+    {
+        private RootRadElement _root;
+
+        [Browsable(false)]
+        public RootRadElement RootElement { get { return _root ?? (_root = new RootRadElement(this)); } }
+        public string ThemeName { get; set; }
+        public RadElement GetChildAt(int index) { return RootElement.GetChildAt(index); }
+        void ISupportInitialize.BeginInit() { }
+        void ISupportInitialize.EndInit() { }
+
+        public PageViewMode ViewMode { get; set; }
+        public TabControl.TabPageCollection Pages { get { return TabPages; } }
+        public RadPageViewPage DefaultPage { get; set; }
+
+        public RadPageViewPage SelectedPage
+        {
+            get { return SelectedTab as RadPageViewPage; }
+            set { SelectedTab = value; }
+        }
+    }
+}
