@@ -100,8 +100,10 @@ namespace FastReport
                 window.ShowDialog();
                 if (window.LayoutText != null)
                     _layout = ReportLayout.Parse(window.LayoutText);
+                // Given with Windows separators, as the program splits FileName at '\\';
+                // MONO_IOMAP=all maps such a path back to the saved file.
                 if (!string.IsNullOrEmpty(window.SavedFile))
-                    FileName = window.SavedFile;
+                    FileName = window.SavedFile.Replace('/', '\\');
             }
         }
 

@@ -111,6 +111,10 @@ namespace Fentaria.Identity
             this.grid.GridViewElement.VisibleRowsWidth = 0;
             this.grid.Location = new System.Drawing.Point(230, 26);
             this.grid.MasterTemplate.AllowAddNewRow = false;
+            this.grid.MasterTemplate.Columns.AddRange(new Telerik.WinControls.UI.GridViewDataColumn[] {
+            new Telerik.WinControls.UI.GridViewTextBoxColumn { Name = "colNombre", HeaderText = "Nombre", Width = 300 },
+            new Telerik.WinControls.UI.GridViewTextBoxColumn { Name = "colTipoMarcaje", HeaderText = "Marcaje", Width = 120 },
+            new Telerik.WinControls.UI.GridViewTextBoxColumn { Name = "colFecha", HeaderText = "Fecha", Width = 170 }});
             this.grid.MasterTemplate.AutoSizeColumnsMode = Telerik.WinControls.UI.GridViewAutoSizeColumnsMode.None;
             this.grid.MasterTemplate.EnableFiltering = true;
             this.grid.MasterTemplate.ShowRowHeaderColumn = false;
