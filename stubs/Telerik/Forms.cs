@@ -33,6 +33,20 @@ namespace Telerik.WinControls.UI
 
         public RadElement GetChildAt(int index) { return RootElement.GetChildAt(index); }
 
+        private bool _closing;
+
+        /// <summary>
+        /// Raises FormClosing once at a time: a handler that calls Application.Exit (as the setup
+        /// wizard does) would otherwise recurse under Mono, which lacks .NET's guard against it.
+        /// </summary>
+        protected override void OnFormClosing(FormClosingEventArgs e)
+        {
+            if (_closing) return;
+            _closing = true;
+            try { base.OnFormClosing(e); }
+            finally { _closing = false; }
+        }
+
         void ISupportInitialize.BeginInit() { }
         void ISupportInitialize.EndInit() { }
     }

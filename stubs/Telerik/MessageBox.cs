@@ -97,7 +97,10 @@ namespace Telerik.WinControls
             picture.Visible = image != null;
             int textLeft = image != null ? 68 : 20;
 
-            var message = new Label { Text = text ?? string.Empty, AutoSize = true, MaximumSize = new Size(520, 0), Location = new Point(textLeft, 22) };
+            // Measured with word breaks: Mono's auto-sized Label does not wrap at MaximumSize.
+            var textSize = TextRenderer.MeasureText(text ?? string.Empty, Font, new Size(520, 0), TextFormatFlags.WordBreak);
+            textSize = new Size(Math.Min(textSize.Width, 520) + 4, textSize.Height + 4);
+            var message = new Label { Text = text ?? string.Empty, AutoSize = false, Size = textSize, Location = new Point(textLeft, 22) };
             Controls.Add(picture);
             Controls.Add(message);
 
@@ -132,7 +135,6 @@ namespace Telerik.WinControls
             if (cancel != null) CancelButton = cancel;
             ActiveControl = created[defaultIndex];
 
-            var textSize = message.GetPreferredSize(new Size(520, 0));
             int buttonsWidth = 0;
             foreach (var b in created) buttonsWidth += Math.Max(80, b.PreferredSize.Width) + b.Margin.Horizontal;
             int width = Math.Max(textLeft + textSize.Width + 24, Math.Max(buttonsWidth + 24, 240));

@@ -181,7 +181,7 @@ namespace Fentaria.Identity.Wizard
                 configFile.ConnectionStrings.SectionInformation.ProtectSection("DataProtectionConfigurationProvider");
 
             configFile.AppSettings.Settings["ResetConnectionString"].Value = "false";
-            configFile.Save(ConfigurationSaveMode.Modified);
+            configFile.Save(ConfigurationSaveMode.Full);
 
             RadMessageBox.Show("Se ha guardado correctamente la conexion a Base de Datos de la Aplicacion. Por favor reinicie la Aplicacion",
                 "Fentaria ",

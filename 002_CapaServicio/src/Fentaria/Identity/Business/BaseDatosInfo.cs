@@ -193,7 +193,7 @@ namespace Fentaria.Identity.Business
                     if (saveRequired == true)
                     {
                         section.SectionInformation.ForceSave = true;
-                        config.Save();
+                        config.Save(ConfigurationSaveMode.Full);
                     }
                 }
             }
