@@ -65,6 +65,8 @@ namespace CapaPresentacion.Formularios
             this.cmbSecuencia = new Telerik.WinControls.UI.RadSpinEditor();
             this.lblEtiqueta = new Telerik.WinControls.UI.RadLabel();
             this.txtEtiqueta = new Telerik.WinControls.UI.RadTextBoxControl();
+            this.btnGuardar = new Telerik.WinControls.UI.RadButton();
+            this.btnSalir = new Telerik.WinControls.UI.RadButton();
             ((System.ComponentModel.ISupportInitialize)(this.radLabel1)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.gridTablas)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.gridTablas.MasterTemplate)).BeginInit();
@@ -517,11 +519,34 @@ namespace CapaPresentacion.Formularios
             this.txtEtiqueta.TabStop = false;
             this.txtEtiqueta.ThemeName = "TelerikMetroBlue";
             // 
+            // btnGuardar
+            // 
+            this.btnGuardar.Location = new System.Drawing.Point(21, 20);
+            this.btnGuardar.Name = "btnGuardar";
+            this.btnGuardar.Size = new System.Drawing.Size(87, 28);
+            this.btnGuardar.TabIndex = 296;
+            this.btnGuardar.Text = "Guardar";
+            this.btnGuardar.ThemeName = "Desert";
+            this.btnGuardar.Click += new System.EventHandler(this.btnGuardar_Click);
+            // 
+            // btnSalir
+            // 
+            this.btnSalir.DialogResult = System.Windows.Forms.DialogResult.Cancel;
+            this.btnSalir.Location = new System.Drawing.Point(114, 20);
+            this.btnSalir.Name = "btnSalir";
+            this.btnSalir.Size = new System.Drawing.Size(87, 28);
+            this.btnSalir.TabIndex = 297;
+            this.btnSalir.Text = "Salir";
+            this.btnSalir.ThemeName = "Desert";
+            this.btnSalir.Click += new System.EventHandler(this.btnSalir_Click);
+            // 
             // frmReporteParametro
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.ClientSize = new System.Drawing.Size(1276, 714);
+            this.Controls.Add(this.btnSalir);
+            this.Controls.Add(this.btnGuardar);
             this.Controls.Add(this.radCollapsiblePanel1);
             this.Controls.Add(this.radLabel1);
             this.Controls.Add(this.gridTablas);
@@ -605,5 +630,7 @@ namespace CapaPresentacion.Formularios
         private Telerik.WinControls.UI.RadSpinEditor cmbSecuencia;
         private Telerik.WinControls.UI.RadLabel lblEtiqueta;
         private Telerik.WinControls.UI.RadTextBoxControl txtEtiqueta;
+        private Telerik.WinControls.UI.RadButton btnGuardar;
+        private Telerik.WinControls.UI.RadButton btnSalir;
     }
 }

@@ -10,6 +10,7 @@ using System.Linq;
 using CapaServicio.Abstracta;
 using CapaServicio.Facade;
 using FastReport;
+using Telerik.WinControls;
 using Telerik.WinControls.UI;
 using Ve.Fentaria.Util.DTO;
 
