@@ -538,6 +538,13 @@ namespace Telerik.WinControls.UI
 
         public string NullText { get; set; }
         public DateTime? NullableValue { get { return Value; } set { if (value.HasValue) Value = value.Value; } }
+
+        /// <summary>A date text written in another culture (as designers save it) is ignored; Value keeps the date.</summary>
+        public override string Text
+        {
+            get { return base.Text; }
+            set { try { base.Text = value; } catch (FormatException) { } }
+        }
     }
 
     /// <summary>A read-only path box with a button that opens a file dialog; Value is the picked file.</summary>

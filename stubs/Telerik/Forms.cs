@@ -47,6 +47,23 @@ namespace Telerik.WinControls.UI
             finally { _closing = false; }
         }
 
+        private bool _disposing;
+
+        /// <summary>
+        /// The program's forms close themselves with Dispose() while shown modally; under Mono that
+        /// leaves the other forms disabled, so a modal form is closed first, ending its modal loop
+        /// as .NET does.
+        /// </summary>
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && !_disposing && Modal && Visible && !IsDisposed)
+            {
+                _disposing = true;
+                Close();
+            }
+            base.Dispose(disposing);
+        }
+
         void ISupportInitialize.BeginInit() { }
         void ISupportInitialize.EndInit() { }
     }

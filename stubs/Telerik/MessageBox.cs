@@ -65,7 +65,10 @@ namespace Telerik.WinControls
         public static DialogResult Show(IWin32Window parent, string text, string caption, MessageBoxButtons buttons, RadMessageIcon icon, MessageBoxDefaultButton defaultButton)
         {
             using (var box = new RadMessageBoxForm(text, caption, buttons, icon, defaultButton))
+            {
+                if (parent == null) box.StartPosition = FormStartPosition.CenterScreen;
                 return parent != null ? box.ShowDialog(parent) : box.ShowDialog();
+            }
         }
     }
 
