@@ -47,21 +47,31 @@ namespace Telerik.WinControls.UI
             finally { _closing = false; }
         }
 
-        private bool _disposing;
+        private bool _ending;
 
         /// <summary>
-        /// The program's forms close themselves with Dispose() while shown modally; under Mono that
-        /// leaves the other forms disabled, so a modal form is closed first, ending its modal loop
-        /// as .NET does.
+        /// The program's forms end their modal show with Dispose() or Hide(); under Mono either
+        /// leaves the other forms disabled, so such a modal form is closed first, ending its modal
+        /// loop as .NET does.
         /// </summary>
         protected override void Dispose(bool disposing)
         {
-            if (disposing && !_disposing && Modal && Visible && !IsDisposed)
-            {
-                _disposing = true;
-                Close();
-            }
+            if (disposing && Modal && Visible && !IsDisposed) EndModal();
             base.Dispose(disposing);
+        }
+
+        protected override void OnVisibleChanged(EventArgs e)
+        {
+            base.OnVisibleChanged(e);
+            if (!Visible && Modal && !IsDisposed) EndModal();
+        }
+
+        private void EndModal()
+        {
+            if (_ending) return;
+            _ending = true;
+            try { Close(); }
+            finally { _ending = false; }
         }
 
         void ISupportInitialize.BeginInit() { }

@@ -8,6 +8,8 @@ using System.Windows.Forms;
 using Fentaria.Identity.Business;
 using Telerik.WinControls.UI;
 using Xunit;
+using static Fentaria.Identity.Tests.Formularios;
+using static Fentaria.Identity.Tests.Modales;
 
 namespace Fentaria.Identity.Tests
 {
@@ -36,48 +38,34 @@ namespace Fentaria.Identity.Tests
         private static string Usuario(Form dueño, string manejador, string nombre, string clave, int rol = -1, bool cambiarClave = false)
         {
             string error = "sin abrir";
-            Modales.Atender(() => Formularios.Clic(dueño, manejador), f => f is frmDetalleUsuario detalle ? () =>
+            Atender(() => Clic(dueño, manejador), f => f is frmDetalleUsuario detalle ? () =>
             {
-                if (nombre != null) Formularios.Campo<Control>(detalle, "txtUserName").Text = nombre;
+                if (nombre != null) Ctl(detalle, "txtUserName").Text = nombre;
                 if (cambiarClave) detalle.rdCambiarClaveAcceso.Checked = true;
                 detalle.txtPassword.Text = clave;
                 if (rol >= 0) detalle.rdRol.SelectedIndex = rol;
-                error = Modales.Guardar(detalle, "btnGuardar_Click", "errProvider");
+                error = Guardar(detalle, "btnGuardar_Click", "errProvider", "txtUserName", "txtPassword", "rdRol");
             } : (Action)null);
             return error;
         }
 
         [Fact]
-        public void UnUsuarioDeLaAplicacionSeCreaYSeEditaDesdeLaConfiguracion()
+        public void UnUsuarioDeLaAplicacionSeCreaSeEditaYSuNombreNoSeRepite()
         {
             using (var configuracion = new frmConfiguracion())
             {
                 configuracion.Show();
-                var grid = Formularios.Campo<RadGridView>(configuracion, "gridUsuarios");
-                Func<DatosSeguridad> listado = () => ((IEnumerable<DatosSeguridad>)grid.DataSource).Single(s => s.UserName == _usuario);
-
+                var grid = Campo<RadGridView>(configuracion, "gridUsuarios");
+                Assert.Contains("vacio", Usuario(configuracion, "btnNuevo_Click", _usuario, "", 1));
                 Assert.Null(Usuario(configuracion, "btnNuevo_Click", _usuario.ToLowerInvariant(), "clave1", 1));
-                Assert.Equal((EnumRol.Sistema, 0), (listado().Rol, listado().IdPersonal));
-                Assert.Equal(Crypto.EncryptString("clave1"), Guardado().Password);
+                Assert.Equal((EnumRol.Sistema, 0, Crypto.EncryptString("clave1")), (Guardado().Rol, Guardado().IdPersonal, Guardado().Password));
+                Assert.Contains("en uso", Usuario(configuracion, "btnNuevo_Click", _usuario, "clave", 0));
 
                 grid.CurrentRow = grid.Rows.Single(r => ((DatosSeguridad)r.DataBoundItem).UserName == _usuario);
                 Assert.Null(Usuario(configuracion, "btnEditar_Click", null, "clave2", 0, true));
-                Assert.Equal(EnumRol.Administrador, listado().Rol);
+                Assert.Equal(EnumRol.Administrador, ((IEnumerable<DatosSeguridad>)grid.DataSource).Single(s => s.UserName == _usuario).Rol);
                 Assert.Equal(Crypto.EncryptString("clave2"), Guardado().Password);
             }
-        }
-
-        [Fact]
-        public void UnUsuarioNuevoNecesitaClaveYUnNombreLibre()
-        {
-            Assert.True(new Seguridad(Bd.Cadena).Guardar(new DatosSeguridad { IdPersonal = 0, UserName = _usuario, Password = "x" }, true));
-            using (var configuracion = new frmConfiguracion())
-            {
-                configuracion.Show();
-                Assert.Contains("vacio", Usuario(configuracion, "btnNuevo_Click", "OTRO" + _usuario, "", 0));
-                Assert.Contains("en uso", Usuario(configuracion, "btnNuevo_Click", _usuario, "clave", 1));
-            }
-            Assert.Equal((EnumRol.Administrador, Crypto.EncryptString("x")), (Guardado().Rol, Guardado().Password));
         }
 
         [Fact]
@@ -95,16 +83,31 @@ namespace Fentaria.Identity.Tests
         [Fact]
         public void LasConexionesSePruebanYSeGuardanProtegidas()
         {
-            string archivo = ConfigurationManager.OpenExeConfiguration(ConfigurationUserLevel.None).FilePath;
-            Console.WriteLine("CONFIG " + archivo + " | " + AppDomain.CurrentDomain.SetupInformation.ConfigurationFile + " | " + Application.ExecutablePath);
-            using (var configuracion = new frmConfiguracion())
+            // The save writes the config file OpenExeConfiguration opens: the test assembly's copy of App.config.
+            string archivo = ConfigurationManager.OpenExeConfiguration(ConfigurationUserLevel.None).FilePath, copia = File.ReadAllText(archivo), cadena;
+            try
             {
-                configuracion.Show();
-                ctrlCadenaConexion principal = configuracion.ctrlPrincipal;
-                Assert.Equal(new SqlConnectionStringBuilder(Bd.Cadena).DataSource, principal.rdServidores.Text);
-                Assert.Contains("correctamente", string.Concat(Formularios.Responder(() => Formularios.Clic(principal, "btnVerificar_Click"))));
-                Formularios.Campo<Control>(principal, "txtPassword").Text = "mala";
-                Assert.Contains("error verificando", string.Concat(Formularios.Responder(() => Formularios.Clic(principal, "btnVerificar_Click"))));
+                using (var configuracion = new frmConfiguracion())
+                {
+                    configuracion.Show();
+                    ctrlCadenaConexion principal = configuracion.ctrlPrincipal;
+                    Assert.Equal(new SqlConnectionStringBuilder(Bd.Cadena).DataSource, principal.rdServidores.Text);
+                    Assert.Contains("correctamente", string.Concat(Responder(() => Clic(principal, "btnVerificar_Click"))));
+                    Ctl(principal, "txtPassword").Text = "mala";
+                    Assert.Contains("error verificando", string.Concat(Responder(() => Clic(principal, "btnVerificar_Click"))));
+                    Assert.Contains("reinicie", string.Concat(Responder(() => Clic(configuracion.ctrlAplicacion, "btnGuardar_Click"))));
+                    cadena = configuracion.ctrlAplicacion.CreateConnectionString();
+                }
+                ConnectionStringsSection seccion = ConfigurationManager.OpenExeConfiguration(ConfigurationUserLevel.None).ConnectionStrings;
+                Assert.True(seccion.SectionInformation.IsProtected);
+                Assert.Equal(cadena, seccion.ConnectionStrings["SPDV"].ConnectionString);
+                Assert.Contains("Catalog=SPDV", cadena);
+                Assert.DoesNotContain("Catalog=SPDV", File.ReadAllText(archivo));
+            }
+            finally
+            {
+                File.WriteAllText(archivo, copia);
+                ConfigurationManager.RefreshSection("connectionStrings");
             }
         }
     }

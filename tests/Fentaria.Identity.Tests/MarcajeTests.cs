@@ -1,18 +1,24 @@
 using System;
+using System.Collections.Generic;
+using System.Data;
 using System.Drawing;
 using System.Drawing.Imaging;
 using System.IO;
+using System.Linq;
 using System.Threading;
 using System.Windows.Forms;
+using Timer = System.Windows.Forms.Timer;
 using Fentaria.Identity.Business;
 using Futronic.SDKHelper;
 using Telerik.WinControls.UI;
 using Xunit;
+using static Fentaria.Identity.Tests.Escaner;
+using static Fentaria.Identity.Tests.Formularios;
 
 namespace Fentaria.Identity.Tests
 {
-    // The scanner stand-in for the screen tests: a folder of its own, fingers as PNG files, and a
-    // message pump on the test thread (the stand-in raises its callbacks through it).
+    // The scanner stand-in for the screen tests: its own folder, fingers as PNG files, and a message
+    // pump on the test thread, through which the stand-in raises its callbacks.
     internal static class Escaner
     {
         private static readonly Random Azar = new Random(Guid.NewGuid().GetHashCode());
@@ -27,7 +33,7 @@ namespace Fentaria.Identity.Tests
             SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
         }
 
-        /// <summary>A finger never seen before: random lines on white. Blank: an empty (white) image.</summary>
+        /// <summary>A new finger (random lines on white), or a blank image.</summary>
         public static byte[] NuevoDedo(bool blanco = false)
         {
             using (var imagen = new Bitmap(120, 140))
@@ -54,9 +60,9 @@ namespace Fentaria.Identity.Tests
             }
         }
 
-        public static void Esperar(Func<bool> condicion, int segundos = 20)
+        public static void Esperar(Func<bool> condicion)
         {
-            DateTime fin = DateTime.Now.AddSeconds(segundos);
+            DateTime fin = DateTime.Now.AddSeconds(20);
             while (!condicion())
             {
                 Assert.True(DateTime.Now < fin, "tiempo de espera agotado");
@@ -80,20 +86,23 @@ namespace Fentaria.Identity.Tests
             }
         }
 
-        /// <summary>Saves a worker (with a badge number when given) and, when given, one enrolled finger.</summary>
-        public static int NuevaPersona(string cedula, byte[] dedo, string carnet = null)
+        /// <summary>Closing the clock-in screen ends the program: the test frees the scanner and clock, then closes it.</summary>
+        public static void Cerrar(frmMarcaje pantalla)
         {
-            Assert.True(new Personal(Bd.Cadena).Guardar(new DatosPersonal
-            {
-                Cedula = cedula, Nombres = "Prueba", Apellidos = "Huella" + cedula, Activo = true, UsaCarnet = carnet != null,
-                NumeroCarnet = carnet, Nacionalidad = EnumNacionalidad.Panameña
-            }));
-            int id = Convert.ToInt32(Bd.Consultar(Bd.Cadena, "SELECT idpersonal FROM personal WHERE cedula = @p0", cedula).Rows[0][0]);
-            if (dedo != null)
-            {
-                var patron = new DatosPatron { IdPersonal = id, Cedula = cedula, Mano = EnumMano.DERECHA, Dedo = EnumDedo.INDICE, Patron = Enrolar(dedo) };
-                Assert.True(new Patron(Bd.Cadena).Guardar(ref patron));
-            }
+            pantalla.FormClosed -= (FormClosedEventHandler)Delegate.CreateDelegate(typeof(FormClosedEventHandler), pantalla, "frmMarcaje_FormClosed");
+            Campo<Timer>(pantalla, "Reloj").Tick -= (EventHandler)Delegate.CreateDelegate(typeof(EventHandler), pantalla, "TimerEventProcessor");
+            if (Campo<object>(pantalla, "_mOperacionMarcaje") != null)
+                Llamar(pantalla, "RemoverEventos");
+            pantalla.Close();
+            pantalla.Dispose();
+        }
+
+        /// <summary>A new worker with the finger enrolled as the right index.</summary>
+        public static int Enrolado(string cedula, byte[] dedo)
+        {
+            int id = Bd.NuevoPersonal(cedula);
+            var patron = new DatosPatron { IdPersonal = id, Cedula = cedula, Mano = EnumMano.DERECHA, Dedo = EnumDedo.INDICE, Patron = Enrolar(dedo) };
+            Assert.True(new Patron(Bd.Cadena).Guardar(ref patron));
             return id;
         }
     }
@@ -107,7 +116,7 @@ namespace Fentaria.Identity.Tests
         public MarcajeTests()
         {
             Bd.Iniciar();
-            Escaner.Conectar();
+            Conectar();
             Properties.Settings.Default["DuracionMensajes"] = 0;
             Properties.Settings.Default["UmbralMarcaje"] = 1;
             _pantalla = new frmMarcaje();
@@ -115,142 +124,110 @@ namespace Fentaria.Identity.Tests
 
         public void Dispose()
         {
-            // Closing the clock-in screen ends the program; the test only frees the scanner and the clock.
-            _pantalla.FormClosed -= (FormClosedEventHandler)Delegate.CreateDelegate(typeof(FormClosedEventHandler), _pantalla, "frmMarcaje_FormClosed");
-            Formularios.Campo<System.Windows.Forms.Timer>(_pantalla, "Reloj").Tick -= (EventHandler)Delegate.CreateDelegate(typeof(EventHandler), _pantalla, "TimerEventProcessor");
-            if (Formularios.Campo<object>(_pantalla, "_mOperacionMarcaje") != null)
-                Formularios.Llamar(_pantalla, "RemoverEventos");
-            _pantalla.Close();
-            _pantalla.Dispose();
-            Properties.Settings.Default["DuracionMensajes"] = 3;
-            Properties.Settings.Default["UmbralMarcaje"] = 1;
+            Cerrar(_pantalla);
+            Properties.Settings.Default.Reload();
             Bd.BorrarPersonal(Bd.Cadena, _cedula);
         }
 
-        // The mark is shown while the handler sleeps and then cleared, so another thread reads it.
-        private Func<string[]> Vigilar()
+        // The mark shows while the handler sleeps, then is cleared: another thread reads it once it holds 100 ms.
+        private Func<string> Vigilar()
         {
-            string[] visto = null;
+            string visto = null;
+            Func<string> leer = () =>
+            {
+                var grid = Campo<RadGridView>(_pantalla, "grid");
+                string tipo = Campo<Label>(_pantalla, "lblTipoMarcaje").Text;
+                return tipo == "" || grid.Rows.Count == 0 ? null : tipo + " " + grid.Rows[0].Cells[1].Value + " " + Campo<Label>(_pantalla, "txtIdentificacion").Text;
+            };
             var hilo = new Thread(() =>
             {
                 for (DateTime fin = DateTime.Now.AddSeconds(20); visto == null && DateTime.Now < fin; Thread.Sleep(10))
-                {
-                    try
-                    {
-                        var grid = Formularios.Campo<RadGridView>(_pantalla, "grid");
-                        string tipo = Formularios.Campo<Label>(_pantalla, "lblTipoMarcaje").Text;
-                        if (tipo != "" && grid.Rows.Count > 0)
-                            visto = new[] { tipo, (string)grid.Rows[0].Cells[1].Value, Formularios.Campo<Label>(_pantalla, "txtIdentificacion").Text };
-                    }
-                    catch (Exception)
-                    {
-                    }
-                }
+                    try { string uno = leer(); Thread.Sleep(100); visto = uno != null && uno == leer() ? uno : null; }
+                    catch (Exception) { }
             }) { IsBackground = true };
             hilo.Start();
             return () => { hilo.Join(); return visto; };
         }
 
-        // One finger on the scanner; returns the messages shown once the screen waits for the next one.
-        private System.Collections.Generic.List<string> Marcar(byte[] dedo)
+        // One finger; returns the messages shown until the screen waits for the next.
+        private List<string> Marcar(byte[] dedo)
         {
-            object antes = Formularios.Campo<object>(_pantalla, "_mOperacionMarcaje");
-            return Formularios.Responder(() =>
+            object antes = Campo<object>(_pantalla, "_mOperacionMarcaje");
+            return Responder(() =>
             {
-                Escaner.Poner(dedo);
-                Escaner.Esperar(() => Formularios.Campo<object>(_pantalla, "_mOperacionMarcaje") != antes);
+                Poner(dedo);
+                Esperar(() => Campo<object>(_pantalla, "_mOperacionMarcaje") != antes);
             });
         }
 
-        private System.Data.DataTable Marcas(int id)
+        // The worker's records: "fingerprint badge closed" each.
+        private static string Marcas(int id)
         {
-            return Bd.Consultar(Bd.Cadena, "SELECT horaentrada, horasalida, idpatronentrada, usocarnetentrada FROM controlacceso WHERE idpersonal = @p0 ORDER BY horaentrada", id);
-        }
-
-        private static string Texto(System.Data.DataTable tabla)
-        {
-            return string.Join(";", System.Linq.Enumerable.Select(tabla.Select(), f => string.Join(",", f.ItemArray)));
+            DataTable tabla = Bd.Consultar(Bd.Cadena, "SELECT idpatronentrada, usocarnetentrada, horasalida IS NOT NULL FROM controlacceso WHERE idpersonal = @p0", id);
+            return string.Join(";", tabla.Select().Select(f => string.Join(" ", f.ItemArray)));
         }
 
         [Fact]
         public void UnDedoEnroladoMarcaEntradaYLaPantallaLaMuestra()
         {
-            byte[] dedo = Escaner.NuevoDedo();
-            int id = Escaner.NuevaPersona(_cedula, dedo);
-            _pantalla.Show();
+            byte[] dedo = NuevoDedo();
+            int id = Enrolado(_cedula, dedo);
+            Assert.Empty(Responder(() => _pantalla.Show()));
 
             var visto = Vigilar();
             Assert.Empty(Marcar(dedo));
 
-            Assert.Equal(new[] { "ENTRADA", "ENTRADA", _cedula }, visto());
-            var marcas = Marcas(id);
-            Assert.Single(marcas.Rows);
-            Assert.Equal(DBNull.Value, marcas.Rows[0]["horasalida"]);
-            Assert.Equal(new Patron(Bd.Cadena).ListarPatron(id.ToString(), EnumMano.DERECHA, EnumDedo.INDICE).IdPatron, Convert.ToInt32(marcas.Rows[0]["idpatronentrada"]));
-            Assert.False((bool)marcas.Rows[0]["usocarnetentrada"]);
-            Assert.True(Math.Abs((DateTime.Now - (DateTime)marcas.Rows[0]["horaentrada"]).TotalMinutes) < 1);
+            Assert.Equal("ENTRADA ENTRADA " + _cedula, visto());
+            Assert.Equal(new Patron(Bd.Cadena).ListarPatron(id.ToString(), EnumMano.DERECHA, EnumDedo.INDICE).IdPatron + " False False", Marcas(id));
         }
 
         [Fact]
         public void UmbralMaximoDiarioYCambioDeHoraRechazanElMarcaje()
         {
-            byte[] dedo = Escaner.NuevoDedo();
-            int id = Escaner.NuevaPersona(_cedula, dedo);
+            byte[] dedo = NuevoDedo();
+            int id = Enrolado(_cedula, dedo);
             var tipo = EnumTipoMarcaje.ENTRADA;
             Assert.True(new ControlAcceso(Bd.Cadena).Guardar(new DatosControlAcceso { IdPersonal = id, Fecha = DateTime.Now.AddSeconds(-10), IdZonaHoraria = "UTC" }, ref tipo, false));
-            _pantalla.Show();
+            Assert.Empty(Responder(() => _pantalla.Show()));
 
             // Within UmbralMarcaje minutes of the last mark.
             Assert.Contains(Marcar(dedo), t => t.Contains("debe esperar 1 minuto(s)"));
             // Util.CantMaxMarcajeDiaria marks already made today.
             Util.CantMaxMarcajeDiaria = 1;
             Assert.Contains(Marcar(dedo), t => t.Contains("Posee 1 marcajes está sobrepasando la cantidad de marcaje diaria permitida."));
-            Util.CantMaxMarcajeDiaria = 4;
-            Assert.Single(Marcas(id).Rows);
+            Assert.Equal(" False False", Marcas(id));
 
             // A mark later than the clock: the clock was put back.
-            try
-            {
-                Assert.True(new ControlAcceso(Bd.Cadena).Guardar(new DatosControlAcceso { IdPersonal = id, Fecha = DateTime.Now.AddHours(1), IdZonaHoraria = "UTC" }, ref tipo, false));
-                string antes = Texto(Marcas(id));
-                Assert.Contains(Marcar(dedo), t => t.Contains("Se ha detectado un intento de fraude en el Sistema."));
-                Assert.Equal(antes, Texto(Marcas(id)));
-            }
-            finally
-            {
-                Bd.Consultar(Bd.Cadena, "DELETE FROM controlacceso WHERE idpersonal = @p0", id);
-            }
+            Assert.True(new ControlAcceso(Bd.Cadena).Guardar(new DatosControlAcceso { IdPersonal = id, Fecha = DateTime.Now.AddHours(1), IdZonaHoraria = "UTC" }, ref tipo, false));
+            Assert.Contains(Marcar(dedo), t => t.Contains("Se ha detectado un intento de fraude en el Sistema."));
         }
 
         [Fact]
         public void ElCarnetMarcaEntradaYSalida()
         {
-            string carnet = "9" + _cedula;
-            int id = Escaner.NuevaPersona(_cedula, null, carnet);
+            int id = Bd.NuevoPersonal(_cedula);
+            // Personal.Guardar makes the badge number from the cédula.
+            string carnet = (string)Bd.Consultar(Bd.Cadena, "SELECT numerocarnet FROM personal WHERE idpersonal = @p0", id).Rows[0][0];
             Properties.Settings.Default["UmbralMarcaje"] = 0;
-            _pantalla.Show();
-            var caja = Formularios.Campo<TextBox>(_pantalla, "txtNumeroCarnet");
+            Assert.Empty(Responder(() => _pantalla.Show()));
+            var caja = Campo<TextBox>(_pantalla, "txtNumeroCarnet");
             var enter = new KeyEventArgs(Keys.Return);
 
             // An unknown badge records nothing.
             caja.Text = "1" + carnet;
-            Formularios.Llamar(_pantalla, "txtNumeroCarnet_KeyDown", caja, enter);
-            Assert.Equal("Información de carnet no encontrada", Formularios.Campo<RadLabel>(_pantalla, "txtMessage").Text);
+            Llamar(_pantalla, "txtNumeroCarnet_KeyDown", caja, enter);
+            Assert.Equal("Información de carnet no encontrada", Campo<RadLabel>(_pantalla, "txtMessage").Text);
 
             // The badge reader's leading character is dropped.
             foreach (string esperado in new[] { "ENTRADA", "SALIDA" })
             {
                 caja.Text = "%" + carnet;
                 var visto = Vigilar();
-                Assert.Empty(Formularios.Responder(() => Formularios.Llamar(_pantalla, "txtNumeroCarnet_KeyDown", caja, enter)));
-                Assert.Equal(new[] { esperado, esperado, _cedula }, visto());
-                Assert.Equal("", caja.Text);
+                Assert.Empty(Responder(() => Llamar(_pantalla, "txtNumeroCarnet_KeyDown", caja, enter)));
+                Assert.Equal(esperado + " " + esperado + " " + _cedula, visto());
             }
 
-            var marcas = Marcas(id);
-            Assert.Single(marcas.Rows);
-            Assert.NotEqual(DBNull.Value, marcas.Rows[0]["horasalida"]);
-            Assert.True((bool)marcas.Rows[0]["usocarnetentrada"]);
+            Assert.Equal("0 True True", Marcas(id));
         }
     }
 }

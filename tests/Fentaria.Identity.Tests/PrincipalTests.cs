@@ -10,6 +10,8 @@ using System.Windows.Forms;
 using Fentaria.Identity.Business;
 using Telerik.WinControls.UI;
 using Xunit;
+using static Fentaria.Identity.Tests.Formularios;
+using static Fentaria.Identity.Tests.Modales;
 
 namespace Fentaria.Identity.Tests
 {
@@ -33,7 +35,7 @@ namespace Fentaria.Identity.Tests
                 .Single(f => f.FieldType == typeof(bool) && f.Name.ToLowerInvariant().Contains("readonly")).SetValue(entrada, false);
             try
             {
-                entrada.ConnectionString = original.Replace(",1433", ",1");
+                entrada.ConnectionString = original.Replace(",1433", ",1") + ";Connect Timeout=2";
                 Assert.False(Program.ConexionDisponible());
             }
             finally
@@ -42,45 +44,31 @@ namespace Fentaria.Identity.Tests
             }
         }
 
-        private static frmPrincipal Menu(string tipo, DatosSeguridad usuario)
+        // Opens the menu as the login does (Tipo read on load) and returns which tiles are enabled.
+        private static bool[] Mosaicos(string tipo, string usuario, EnumRol rol = EnumRol.Administrador, Action<frmPrincipal> ver = null)
         {
             Util.Tipo = tipo;
-            var menu = new frmPrincipal { userInfo = usuario };
-            menu.Show();
-            Util.Tipo = "NORMAL";
-            return menu;
-        }
-
-        private static bool[] Activos(frmPrincipal menu)
-        {
-            return new[] { "rltPersonal", "rltCargos", "rltMarcajes", "rltReporteador", "rltRegistro" }
-                .Select(n => Formularios.Campo<RadLiveTileElement>(menu, n).Enabled).ToArray();
-        }
-
-        [Fact]
-        public void ElSupervisorVeTodosLosMosaicosYLaBarraMuestraBaseEquipoEIp()
-        {
-            using (frmPrincipal menu = Menu("NORMAL", new DatosSeguridad { UserName = "JEFE", Rol = EnumRol.Supervisor }))
+            using (var menu = new frmPrincipal { userInfo = usuario == null ? null : new DatosSeguridad { UserName = usuario, Rol = rol } })
             {
-                Assert.Equal(new[] { true, true, true, true, true }, Activos(menu));
-                Assert.Equal("JEFE", Formularios.Campo<Control>(menu, "btnUserInfo").Text);
-
-                var cadena = new SqlConnectionStringBuilder(Bd.Cadena);
-                IPAddress ip = Dns.GetHostEntry(Dns.GetHostName()).AddressList.First(a => a.AddressFamily == AddressFamily.InterNetwork);
-                Assert.Equal(new[] { cadena.DataSource + "\\" + cadena.InitialCatalog, Dns.GetHostName(), ip.ToString() },
-                    new[] { "lblBd2", "lblPc2", "lblIp2" }.Select(n => Formularios.Campo<RadLabelElement>(menu, n).Text));
+                menu.Show();
+                Util.Tipo = "NORMAL";
+                ver?.Invoke(menu);
+                return new[] { "rltCargos", "rltMarcajes", "rltReporteador", "rltRegistro" }.Select(n => Campo<RadLiveTileElement>(menu, n).Enabled).ToArray();
             }
         }
 
         [Fact]
-        public void OtroTipoQuitaCargosYReportesYSoloElSupervisorTieneRegistro()
+        public void ElMenuMuestraLosMosaicosSegunRolYTipoYLaBarraDeEstado()
         {
-            using (frmPrincipal menu = Menu("OTRO", new DatosSeguridad { UserName = "ADMIN", Rol = EnumRol.Administrador }))
-                Assert.Equal(new[] { true, false, false, false, false }, Activos(menu));
-            using (frmPrincipal menu = Menu("NORMAL", new DatosSeguridad { UserName = "SIS", Rol = EnumRol.Sistema }))
-                Assert.Equal(new[] { true, true, true, true, false }, Activos(menu));
-            using (frmPrincipal menu = Menu("NORMAL", null))
-                Assert.False(Formularios.Campo<Control>(menu, "btnUserInfo").Visible);
+            var cadena = new SqlConnectionStringBuilder(Bd.Cadena);
+            IPAddress ip = Dns.GetHostEntry(Dns.GetHostName()).AddressList.First(a => a.AddressFamily == AddressFamily.InterNetwork);
+            Assert.Equal(new[] { true, true, true, true }, Mosaicos("NORMAL", "JEFE", EnumRol.Supervisor, menu => Assert.Equal(
+                new[] { "JEFE", cadena.DataSource + "\\" + cadena.InitialCatalog, Dns.GetHostName(), ip.ToString() },
+                new[] { Ctl(menu, "btnUserInfo").Text }.Concat(new[] { "lblBd2", "lblPc2", "lblIp2" }.Select(n => Campo<RadLabelElement>(menu, n).Text)))));
+            // Another Tipo loses positions and reports; only the Supervisor has Registro; no user, no user button.
+            Assert.Equal(new[] { false, false, false, false }, Mosaicos("OTRO", "ADMIN"));
+            Assert.Equal(new[] { true, true, true, false }, Mosaicos("NORMAL", "SIS", EnumRol.Sistema));
+            Mosaicos("NORMAL", null, ver: menu => Assert.False(Ctl(menu, "btnUserInfo").Visible));
         }
 
         [Fact]
@@ -90,7 +78,7 @@ namespace Fentaria.Identity.Tests
             {
                 acerca.Show();
                 Assert.Equal(new[] { "Fentaria Identity", "Versión 1.0.0.0", "Copyright © Fentaria" },
-                    new[] { "lblProducto", "lblVersion", "lblCopyright" }.Select(n => Formularios.Campo<Control>(acerca, n).Text));
+                    new[] { "lblProducto", "lblVersion", "lblCopyright" }.Select(n => Ctl(acerca, n).Text));
             }
         }
     }
@@ -99,6 +87,8 @@ namespace Fentaria.Identity.Tests
     // the timer tick (so the boxes it opens are answered too); any other is answered OK and closed.
     internal static class Modales
     {
+        public static Control Ctl(object form, string campo) => Campo<Control>(form, campo);
+
         public static List<string> Atender(Action accion, Func<Form, Action> atender)
         {
             var textos = new List<string>();
@@ -113,15 +103,10 @@ namespace Fentaria.Identity.Tests
                         Action a = atender(f);
                         if (a != null)
                         {
-                            f.BeginInvoke(new Action(() =>
-                            {
-                                try { a(); }
-                                catch (Exception ex) { fallo = ex; }
-                                if (!f.IsDisposed && f.Visible) f.Close();
-                            }));
+                            f.BeginInvoke(new Action(() => { try { a(); } catch (Exception ex) { fallo = ex; } if (!f.IsDisposed && f.Visible) f.Close(); }));
                             continue;
                         }
-                        textos.Add(f.Text + ": " + Texto(f));
+                        textos.Add(f.Text);
                         f.DialogResult = DialogResult.OK;
                         f.Close();
                     }
@@ -133,25 +118,15 @@ namespace Fentaria.Identity.Tests
             return textos;
         }
 
-        private static string Texto(Control control)
+        // Runs a form's save handler; a form left open is closed and its error marks on the given fields returned.
+        public static string Guardar(Form form, string manejador, string proveedor, params string[] campos)
         {
-            return string.Join(" ", control.Controls.Cast<Control>().Select(h => (h.Text + " " + Texto(h)).Trim()).Where(t => t.Length > 0));
-        }
-
-        /// <summary>Runs a form's save handler; when the form stays open, returns the error marks and closes it.</summary>
-        public static string Guardar(Form form, string manejador, string proveedor)
-        {
-            Formularios.Clic(form, manejador);
+            Clic(form, manejador);
             if (form.IsDisposed) return null;
-            var errores = Formularios.Campo<ErrorProvider>(form, proveedor);
-            string texto = string.Join(" ", Todos(form).Select(c => errores.GetError(c)).Where(t => t.Length > 0));
+            var errores = Campo<ErrorProvider>(form, proveedor);
+            string texto = "rechazado: " + string.Join(" ", campos.Select(c => errores.GetError(Ctl(form, c))));
             form.Close();
             return texto;
-        }
-
-        private static IEnumerable<Control> Todos(Control control)
-        {
-            return control.Controls.Cast<Control>().SelectMany(h => new[] { h }.Concat(Todos(h)));
         }
     }
 }

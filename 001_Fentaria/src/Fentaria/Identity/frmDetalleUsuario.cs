@@ -95,8 +95,8 @@ namespace Fentaria.Identity
 
 			objSeg.UserName = txtUserName.Text;
 			objSeg.Password = txtPassword.Text;
-			// The list index is used as the enum value, so ADMINISTRADOR (0) and SISTEMAS (1) must
-			// stay in enum order.
+			// The list index is used as the enum value, so ADMINISTRADOR (0), SISTEMAS (1) and SUPERVISOR (2)
+			// must stay in enum order.
 			objSeg.Rol = (EnumRol) rdRol.SelectedIndex;
 
 			if (bsSeg.Guardar(objSeg, rdCambiarClaveAcceso.Checked))
@@ -274,6 +274,7 @@ namespace Fentaria.Identity
 			radListDataItem2.Text = "SISTEMAS";
 			rdRol.Items.Add(radListDataItem1);
 			rdRol.Items.Add(radListDataItem2);
+			rdRol.Items.Add(new RadListDataItem { Text = "SUPERVISOR" });
 			rdRol.Location = new Point(137, 105);
 			rdRol.Name = "rdRol";
 			rdRol.Size = new Size(285, 24);
