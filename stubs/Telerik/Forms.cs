@@ -63,7 +63,9 @@ namespace Telerik.WinControls.UI
         protected override void OnVisibleChanged(EventArgs e)
         {
             base.OnVisibleChanged(e);
-            if (!Visible && Modal && !IsDisposed) EndModal();
+            // As in .NET, the modal show ends once the handler that hid the form has returned.
+            if (!Visible && Modal && !IsDisposed && IsHandleCreated)
+                BeginInvoke((Action)(() => { if (!Visible && Modal && !IsDisposed) EndModal(); }));
         }
 
         private void EndModal()
