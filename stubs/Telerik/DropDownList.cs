@@ -114,7 +114,14 @@ namespace Telerik.WinControls.UI
                 if (_style == RadDropDownStyle.DropDownList && !char.IsControl(e.KeyChar)) e.Handled = true;
                 if (!e.Handled) OnKeyPress(e);
             };
-            _items.Changed = RefreshCombo;
+            // A bound list keeps a current item, as a CurrencyManager does: the first item added to a
+            // bound list that has none becomes current.
+            _items.Changed = () =>
+            {
+                RefreshCombo();
+                if (_dataSource != null && _combo.SelectedIndex == -1 && _items.Count > 0 && string.IsNullOrEmpty(_combo.Text))
+                    SelectedIndex = 0;
+            };
             Controls.Add(_combo);
             Size = new Size(125, _combo.PreferredHeight);
         }

@@ -1,8 +1,10 @@
 // Stand-in for Telerik UI for WinForms: RadForm and ShapedForm, plain WinForms forms carrying the
 // extra designer properties (theme, element tree, size grip, shape).
 using System;
+using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
+using System.Linq;
 using System.Windows.Forms;
 
 namespace Telerik.WinControls.UI
@@ -63,9 +65,19 @@ namespace Telerik.WinControls.UI
         protected override void OnVisibleChanged(EventArgs e)
         {
             base.OnVisibleChanged(e);
-            // As in .NET, the modal show ends once the handler that hid the form has returned.
-            if (!Visible && Modal && !IsDisposed && IsHandleCreated)
-                BeginInvoke((Action)(() => { if (!Visible && Modal && !IsDisposed) EndModal(); }));
+            if (Visible || !Modal || IsDisposed) return;
+            // Hiding ends the modal show, but Mono leaves the other forms disabled: once the show
+            // is over, the innermost modal form still up is enabled again, or all forms if none is.
+            var espera = new Timer { Interval = 100 };
+            espera.Tick += (s, a) =>
+            {
+                if (!IsDisposed && Modal) return;
+                espera.Dispose();
+                var abiertos = Application.OpenForms.Cast<Form>().ToList();
+                var modal = abiertos.LastOrDefault(f => f.Modal && f.Visible);
+                foreach (var f in modal != null ? new List<Form> { modal } : abiertos) f.Enabled = true;
+            };
+            espera.Start();
         }
 
         private void EndModal()
