@@ -52,7 +52,7 @@ namespace Fentaria.Identity
             this.grpUsuarios.HeaderText = "Usuarios de la aplicación";
             this.grpUsuarios.Location = new System.Drawing.Point(10, 10);
             this.grpUsuarios.Name = "grpUsuarios";
-            this.grpUsuarios.Size = new System.Drawing.Size(924, 210);
+            this.grpUsuarios.Size = new System.Drawing.Size(980, 210);
             this.grpUsuarios.TabIndex = 0;
             this.grpUsuarios.Text = "Usuarios de la aplicación";
             this.grpUsuarios.ThemeName = "TelerikMetro";
@@ -84,14 +84,14 @@ namespace Fentaria.Identity
             this.gridUsuarios.Name = "gridUsuarios";
             this.gridUsuarios.ReadOnly = true;
             this.gridUsuarios.ShowGroupPanel = false;
-            this.gridUsuarios.Size = new System.Drawing.Size(780, 172);
+            this.gridUsuarios.Size = new System.Drawing.Size(836, 172);
             this.gridUsuarios.TabIndex = 0;
             this.gridUsuarios.ThemeName = "TelerikMetro";
             this.gridUsuarios.CellDoubleClick += new Telerik.WinControls.UI.GridViewCellEventHandler(this.gridUsuarios_CellDoubleClick);
             // 
             // btnNuevo
             // 
-            this.btnNuevo.Location = new System.Drawing.Point(805, 25);
+            this.btnNuevo.Location = new System.Drawing.Point(861, 25);
             this.btnNuevo.Name = "btnNuevo";
             this.btnNuevo.Size = new System.Drawing.Size(105, 28);
             this.btnNuevo.TabIndex = 1;
@@ -101,7 +101,7 @@ namespace Fentaria.Identity
             // 
             // btnEditar
             // 
-            this.btnEditar.Location = new System.Drawing.Point(805, 59);
+            this.btnEditar.Location = new System.Drawing.Point(861, 59);
             this.btnEditar.Name = "btnEditar";
             this.btnEditar.Size = new System.Drawing.Size(105, 28);
             this.btnEditar.TabIndex = 2;
@@ -116,7 +116,7 @@ namespace Fentaria.Identity
             this.grpPrincipal.HeaderText = "Conexión principal (BD_MARCAJE)";
             this.grpPrincipal.Location = new System.Drawing.Point(10, 228);
             this.grpPrincipal.Name = "grpPrincipal";
-            this.grpPrincipal.Size = new System.Drawing.Size(458, 392);
+            this.grpPrincipal.Size = new System.Drawing.Size(486, 430);
             this.grpPrincipal.TabIndex = 1;
             this.grpPrincipal.Text = "Conexión principal (BD_MARCAJE)";
             this.grpPrincipal.ThemeName = "TelerikMetro";
@@ -125,7 +125,7 @@ namespace Fentaria.Identity
             // 
             this.ctrlPrincipal.Location = new System.Drawing.Point(8, 22);
             this.ctrlPrincipal.Name = "ctrlPrincipal";
-            this.ctrlPrincipal.Size = new System.Drawing.Size(442, 361);
+            this.ctrlPrincipal.Size = new System.Drawing.Size(470, 400);
             this.ctrlPrincipal.TabIndex = 0;
             this.ctrlPrincipal.TipoConexion = Fentaria.Identity.EnumTipoConexion.Principal;
             // 
@@ -134,9 +134,9 @@ namespace Fentaria.Identity
             this.grpAplicacion.AccessibleRole = System.Windows.Forms.AccessibleRole.Grouping;
             this.grpAplicacion.Controls.Add(this.ctrlAplicacion);
             this.grpAplicacion.HeaderText = "Conexión de la aplicación (SPDV)";
-            this.grpAplicacion.Location = new System.Drawing.Point(476, 228);
+            this.grpAplicacion.Location = new System.Drawing.Point(504, 228);
             this.grpAplicacion.Name = "grpAplicacion";
-            this.grpAplicacion.Size = new System.Drawing.Size(458, 392);
+            this.grpAplicacion.Size = new System.Drawing.Size(486, 430);
             this.grpAplicacion.TabIndex = 2;
             this.grpAplicacion.Text = "Conexión de la aplicación (SPDV)";
             this.grpAplicacion.ThemeName = "TelerikMetro";
@@ -145,7 +145,7 @@ namespace Fentaria.Identity
             // 
             this.ctrlAplicacion.Location = new System.Drawing.Point(8, 22);
             this.ctrlAplicacion.Name = "ctrlAplicacion";
-            this.ctrlAplicacion.Size = new System.Drawing.Size(442, 361);
+            this.ctrlAplicacion.Size = new System.Drawing.Size(470, 400);
             this.ctrlAplicacion.TabIndex = 0;
             this.ctrlAplicacion.TipoConexion = Fentaria.Identity.EnumTipoConexion.Aplicacion;
             // 
@@ -153,7 +153,7 @@ namespace Fentaria.Identity
             // 
             this.btnSalir.Image = global::Fentaria.Identity.Properties.Resources.logout_32;
             this.btnSalir.ImageAlignment = System.Drawing.ContentAlignment.MiddleLeft;
-            this.btnSalir.Location = new System.Drawing.Point(814, 628);
+            this.btnSalir.Location = new System.Drawing.Point(870, 666);
             this.btnSalir.Name = "btnSalir";
             this.btnSalir.Size = new System.Drawing.Size(120, 36);
             this.btnSalir.TabIndex = 3;
@@ -166,7 +166,7 @@ namespace Fentaria.Identity
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
-            this.ClientSize = new System.Drawing.Size(944, 674);
+            this.ClientSize = new System.Drawing.Size(1000, 712);
             this.Controls.Add(this.btnSalir);
             this.Controls.Add(this.grpAplicacion);
             this.Controls.Add(this.grpPrincipal);
