@@ -40,28 +40,7 @@ namespace Fentaria.Identity.Tests
         // closed and their texts returned.
         private static List<string> Conducir(Action accion, Action<Form> usar)
         {
-            var textos = new List<string>();
-            var usados = new HashSet<Form>();
-            using (var reloj = new Timer { Interval = 100 })
-            {
-                reloj.Tick += (s, e) =>
-                {
-                    foreach (Form abierto in Application.OpenForms.Cast<Form>().Where(f => f.Modal && f.Visible).ToList())
-                    {
-                        if (abierto.GetType().Namespace == typeof(frmLogin).Namespace)
-                        {
-                            if (usados.Add(abierto))
-                                abierto.BeginInvoke(new Action(() => usar(abierto)));
-                            continue;
-                        }
-                        textos.Add(string.Join(" ", abierto.Controls.Cast<Control>().Select(c => c.Text)));
-                        abierto.Close();
-                    }
-                };
-                reloj.Start();
-                accion();
-            }
-            return textos;
+            return Atender(accion, f => f.GetType().Namespace == typeof(frmLogin).Namespace ? () => usar(f) : (Action)null);
         }
 
         private static void Escribir(Form formulario, string caja, string texto) => Campo<RadTextBox>(formulario, caja).Text = texto;

@@ -9,7 +9,6 @@ using Fentaria.Identity.Business;
 using Telerik.WinControls.UI;
 using Xunit;
 using static Fentaria.Identity.Tests.Formularios;
-using static Fentaria.Identity.Tests.Modales;
 
 namespace Fentaria.Identity.Tests
 {

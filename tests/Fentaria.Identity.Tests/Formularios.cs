@@ -34,17 +34,43 @@ namespace Fentaria.Identity.Tests
             return (T)objeto.GetType().GetField(nombre, Todos).GetValue(objeto);
         }
 
+        public static Control Ctl(object formulario, string campo)
+        {
+            return Campo<Control>(formulario, campo);
+        }
+
         // Runs the action; every modal form it opens is answered with the given result and closed,
         // and its caption and texts are returned in order.
         public static List<string> Responder(Action accion, DialogResult respuesta = DialogResult.OK)
         {
+            return Atender(accion, f => null, respuesta);
+        }
+
+        // Like Responder, but a modal form for which 'atender' gives an action gets it once, after
+        // the timer tick (so the boxes it opens are answered too), and is closed if still up; an
+        // exception from that action is thrown here. Only the answered forms' texts are returned.
+        public static List<string> Atender(Action accion, Func<Form, Action> atender, DialogResult respuesta = DialogResult.OK)
+        {
             var textos = new List<string>();
+            var atendidos = new HashSet<Form>();
+            Exception fallo = null;
             using (var reloj = new Timer { Interval = 100 })
             {
                 reloj.Tick += (s, e) =>
                 {
-                    foreach (Form abierto in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList())
+                    foreach (Form abierto in Application.OpenForms.Cast<Form>().Where(f => f.Modal && f.Visible && !atendidos.Contains(f)).ToList())
                     {
+                        Action usar = atender(abierto);
+                        if (usar != null)
+                        {
+                            atendidos.Add(abierto);
+                            abierto.BeginInvoke(new Action(() =>
+                            {
+                                try { usar(); } catch (Exception ex) { fallo = ex; }
+                                if (!abierto.IsDisposed && abierto.Visible) abierto.Close();
+                            }));
+                            continue;
+                        }
                         textos.Add(abierto.Text + ": " + string.Join(" ", Textos(abierto)));
                         abierto.DialogResult = respuesta;
                         abierto.Close();
@@ -53,7 +79,19 @@ namespace Fentaria.Identity.Tests
                 reloj.Start();
                 accion();
             }
+            if (fallo != null) throw new Exception("Fallo atendiendo una ventana", fallo);
             return textos;
+        }
+
+        // Runs a form's save handler; a form left open is closed and its error marks on the given fields returned.
+        public static string Guardar(Form form, string manejador, string proveedor, params string[] campos)
+        {
+            Clic(form, manejador);
+            if (form.IsDisposed) return null;
+            var errores = Campo<ErrorProvider>(form, proveedor);
+            string texto = "rechazado: " + string.Join(" ", campos.Select(c => errores.GetError(Ctl(form, c))));
+            form.Close();
+            return texto;
         }
 
         private static IEnumerable<string> Textos(Control control)

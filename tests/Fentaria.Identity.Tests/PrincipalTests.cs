@@ -11,7 +11,6 @@ using Fentaria.Identity.Business;
 using Telerik.WinControls.UI;
 using Xunit;
 using static Fentaria.Identity.Tests.Formularios;
-using static Fentaria.Identity.Tests.Modales;
 
 namespace Fentaria.Identity.Tests
 {
@@ -80,53 +79,6 @@ namespace Fentaria.Identity.Tests
                 Assert.Equal(new[] { "Fentaria Identity", "Versión 1.0.0.0", "Copyright © Fentaria" },
                     new[] { "lblProducto", "lblVersion", "lblCopyright" }.Select(n => Ctl(acerca, n).Text));
             }
-        }
-    }
-
-    // Drives the modal forms a handler opens: a form `atender` gives an action for gets it, run after
-    // the timer tick (so the boxes it opens are answered too); any other is answered OK and closed.
-    internal static class Modales
-    {
-        public static Control Ctl(object form, string campo) => Campo<Control>(form, campo);
-
-        public static List<string> Atender(Action accion, Func<Form, Action> atender)
-        {
-            var textos = new List<string>();
-            var vistos = new HashSet<Form>();
-            Exception fallo = null;
-            using (var reloj = new Timer { Interval = 100 })
-            {
-                reloj.Tick += (s, e) =>
-                {
-                    foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Modal && f.Visible && vistos.Add(f)).ToList())
-                    {
-                        Action a = atender(f);
-                        if (a != null)
-                        {
-                            f.BeginInvoke(new Action(() => { try { a(); } catch (Exception ex) { fallo = ex; } if (!f.IsDisposed && f.Visible) f.Close(); }));
-                            continue;
-                        }
-                        textos.Add(f.Text);
-                        f.DialogResult = DialogResult.OK;
-                        f.Close();
-                    }
-                };
-                reloj.Start();
-                accion();
-            }
-            if (fallo != null) throw new Exception("Fallo atendiendo una ventana", fallo);
-            return textos;
-        }
-
-        // Runs a form's save handler; a form left open is closed and its error marks on the given fields returned.
-        public static string Guardar(Form form, string manejador, string proveedor, params string[] campos)
-        {
-            Clic(form, manejador);
-            if (form.IsDisposed) return null;
-            var errores = Campo<ErrorProvider>(form, proveedor);
-            string texto = "rechazado: " + string.Join(" ", campos.Select(c => errores.GetError(Ctl(form, c))));
-            form.Close();
-            return texto;
         }
     }
 }

@@ -9,7 +9,6 @@ using Telerik.WinControls.UI;
 using Ve.Fentaria.Util.DTO;
 using Xunit;
 using static Fentaria.Identity.Tests.Formularios;
-using static Fentaria.Identity.Tests.Modales;
 
 namespace Fentaria.Identity.Tests
 {
