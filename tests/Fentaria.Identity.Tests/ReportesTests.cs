@@ -16,7 +16,7 @@ namespace Fentaria.Identity.Tests
     [Collection("BaseDatos")]
     public class ReportesTests : IDisposable
     {
-        private readonly string _cedula = Bd.NuevaCedula();
+        private readonly string _cedula = Bd.NuevaCedula(), _guiones = Bd.NuevaCedula().Insert(5, "-").Insert(1, "-");
         private readonly string _carpeta = Path.Combine(Path.GetTempPath(), "fentaria-reportes-" + Guid.NewGuid().ToString("N"));
         private const string Llamada = "EXECUTE dbo.ReporteMarcajes(@Id,@FechaDesde,@FechaHasta)", Funcion = "EXECUTE dbo.ReporteMarcajes";
 
@@ -31,6 +31,7 @@ namespace Fentaria.Identity.Tests
             Environment.SetEnvironmentVariable(FastReport.Report.PrinterFolderVariable, null);
             Bd.Consultar(Bd.Cadena, "DELETE FROM reporte WHERE nombremostrar LIKE @p0", "% " + _cedula);
             Bd.BorrarPersonal(Bd.Cadena, _cedula);
+            Bd.BorrarPersonal(Bd.Cadena, _guiones);
             if (Directory.Exists(_carpeta)) Directory.Delete(_carpeta, true);
         }
 
@@ -46,10 +47,13 @@ namespace Fentaria.Identity.Tests
         [Fact]
         public void ElReporteDeMarcajesSeImprimeParaElTrabajadorElegidoDelCatalogo()
         {
-            int idPersonal = Bd.NuevoPersonal(_cedula);
+            // The chosen worker's cédula has dashes (as the staff screen stores it); another worker has marks too.
             DateTime entrada = DateTime.Today.AddDays(-1).AddHours(8);
-            var tipo = EnumTipoMarcaje.ENTRADA;
-            Assert.True(new ControlAcceso(Bd.Cadena).Guardar(new DatosControlAcceso { IdPersonal = idPersonal, Fecha = entrada }, ref tipo, false));
+            foreach (string cedula in new[] { _cedula, _guiones })
+            {
+                var tipo = EnumTipoMarcaje.ENTRADA;
+                Assert.True(new ControlAcceso(Bd.Cadena).Guardar(new DatosControlAcceso { IdPersonal = Bd.NuevoPersonal(cedula), Fecha = entrada }, ref tipo, false));
+            }
             // Saved as frmReporteador saves a report: '$' for the quotes of the layout.
             var reporte = new ReporteDto
             {
@@ -65,15 +69,15 @@ namespace Fentaria.Identity.Tests
                 Assert.Contains("Debe escoger un reporte.", string.Concat(Responder(imprimir)));
                 Campo<RadDropDownList>(reportes, "cmbMarca").SelectedValue = reporte.Id;
                 Atender(() => Clic(reportes, "btnBuscarTrabajador_Click"),
-                    f => f is frmCatalogo catalogo ? Elegir(catalogo, p => ((DatosPersonal)p).Cedula == _cedula) : null);
-                Assert.Equal((_cedula, "PRUEBA T" + _cedula), (Ctl(reportes, "txtDoc").Text, Ctl(reportes, "txtNombre").Text));
+                    f => f is frmCatalogo catalogo ? Elegir(catalogo, p => ((DatosPersonal)p).Cedula == _guiones) : null);
+                Assert.Equal((_guiones, "PRUEBA T" + _guiones), (Ctl(reportes, "txtDoc").Text, Ctl(reportes, "txtNombre").Text));
                 Assert.Contains("Reporte sin data para mostrar.", string.Concat(Responder(imprimir)));
                 Campo<RadDateTimePicker>(reportes, "fechaDesde").Value = DateTime.Today.AddDays(-2);
                 Assert.Empty(Responder(imprimir));
             }
 
             string impreso = File.ReadAllText(Directory.GetFiles(_carpeta).Single());
-            Assert.Contains(_cedula + "  T" + _cedula + "  " + entrada.ToString("yyyy-MM-dd HH:mm"), impreso);
+            Assert.Contains(_guiones + "  T" + _guiones + "  " + entrada.ToString("yyyy-MM-dd HH:mm"), impreso);
             Assert.Contains("1 filas", impreso);
         }
 
@@ -99,8 +103,19 @@ namespace Fentaria.Identity.Tests
                 } : (Action)null);
                 Assert.Equal(Llamada, Ctl(reporteador, "txtSql").Text);
 
-                Atender(() => Clic(reporteador, "btnParametros_Click"),
-                    f => f is frmReporteParametro parametros ? () => Clic(parametros, "btnGuardar_Click") : (Action)null);
+                // Parámetros: a row with the type int and a default value.
+                int tipoInt = new ConsultaFacade().ListarTipoC().Single(t => t.Nombre == "int").Id;
+                object[] fila = null;
+                Atender(() => Clic(reporteador, "btnParametros_Click"), f => f is frmReporteParametro parametros ? () =>
+                {
+                    Campo<RadDropDownList>(parametros, "cmbTipo").SelectedValue = tipoInt;
+                    Clic(parametros, "chkValorParametro_Click");
+                    Ctl(parametros, "txtValor").Text = "12";
+                    Clic(parametros, "btnAgregar_Click");
+                    fila = new[] { 4, 5, 13 }.Select(i => Campo<RadGridView>(parametros, "gridTablas").Rows.Last().Cells[i].Value).ToArray();
+                    Clic(parametros, "btnGuardar_Click");
+                } : (Action)null);
+                Assert.Equal(new object[] { "int", tipoInt, "12" }, fila);
                 Assert.Equal(Funcion, Ctl(reporteador, "txtStringValores").Text);
 
                 // The designer stand-in starts from the function's columns; Aceptar keeps that layout.

@@ -33,9 +33,9 @@ namespace Fentaria.Identity.Tests
                 var filas = Bd.Consultar(Bd.CadenaSpdv, "SELECT id, nombre FROM " + tabla + " ORDER BY id").Rows.Cast<System.Data.DataRow>();
                 Assert.Equal(new[] { "1 SPDV", "2 dos" }, filas.Select(f => f[0] + " " + f[1]));
 
-                // A last batch without GO runs too.
-                File.WriteAllLines(script, new[] { "DROP TABLE " + tabla });
-                Assert.True(Util.EjecutarSecuenciaSql(script, new SqlDatabase(Bd.CadenaSpdv), "SPDV"));
+                // A last batch without GO runs too, in the database of the USE line.
+                File.WriteAllLines(script, new[] { "USE [#DATABASENAME#]", "DROP TABLE " + tabla });
+                Assert.True(Util.EjecutarSecuenciaSql(script, new SqlDatabase(Bd.Cadena), "SPDV"));
                 Assert.Equal(0, Bd.Consultar(Bd.CadenaSpdv, "SELECT 1 FROM information_schema.tables WHERE table_name = @p0", tabla).Rows.Count);
             }
             finally

@@ -36,6 +36,11 @@ namespace CapaPresentacion.Formularios
 
         private void frmReporteParametro_Load(object sender, EventArgs e)
         {
+            var consulta = new CapaServicio.Facade.ConsultaFacade();
+            this.cmbTipo.DataSource = consulta.ListarTipoC();
+            this.cmbTipo.DisplayMember = "Nombre";
+            this.cmbTipo.ValueMember = "Id";
+            this.cmbTipo.Text = "<Seleccione>";
         }
 
         /// <summary>

@@ -169,7 +169,7 @@ namespace Fentaria.Identity
         {
             try
             {
-                if (ModuloU.path + @"\LicensesFentaria.txt" != null)
+                if (File.Exists(ModuloU.path + @"\LicensesFentaria.txt"))
                 {
                     licenciasEncr = File.ReadAllLines(ModuloU.path + @"\LicensesFentaria.txt");
                     licenciasDesenc = new string[licenciasEncr.Length];

@@ -1,5 +1,6 @@
 using System;
 using System.Data;
+using System.Linq;
 using System.Reflection;
 using System.Configuration;
 using System.Data.SqlClient;
@@ -179,7 +180,7 @@ namespace Fentaria.Identity
 
                 _sql = _sql.Replace("@", "").Replace("(", " ").Replace(")", "");
                 long idDocumento;
-                _sql = _sql.Replace("Id", long.TryParse(txtDoc.Text.ToString(), out idDocumento) ? idDocumento.ToString() : "0");
+                _sql = _sql.Replace("Id", long.TryParse(new string(txtDoc.Text.Where(Char.IsDigit).ToArray()), out idDocumento) ? idDocumento.ToString() : "0");
                 _sql = _sql.Replace("FechaDesde", "'" + fechaDesde.Value.ToShortDateString() + "'");
                 _sql = _sql.Replace("FechaHasta", "'" + fechaHasta.Value.ToShortDateString() + "'");
             }

@@ -126,7 +126,7 @@ namespace Fentaria.Identity.Business
                         }
                 }
                 if (!comandoSQLFinal)
-                    BaseDatos.ExecuteNonQuery(CommandType.Text, strComandoSQL.ToString());
+                    BaseDatos.ExecuteNonQuery(CommandType.Text, Comando + " " + strComandoSQL.ToString());
                 return true;
             }
         }
