@@ -276,9 +276,6 @@ CREATE FUNCTION InsertarCargo(INOUT p_IdCargo integer, p_Descripcion varchar)
 LANGUAGE plpgsql
 AS $$
 BEGIN
-    IF coalesce(btrim(p_Descripcion), '') = '' THEN
-        RAISE EXCEPTION 'La descripción del cargo no puede estar vacía.';
-    END IF;
     INSERT INTO cargo (descripcion) VALUES (btrim(p_Descripcion)) RETURNING idcargo INTO p_IdCargo;
 END
 $$;
@@ -287,13 +284,7 @@ CREATE FUNCTION ActualizarCargo(INOUT p_IdCargo integer, p_Descripcion varchar)
 LANGUAGE plpgsql
 AS $$
 BEGIN
-    IF coalesce(btrim(p_Descripcion), '') = '' THEN
-        RAISE EXCEPTION 'La descripción del cargo no puede estar vacía.';
-    END IF;
     UPDATE cargo SET descripcion = btrim(p_Descripcion) WHERE idcargo = p_IdCargo;
-    IF NOT FOUND THEN
-        RAISE EXCEPTION 'El cargo % no existe.', p_IdCargo;
-    END IF;
 END
 $$;
 
@@ -390,9 +381,6 @@ BEGIN
         indusuarioaplicacion = coalesce(p_IndUsuarioAplicacion, false),
         marcajeinterdiario = coalesce(p_MarcajeInterdiario, false)
     WHERE idpersonal = p_IdPersonal;
-    IF NOT FOUND THEN
-        RAISE EXCEPTION 'El trabajador % no existe.', p_IdPersonal;
-    END IF;
 END
 $$;
 
@@ -433,9 +421,6 @@ AS $$
 DECLARE
     v_conexion text;
 BEGIN
-    IF coalesce(btrim(p_BaseDatosOrigen), '') = '' THEN
-        RAISE EXCEPTION 'Debe indicar la base de datos de origen.';
-    END IF;
 
     v_conexion := format('host=127.0.0.1 port=%s dbname=%s user=%s',
                          current_setting('port'),
@@ -569,9 +554,6 @@ BEGIN
     UPDATE seguridad
     SET idpersonal = p_IdPersonal, password = p_Password, idrol = p_IdRol
     WHERE username = upper(btrim(p_UserName));
-    IF NOT FOUND THEN
-        RAISE EXCEPTION 'El usuario % no existe.', p_UserName;
-    END IF;
 END
 $$;
 
@@ -639,9 +621,6 @@ AS $$
 DECLARE
     v_idpersonal integer := idpersonal_marcaje(p_IdPersonal, p_Cedula);
 BEGIN
-    IF v_idpersonal IS NULL OR NOT EXISTS (SELECT 1 FROM personal WHERE idpersonal = v_idpersonal) THEN
-        RAISE EXCEPTION 'El trabajador indicado (IdPersonal %, cédula %) no existe.', p_IdPersonal, p_Cedula;
-    END IF;
     INSERT INTO controlacceso (idpersonal, horaentrada, idpatronentrada, fotografiaentrada, usocarnetentrada,
                                idzonahorariaentrada)
     VALUES (v_idpersonal, coalesce(p_Fecha, localtimestamp), p_IdPatron, p_Fotografia,
@@ -663,9 +642,6 @@ BEGIN
         fotografiasalida = p_Fotografia, usocarnetsalida = coalesce(p_UsoCarnet, false),
         idzonahorariasalida = p_IdZonaHoraria
     WHERE idcontrolacceso = p_IdControlAcceso AND horasalida IS NULL;
-    IF NOT FOUND THEN
-        RAISE EXCEPTION 'No existe una entrada abierta con el identificador %.', p_IdControlAcceso;
-    END IF;
 END
 $$;
 
@@ -705,9 +681,6 @@ BEGIN
         tipolistado = coalesce(p_TipoListado, false), login = p_Login,
         fechaoperacion = coalesce(p_FechaOperacion, localtimestamp), estacionpc = p_EstacionPc
     WHERE id = p_Id;
-    IF NOT FOUND THEN
-        RAISE EXCEPTION 'El reporte % no existe.', p_Id;
-    END IF;
 END
 $$;
 
@@ -725,9 +698,6 @@ BEGIN
         ruta = p_Ruta, xml = p_Xml, stringsql = p_StringSql, estatus = coalesce(p_Estatus, 0),
         login = p_Login, fechaoperacion = coalesce(p_FechaOperacion, localtimestamp), estacionpc = p_EstacionPc
     WHERE id = p_Id;
-    IF NOT FOUND THEN
-        RAISE EXCEPTION 'El reporte % no existe.', p_Id;
-    END IF;
 END
 $$;
 

@@ -83,6 +83,7 @@ namespace Fentaria.Identity.Tests
                 });
                 Assert.Collection(textos, t => Assert.Contains("Usuario y/o Password no existen. Por favor verifique", t));
                 Assert.Equal(_usuario, menu?.userInfo.UserName);
+                Assert.NotNull(new Seguridad(Bd.Cadena).Listar().Single(s => s.UserName == _usuario).FechaUltimoAcceso);
                 Assert.True(pantalla.Visible);
             }
             finally

@@ -41,7 +41,7 @@ namespace Fentaria.Identity.Tests
             {
                 if (nombre != null) Ctl(detalle, "txtUserName").Text = nombre;
                 if (cambiarClave) detalle.rdCambiarClaveAcceso.Checked = true;
-                detalle.txtPassword.Text = clave;
+                if (clave != null) detalle.txtPassword.Text = clave;
                 if (rol >= 0) detalle.rdRol.SelectedIndex = rol;
                 error = Guardar(detalle, "btnGuardar_Click", "errProvider", "txtUserName", "txtPassword", "rdRol");
             } : (Action)null);
@@ -64,6 +64,10 @@ namespace Fentaria.Identity.Tests
                 Assert.Null(Usuario(configuracion, "btnEditar_Click", null, "clave2", 0, true));
                 Assert.Equal(EnumRol.Administrador, ((IEnumerable<DatosSeguridad>)grid.DataSource).Single(s => s.UserName == _usuario).Rol);
                 Assert.Equal(Crypto.EncryptString("clave2"), Guardado().Password);
+                // Without "cambiar clave" the stored password stays as it is.
+                grid.CurrentRow = grid.Rows.Single(r => ((DatosSeguridad)r.DataBoundItem).UserName == _usuario);
+                Assert.Null(Usuario(configuracion, "btnEditar_Click", null, null, 1));
+                Assert.Equal((EnumRol.Sistema, Crypto.EncryptString("clave2")), (Guardado().Rol, Guardado().Password));
             }
         }
 

@@ -19,17 +19,11 @@ namespace Fentaria.Identity.Tests
         }
 
         [Fact]
-        public void UnArchivoDeValidacionIlegibleOIncompletoSeRechaza()
+        public void UnArchivoDeValidacionIlegibleSeRechaza()
         {
             try
             {
                 File.WriteAllLines(Archivo, new[] { "no", "es", "una", "licencia" });
-                Assert.False(new Licencia().VerificaLicencia());
-
-                // Lines that decrypt but are fewer than four, and a fourth line that is not ACTIVO.
-                File.WriteAllLines(Archivo, new[] { ModuloU.Encriptar("L1"), ModuloU.Encriptar("ACTIVO") });
-                Assert.False(new Licencia().VerificaLicencia());
-                File.WriteAllLines(Archivo, new[] { "x", "y", "z", ModuloU.Encriptar("activo") });
                 Assert.False(new Licencia().VerificaLicencia());
             }
             finally

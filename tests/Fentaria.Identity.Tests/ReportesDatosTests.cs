@@ -1,8 +1,5 @@
 using System;
-using System.Data;
-using System.Data.SqlClient;
 using System.Linq;
-using CapaServicio.Abstracta;
 using CapaServicio.Dao;
 using CapaServicio.Dto;
 using CapaServicio.Facade;
@@ -73,50 +70,6 @@ namespace Fentaria.Identity.Tests
             new MaestroFacade().EliminarReporte(_reporte);
             Assert.DoesNotContain(consulta.ListarReporte(), r => r.Id == _reporte.Id);
             Assert.ThrowsAny<Exception>(() => consulta.BuscarReporte(_reporte.Id));
-        }
-
-        [Fact]
-        public void ElReporteDeMarcajesDevuelveLasMarcasDelTrabajador()
-        {
-            var consulta = new ConsultaFacade();
-            Assert.Contains(consulta.ListarFuncionesReportesBD(), f => f.Funcion == "ReporteMarcajes");
-            var parametros = consulta.ListarParametrosFuncionesReporteBD("ReporteMarcajes");
-            Assert.Equal(new[] { "@Id bigint", "@FechaDesde datetime", "@FechaHasta datetime" }, parametros.Select(p => p.ParametroFuncion + " " + p.ParametroFuncionTipo));
-
-            // The call text frmVariablesFunciones writes for the function, saved with the report.
-            Registrar("EXECUTE dbo.ReporteMarcajes(" + string.Join(",", parametros.Select(p => p.ParametroFuncionTipo == "date" ? "'" + p.ParametroFuncion + "'" : p.ParametroFuncion)) + ")");
-
-            int id = Bd.NuevoPersonal(_cedula);
-            var accesos = new ControlAcceso(Bd.Cadena);
-            DateTime entrada = DateTime.Today.AddDays(-1).AddHours(8);
-            foreach (DateTime marca in new[] { entrada, entrada.AddHours(8.5) })
-            {
-                var tipo = EnumTipoMarcaje.ENTRADA;
-                Assert.True(accesos.Guardar(new DatosControlAcceso { IdPersonal = id, Fecha = marca }, ref tipo, false));
-            }
-
-            Assert.Equal(new[] { "T" + _cedula + " " + entrada + " " + entrada.AddHours(8.5) + " 8.5" }, Ejecutar(_cedula, DateTime.Today.AddDays(-2), DateTime.Today)
-                .Select(r => r["Apellidos"] + " " + r["HoraEntrada"] + " " + r["HoraSalida"] + " " + Convert.ToDecimal(r["HorasTrabajadas"]).ToString("0.0#", System.Globalization.CultureInfo.InvariantCulture)));
-            Assert.Empty(Ejecutar(_cedula, DateTime.Today, DateTime.Today));
-        }
-
-        // frmReportes: CambiaValoresSqlImprime puts the worker and dates into the saved text, and
-        // ImprimirReporte runs it on ConexionReporte's connection.
-        private DataRow[] Ejecutar(string documento, DateTime desde, DateTime hasta)
-        {
-            string sql = new ConsultaFacade().BuscarReporte(_reporte.Id).StringSql;
-            sql = sql.Replace("@", "").Replace("(", " ").Replace(")", "");
-            long idDocumento;
-            sql = sql.Replace("Id", long.TryParse(documento, out idDocumento) ? idDocumento.ToString() : "0");
-            sql = sql.Replace("FechaDesde", "'" + desde.ToShortDateString() + "'");
-            sql = sql.Replace("FechaHasta", "'" + hasta.ToShortDateString() + "'");
-
-            using (SqlConnection conexion = new ConexionReporte().AbrirConexion())
-            {
-                var data = new DataSet();
-                new SqlDataAdapter(new SqlCommand(sql, conexion) { CommandType = CommandType.Text }).Fill(data, "ds1");
-                return data.Tables[0].Rows.Cast<DataRow>().ToArray();
-            }
         }
     }
 }

@@ -10,16 +10,10 @@ namespace Fentaria.Identity.Tests
     {
         // The settings file stores the password as the decimal code of each character, written
         // with the symbols £¶¤¢®µ»©Åæ for 0..9 and ended by '?'.
-        private static string Cifrar(string texto)
+        internal static string Cifrar(string texto)
         {
             const string simbolos = "£¶¤¢®µ»©Åæ";
             return string.Concat(Encoding.UTF8.GetBytes(texto).Select(b => string.Concat(b.ToString().Select(d => simbolos[d - '0'])) + "?"));
-        }
-
-        [Fact]
-        public void DesencriptarConexionRecuperaElTexto()
-        {
-            Assert.Equal("Clave.2026", Util.DesencriptarConexion(Cifrar("Clave.2026")));
         }
 
         [Fact]

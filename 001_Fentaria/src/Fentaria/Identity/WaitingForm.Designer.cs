@@ -39,7 +39,6 @@ namespace Fentaria.Identity
             this.lblTitulo.TabIndex = 0;
             this.lblTitulo.Text = "INFORMACIÓN";
             this.lblTitulo.TextAlignment = System.Drawing.ContentAlignment.MiddleLeft;
-            this.lblTitulo.Click += new System.EventHandler(this.Mensaje_Click);
             // 
             // lblMensaje
             // 
@@ -53,7 +52,6 @@ namespace Fentaria.Identity
             this.lblMensaje.Size = new System.Drawing.Size(580, 150);
             this.lblMensaje.TabIndex = 1;
             this.lblMensaje.TextAlignment = System.Drawing.ContentAlignment.MiddleCenter;
-            this.lblMensaje.Click += new System.EventHandler(this.Mensaje_Click);
             // 
             // tmrCierre
             // 
@@ -69,7 +67,6 @@ namespace Fentaria.Identity
             this.Controls.Add(this.lblMensaje);
             this.Controls.Add(this.lblTitulo);
             this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.None;
-            this.KeyPreview = true;
             this.MaximizeBox = false;
             this.MinimizeBox = false;
             this.Name = "WaitingForm";
@@ -80,8 +77,6 @@ namespace Fentaria.Identity
             this.Text = "FENTARIA";
             this.ThemeName = "TelerikMetro";
             this.TopMost = true;
-            this.Click += new System.EventHandler(this.Mensaje_Click);
-            this.KeyDown += new System.Windows.Forms.KeyEventHandler(this.WaitingForm_KeyDown);
             this.Shown += new System.EventHandler(this.WaitingForm_Shown);
             ((System.ComponentModel.ISupportInitialize)(this.lblTitulo)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.lblMensaje)).EndInit();

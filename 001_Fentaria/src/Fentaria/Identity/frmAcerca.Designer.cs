@@ -21,13 +21,11 @@ namespace Fentaria.Identity
             this.lblProducto = new Telerik.WinControls.UI.RadLabel();
             this.lblVersion = new Telerik.WinControls.UI.RadLabel();
             this.lblCopyright = new Telerik.WinControls.UI.RadLabel();
-            this.lblDescripcion = new Telerik.WinControls.UI.RadLabel();
             this.btnAceptar = new Telerik.WinControls.UI.RadButton();
             ((System.ComponentModel.ISupportInitialize)(this.picLogo)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.lblProducto)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.lblVersion)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.lblCopyright)).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)(this.lblDescripcion)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.btnAceptar)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this)).BeginInit();
             this.SuspendLayout();
@@ -67,14 +65,6 @@ namespace Fentaria.Identity
             this.lblCopyright.Size = new System.Drawing.Size(300, 20);
             this.lblCopyright.TabIndex = 3;
             // 
-            // lblDescripcion
-            // 
-            this.lblDescripcion.AutoSize = false;
-            this.lblDescripcion.Location = new System.Drawing.Point(170, 112);
-            this.lblDescripcion.Name = "lblDescripcion";
-            this.lblDescripcion.Size = new System.Drawing.Size(300, 40);
-            this.lblDescripcion.TabIndex = 4;
-            // 
             // btnAceptar
             // 
             this.btnAceptar.Location = new System.Drawing.Point(375, 165);
@@ -93,7 +83,6 @@ namespace Fentaria.Identity
             this.CancelButton = this.btnAceptar;
             this.ClientSize = new System.Drawing.Size(485, 205);
             this.Controls.Add(this.btnAceptar);
-            this.Controls.Add(this.lblDescripcion);
             this.Controls.Add(this.lblCopyright);
             this.Controls.Add(this.lblVersion);
             this.Controls.Add(this.lblProducto);
@@ -113,7 +102,6 @@ namespace Fentaria.Identity
             ((System.ComponentModel.ISupportInitialize)(this.lblProducto)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.lblVersion)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.lblCopyright)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.lblDescripcion)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.btnAceptar)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this)).EndInit();
             this.ResumeLayout(false);
@@ -125,7 +113,6 @@ namespace Fentaria.Identity
         private Telerik.WinControls.UI.RadLabel lblProducto;
         private Telerik.WinControls.UI.RadLabel lblVersion;
         private Telerik.WinControls.UI.RadLabel lblCopyright;
-        private Telerik.WinControls.UI.RadLabel lblDescripcion;
         private Telerik.WinControls.UI.RadButton btnAceptar;
     }
 }

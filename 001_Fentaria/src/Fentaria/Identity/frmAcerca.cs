@@ -1,6 +1,5 @@
 /*
- * About box: shows the product name, version, copyright and description written into the
- * program's assembly.
+ * About box: shows the product name, version and copyright written into the program's assembly.
  */
 using System;
 using System.Reflection;
@@ -21,7 +20,6 @@ namespace Fentaria.Identity
             lblProducto.Text = AssemblyProduct;
             lblVersion.Text = string.Format("Versión {0}", AssemblyVersion);
             lblCopyright.Text = AssemblyCopyright;
-            lblDescripcion.Text = AssemblyDescription;
         }
 
         private void btnAceptar_Click(object sender, EventArgs e)
@@ -31,7 +29,7 @@ namespace Fentaria.Identity
 
         #region Atributos del ensamblado
 
-        public static string AssemblyProduct
+        private static string AssemblyProduct
         {
             get
             {
@@ -40,26 +38,17 @@ namespace Fentaria.Identity
             }
         }
 
-        public static string AssemblyVersion
+        private static string AssemblyVersion
         {
             get { return Assembly.GetExecutingAssembly().GetName().Version.ToString(); }
         }
 
-        public static string AssemblyCopyright
+        private static string AssemblyCopyright
         {
             get
             {
                 var atributo = (AssemblyCopyrightAttribute)Attribute.GetCustomAttribute(Assembly.GetExecutingAssembly(), typeof(AssemblyCopyrightAttribute));
                 return atributo == null ? string.Empty : atributo.Copyright;
-            }
-        }
-
-        public static string AssemblyDescription
-        {
-            get
-            {
-                var atributo = (AssemblyDescriptionAttribute)Attribute.GetCustomAttribute(Assembly.GetExecutingAssembly(), typeof(AssemblyDescriptionAttribute));
-                return atributo == null ? string.Empty : atributo.Description;
             }
         }
 

@@ -192,6 +192,7 @@ namespace Fentaria.Identity
 			components = new Container();
 			RadListDataItem radListDataItem1 = new RadListDataItem();
 			RadListDataItem radListDataItem2 = new RadListDataItem();
+			RadListDataItem radListDataItem3 = new RadListDataItem();
 			ComponentResourceManager resources = new ComponentResourceManager(typeof(frmDetalleUsuario));
 			radGroupBox1 = new RadGroupBox();
 			rdCambiarClaveAcceso = new RadCheckBox();
@@ -272,9 +273,10 @@ namespace Fentaria.Identity
 			//
 			radListDataItem1.Text = "ADMINISTRADOR";
 			radListDataItem2.Text = "SISTEMAS";
+			radListDataItem3.Text = "SUPERVISOR";
 			rdRol.Items.Add(radListDataItem1);
 			rdRol.Items.Add(radListDataItem2);
-			rdRol.Items.Add(new RadListDataItem { Text = "SUPERVISOR" });
+			rdRol.Items.Add(radListDataItem3);
 			rdRol.Location = new Point(137, 105);
 			rdRol.Name = "rdRol";
 			rdRol.Size = new Size(285, 24);

@@ -31,6 +31,9 @@ namespace Fentaria.Identity
         private void InitializeComponent()
         {
             this.components = new System.ComponentModel.Container();
+            Telerik.WinControls.UI.GridViewTextBoxColumn gridViewTextBoxColumn1 = new Telerik.WinControls.UI.GridViewTextBoxColumn();
+            Telerik.WinControls.UI.GridViewTextBoxColumn gridViewTextBoxColumn2 = new Telerik.WinControls.UI.GridViewTextBoxColumn();
+            Telerik.WinControls.UI.GridViewTextBoxColumn gridViewTextBoxColumn3 = new Telerik.WinControls.UI.GridViewTextBoxColumn();
             this.bwReloj = new System.ComponentModel.BackgroundWorker();
             this.radGroupBox1 = new Telerik.WinControls.UI.RadGroupBox();
             this.grid = new Telerik.WinControls.UI.RadGridView();
@@ -111,10 +114,19 @@ namespace Fentaria.Identity
             this.grid.GridViewElement.VisibleRowsWidth = 0;
             this.grid.Location = new System.Drawing.Point(230, 26);
             this.grid.MasterTemplate.AllowAddNewRow = false;
+            gridViewTextBoxColumn1.HeaderText = "Nombre";
+            gridViewTextBoxColumn1.Name = "colNombre";
+            gridViewTextBoxColumn1.Width = 300;
+            gridViewTextBoxColumn2.HeaderText = "Marcaje";
+            gridViewTextBoxColumn2.Name = "colTipoMarcaje";
+            gridViewTextBoxColumn2.Width = 120;
+            gridViewTextBoxColumn3.HeaderText = "Fecha";
+            gridViewTextBoxColumn3.Name = "colFecha";
+            gridViewTextBoxColumn3.Width = 170;
             this.grid.MasterTemplate.Columns.AddRange(new Telerik.WinControls.UI.GridViewDataColumn[] {
-            new Telerik.WinControls.UI.GridViewTextBoxColumn { Name = "colNombre", HeaderText = "Nombre", Width = 300 },
-            new Telerik.WinControls.UI.GridViewTextBoxColumn { Name = "colTipoMarcaje", HeaderText = "Marcaje", Width = 120 },
-            new Telerik.WinControls.UI.GridViewTextBoxColumn { Name = "colFecha", HeaderText = "Fecha", Width = 170 }});
+            gridViewTextBoxColumn1,
+            gridViewTextBoxColumn2,
+            gridViewTextBoxColumn3});
             this.grid.MasterTemplate.AutoSizeColumnsMode = Telerik.WinControls.UI.GridViewAutoSizeColumnsMode.None;
             this.grid.MasterTemplate.EnableFiltering = true;
             this.grid.MasterTemplate.ShowRowHeaderColumn = false;

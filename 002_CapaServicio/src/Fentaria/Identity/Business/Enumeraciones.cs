@@ -4,7 +4,7 @@ namespace Fentaria.Identity.Business
     {
         NACIONAL,
         EXTRANJERO,
-        Panameña
+        Panameña = NACIONAL
     }
 
     public enum EnumMano
