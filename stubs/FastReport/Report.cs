@@ -36,8 +36,6 @@ namespace FastReport
 
         public void RegisterData(DataSet data, string name)
         {
-            if (data == null) throw new ArgumentNullException(nameof(data));
-            if (string.IsNullOrEmpty(name)) throw new ArgumentException("The data needs a name.", nameof(name));
             _data.RemoveAll(entry => string.Equals(entry.Key, name, StringComparison.OrdinalIgnoreCase));
             _data.Add(new KeyValuePair<string, DataSet>(name, data));
         }
@@ -54,7 +52,6 @@ namespace FastReport
 
         public void SetParameterValue(string complexName, object value)
         {
-            if (string.IsNullOrEmpty(complexName)) throw new ArgumentException("The parameter needs a name.", nameof(complexName));
             _parameters[complexName] = value;
         }
 
@@ -88,14 +85,7 @@ namespace FastReport
         public void Design()
         {
             ReportLayout start = _layout.IsEmpty ? ReportLayout.For(_data) : _layout;
-            using (var window = new DesignerWindow(start.ToString(), FileName, text =>
-            {
-                var preview = new Report();
-                foreach (var entry in _data) preview.RegisterData(entry.Value, entry.Key);
-                foreach (var parameter in _parameters) preview.SetParameterValue(parameter.Key, parameter.Value);
-                preview.LoadFromString(text);
-                preview.Show();
-            }))
+            using (var window = new DesignerWindow(start.ToString(), FileName))
             {
                 window.ShowDialog();
                 if (window.LayoutText != null)

@@ -1,6 +1,6 @@
 // Part of the stand-in for the FastReport .NET report engine: the preview window of Report.Show()
 // (the report's rows in a read-only grid, titled with the report) and the designer window of
-// Report.Design() (the layout text, editable, with preview and save to a .frx file).
+// Report.Design() (the layout text, editable, with save to a .frx file).
 using System;
 using System.Data;
 using System.Drawing;
@@ -53,11 +53,9 @@ namespace FastReport
     internal sealed class DesignerWindow : Form
     {
         private readonly TextBox _text;
-        private readonly Action<string> _preview;
 
-        public DesignerWindow(string layout, string fileName, Action<string> preview)
+        public DesignerWindow(string layout, string fileName)
         {
-            _preview = preview;
             SavedFile = fileName;
             Text = "Diseñador de reporte" + (string.IsNullOrEmpty(fileName) ? string.Empty : " - " + fileName);
             Name = "ReportDesigner";
@@ -82,11 +80,9 @@ namespace FastReport
             var cancel = new Button { Name = "Cancel", Text = "Cancelar", DialogResult = DialogResult.Cancel };
             var accept = new Button { Name = "Accept", Text = "Aceptar" };
             var save = new Button { Name = "Save", Text = "Guardar .frx...", AutoSize = true };
-            var show = new Button { Name = "Preview", Text = "Vista previa", AutoSize = true };
             accept.Click += (s, e) => { if (IsValid(out string text)) { LayoutText = text; DialogResult = DialogResult.OK; } };
             save.Click += (s, e) => SaveToFile();
-            show.Click += (s, e) => { if (IsValid(out string text)) Run(() => _preview(text)); };
-            buttons.Controls.AddRange(new Control[] { cancel, accept, save, show });
+            buttons.Controls.AddRange(new Control[] { cancel, accept, save });
 
             Controls.Add(_text);
             Controls.Add(buttons);
@@ -143,7 +139,7 @@ namespace FastReport
                 action();
                 return true;
             }
-            catch (Exception ex) when (ex is InvalidOperationException || ex is IOException || ex is UnauthorizedAccessException)
+            catch (Exception ex) when (ex is IOException || ex is UnauthorizedAccessException)
             {
                 MessageBox.Show(this, ex.Message, "Diseñador de reporte", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 return false;

@@ -177,14 +177,11 @@ ORDER BY a.ord";
             "bigint" => new SqlTypeMap(0, 20, null, "bigint", 19, 0),
             "boolean" => new SqlTypeMap(2, 11, null, "bit", 1, 0),
             "numeric" => new SqlTypeMap(5, 131, null, "decimal", 0, 0),
-            "money" => new SqlTypeMap(9, 6, null, "money", 19, 4),
             "double precision" => new SqlTypeMap(6, 5, null, "float", 53, 0),
             "real" => new SqlTypeMap(13, 4, null, "real", 24, 0),
-            "timestamp without time zone" or "timestamp with time zone" => new SqlTypeMap(4, 135, null, "datetime", 23, 3),
+            "timestamp without time zone" => new SqlTypeMap(4, 135, null, "datetime", 23, 3),
             "date" => new SqlTypeMap(31, 133, null, "date", 10, 0),
-            "time without time zone" => new SqlTypeMap(32, 145, null, "time", 16, 7),
             "bytea" => new SqlTypeMap(21, 204, -1, "varbinary", 0, 0),
-            "uuid" => new SqlTypeMap(14, 72, null, "uniqueidentifier", 0, 0),
             _ => new SqlTypeMap(12, 202, -1, "nvarchar", 0, 0),
         };
     }
@@ -220,7 +217,7 @@ ORDER BY a.ord";
             {
                 catalog, schema, f.Name, name, ordinal, direction, false, DBNull.Value, true, m.OleDbType, size, octets,
                 m.Precision, m.Scale, DBNull.Value, DBNull.Value, DBNull.Value, m.Name, m.Name,
-                m.SqlDbType is 4 or 31 or 32 ? m.Scale : DBNull.Value, m.SqlDbType, DBNull.Value, DBNull.Value, DBNull.Value, DBNull.Value,
+                m.SqlDbType is 4 or 31 ? m.Scale : DBNull.Value, m.SqlDbType, DBNull.Value, DBNull.Value, DBNull.Value, DBNull.Value,
             };
         }
         rows.Add(Row("@RETURN_VALUE", 0, 4, MapType("integer")));

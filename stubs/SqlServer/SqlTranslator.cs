@@ -241,7 +241,6 @@ public static class SqlTranslator
                 {
                     "GETDATE" or "SYSDATETIME" or "CURRENT_TIMESTAMP" when empty => "LOCALTIMESTAMP",
                     "GETUTCDATE" or "SYSUTCDATETIME" when empty => "(now() AT TIME ZONE 'UTC')",
-                    "NEWID" when empty => "gen_random_uuid()",
                     "SCOPE_IDENTITY" or "IDENT_CURRENT" => "lastval()",
                     _ => null,
                 };

@@ -238,11 +238,11 @@ public sealed class ColumnSpec
 public sealed class TypeInfo
 {
     public const byte Null = 0x1F, Int1 = 0x30, Bit = 0x32, Int2 = 0x34, Int4 = 0x38, DateTim4 = 0x3A, Flt4 = 0x3B,
-        Money = 0x3C, DateTime = 0x3D, Flt8 = 0x3E, Money4 = 0x7A, Int8 = 0x7F,
-        Guid = 0x24, IntN = 0x26, DecimalLegacy = 0x37, NumericLegacy = 0x3F, BitN = 0x68, DecimalN = 0x6A, NumericN = 0x6C,
-        FltN = 0x6D, MoneyN = 0x6E, DateTimeN = 0x6F, DateN = 0x28, TimeN = 0x29, DateTime2N = 0x2A, DateTimeOffsetN = 0x2B,
+        DateTime = 0x3D, Flt8 = 0x3E, Int8 = 0x7F,
+        IntN = 0x26, DecimalLegacy = 0x37, NumericLegacy = 0x3F, BitN = 0x68, DecimalN = 0x6A, NumericN = 0x6C,
+        FltN = 0x6D, DateTimeN = 0x6F, DateN = 0x28, DateTime2N = 0x2A,
         BigVarBinary = 0xA5, BigVarChar = 0xA7, BigBinary = 0xAD, BigChar = 0xAF, NVarChar = 0xE7, NChar = 0xEF,
-        Text = 0x23, Image = 0x22, NText = 0x63, Xml = 0xF1;
+        Text = 0x23, Image = 0x22, NText = 0x63;
 
     /// <summary>SQL_Latin1_General_CP1_CI_AS.</summary>
     public static readonly byte[] DefaultCollation = { 0x09, 0x04, 0xD0, 0x00, 0x34 };
@@ -253,12 +253,12 @@ public sealed class TypeInfo
     public byte Scale;
     public byte[] Collation;
 
-    public bool IsPlp => (MaxLength == 0xFFFF && (Type == BigVarBinary || Type == BigVarChar || Type == NVarChar)) || Type == Xml;
+    public bool IsPlp => MaxLength == 0xFFFF && (Type == BigVarBinary || Type == BigVarChar || Type == NVarChar);
     bool IsShortLen => Type is BigVarBinary or BigVarChar or BigBinary or BigChar or NVarChar or NChar;
     bool IsLongLen => Type is Text or NText or Image;
-    bool IsByteLen => Type is Guid or IntN or DecimalLegacy or NumericLegacy or BitN or DecimalN or NumericN or FltN or MoneyN or DateTimeN;
+    bool IsByteLen => Type is IntN or DecimalLegacy or NumericLegacy or BitN or DecimalN or NumericN or FltN or DateTimeN;
     bool HasCollation => Type is BigVarChar or BigChar or NVarChar or NChar or Text or NText;
-    public bool IsString => Type is BigVarChar or BigChar or NVarChar or NChar or Text or NText or Xml;
+    public bool IsString => Type is BigVarChar or BigChar or NVarChar or NChar or Text or NText;
     public bool IsBinary => Type is BigVarBinary or BigBinary or Image;
 
     public static TypeInfo IntOf(int size) => new() { Type = IntN, MaxLength = size };
@@ -267,8 +267,6 @@ public sealed class TypeInfo
     public static TypeInfo DecimalOf(byte precision, byte scale) => new() { Type = DecimalN, MaxLength = 17, Precision = precision, Scale = scale };
     public static TypeInfo DateTimeOf() => new() { Type = DateTimeN, MaxLength = 8 };
     public static TypeInfo DateOf() => new() { Type = DateN };
-    public static TypeInfo TimeOf() => new() { Type = TimeN, Scale = 7 };
-    public static TypeInfo GuidOf() => new() { Type = Guid, MaxLength = 16 };
     /// <summary>nvarchar(chars), or nvarchar(max) when chars is -1.</summary>
     public static TypeInfo NVarCharOf(int chars) => new() { Type = NVarChar, MaxLength = chars < 0 ? 0xFFFF : chars * 2, Collation = DefaultCollation };
     public static TypeInfo VarBinaryOf(int bytes) => new() { Type = BigVarBinary, MaxLength = bytes < 0 ? 0xFFFF : bytes };
@@ -281,11 +279,10 @@ public sealed class TypeInfo
             case Null: t.MaxLength = 0; break;
             case Int1: case Bit: t.MaxLength = 1; break;
             case Int2: t.MaxLength = 2; break;
-            case Int4: case DateTim4: case Flt4: case Money4: t.MaxLength = 4; break;
-            case Int8: case Money: case DateTime: case Flt8: t.MaxLength = 8; break;
+            case Int4: case DateTim4: case Flt4: t.MaxLength = 4; break;
+            case Int8: case DateTime: case Flt8: t.MaxLength = 8; break;
             case DateN: break;
-            case TimeN: case DateTime2N: case DateTimeOffsetN: t.Scale = r.U8(); break;
-            case Xml: if (r.U8() != 0) { r.BVarChar(); r.BVarChar(); r.UsVarChar(); } break;
+            case DateTime2N: t.Scale = r.U8(); break;
             default:
                 if (t.IsByteLen)
                 {
@@ -306,11 +303,10 @@ public sealed class TypeInfo
         w.U8(Type);
         switch (Type)
         {
-            case Null: case Int1: case Bit: case Int2: case Int4: case DateTim4: case Flt4: case Money4:
-            case Int8: case Money: case DateTime: case Flt8: case DateN:
+            case Null: case Int1: case Bit: case Int2: case Int4: case DateTim4: case Flt4:
+            case Int8: case DateTime: case Flt8: case DateN:
                 break;
-            case TimeN: case DateTime2N: case DateTimeOffsetN: w.U8(Scale); break;
-            case Xml: w.U8(0); break;
+            case DateTime2N: w.U8(Scale); break;
             default:
                 if (IsByteLen)
                 {
@@ -332,13 +328,10 @@ public sealed class TypeInfo
         switch (Type)
         {
             case Null: return DBNull.Value;
-            case Int1: case Bit: case Int2: case Int4: case DateTim4: case Flt4: case Money4:
-            case Int8: case Money: case DateTime: case Flt8:
+            case Int1: case Bit: case Int2: case Int4: case DateTim4: case Flt4:
+            case Int8: case DateTime: case Flt8:
                 raw = r.Bytes(MaxLength);
                 break;
-            case Xml:
-                raw = ReadPlp(r);
-                return raw == null ? DBNull.Value : Encoding.Unicode.GetString(raw);
             default:
                 if (IsPlp) raw = ReadPlp(r);
                 else if (IsShortLen) { int n = r.U16(); raw = n == 0xFFFF ? null : r.Bytes(n); }
@@ -379,11 +372,6 @@ public sealed class TypeInfo
             case Bit: case BitN: return b[0] != 0;
             case Flt4: case Flt8: case FltN:
                 return b.Length == 4 ? BinaryPrimitives.ReadSingleLittleEndian(b) : BinaryPrimitives.ReadDoubleLittleEndian(b);
-            case Money: case Money4: case MoneyN:
-                if (b.Length == 4) return BinaryPrimitives.ReadInt32LittleEndian(b) / 10000m;
-                long hi = BinaryPrimitives.ReadInt32LittleEndian(b);
-                long lo = BinaryPrimitives.ReadUInt32LittleEndian(b.AsSpan(4));
-                return ((hi << 32) | lo) / 10000m;
             case DateTime: case DateTim4: case DateTimeN:
                 if (b.Length == 4)
                     return new System.DateTime(1900, 1, 1).AddDays(BinaryPrimitives.ReadUInt16LittleEndian(b)).AddMinutes(BinaryPrimitives.ReadUInt16LittleEndian(b.AsSpan(2)));
@@ -391,16 +379,8 @@ public sealed class TypeInfo
                 uint ticks300 = BinaryPrimitives.ReadUInt32LittleEndian(b.AsSpan(4));
                 return new System.DateTime(1900, 1, 1).AddDays(days).AddTicks((long)Math.Round(ticks300 * 10_000_000m / 300m));
             case DateN: return System.DateTime.MinValue.AddDays(ReadUInt(b, 0, 3));
-            case TimeN: return new TimeSpan(TimeTicks(b, 0, b.Length));
             case DateTime2N:
                 return System.DateTime.MinValue.AddDays(ReadUInt(b, b.Length - 3, 3)).AddTicks(TimeTicks(b, 0, b.Length - 3));
-            case DateTimeOffsetN:
-                {
-                    var utc = System.DateTime.MinValue.AddDays(ReadUInt(b, b.Length - 5, 3)).AddTicks(TimeTicks(b, 0, b.Length - 5));
-                    short offset = BinaryPrimitives.ReadInt16LittleEndian(b.AsSpan(b.Length - 2));
-                    return new DateTimeOffset(utc.AddMinutes(offset), TimeSpan.FromMinutes(offset));
-                }
-            case Guid: return new System.Guid(b);
             case DecimalN: case NumericN: case DecimalLegacy: case NumericLegacy:
                 {
                     var mag = new BigInteger(b.AsSpan(1), isUnsigned: true, isBigEndian: false);
@@ -469,15 +449,6 @@ public sealed class TypeInfo
                     if (size == 4) BinaryPrimitives.WriteSingleLittleEndian(b, (float)d); else BinaryPrimitives.WriteDoubleLittleEndian(b, d);
                     w.Bytes(b[..size]); return;
                 }
-            case Money: case Money4: case MoneyN:
-                {
-                    if (isNull) { w.U8(0); return; }
-                    int size = MaxLength == 4 ? 4 : 8;
-                    if (Type == MoneyN) w.U8((byte)size);
-                    long units = (long)Math.Round(Values.ToDecimal(value) * 10000m);
-                    if (size == 4) w.I32((int)units); else { w.I32((int)(units >> 32)); w.U32((uint)units); }
-                    return;
-                }
             case DateTime: case DateTim4: case DateTimeN:
                 {
                     if (isNull) { w.U8(0); return; }
@@ -501,31 +472,15 @@ public sealed class TypeInfo
                     w.U8(3);
                     WriteUInt(w, (Values.ToDateTime(value).Date - System.DateTime.MinValue).Days, 3); return;
                 }
-            case TimeN: case DateTime2N: case DateTimeOffsetN:
+            case DateTime2N:
                 {
                     if (isNull) { w.U8(0); return; }
                     int timeLen = Scale <= 2 ? 3 : Scale <= 4 ? 4 : 5;
                     long div = 1; for (int s = Scale; s < 7; s++) div *= 10;
-                    if (Type == TimeN)
-                    {
-                        var ts = value is TimeSpan t ? t : Values.ToDateTime(value).TimeOfDay;
-                        w.U8((byte)timeLen); WriteUInt(w, ts.Ticks / div, timeLen); return;
-                    }
-                    if (Type == DateTime2N)
-                    {
-                        var dt = Values.ToDateTime(value);
-                        w.U8((byte)(timeLen + 3)); WriteUInt(w, dt.TimeOfDay.Ticks / div, timeLen);
-                        WriteUInt(w, (dt.Date - System.DateTime.MinValue).Days, 3); return;
-                    }
-                    var dto = value is DateTimeOffset o ? o : new DateTimeOffset(Values.ToDateTime(value));
-                    var u = dto.UtcDateTime;
-                    w.U8((byte)(timeLen + 5)); WriteUInt(w, u.TimeOfDay.Ticks / div, timeLen);
-                    WriteUInt(w, (u.Date - System.DateTime.MinValue).Days, 3);
-                    w.U16((ushort)(short)dto.Offset.TotalMinutes); return;
+                    var dt = Values.ToDateTime(value);
+                    w.U8((byte)(timeLen + 3)); WriteUInt(w, dt.TimeOfDay.Ticks / div, timeLen);
+                    WriteUInt(w, (dt.Date - System.DateTime.MinValue).Days, 3); return;
                 }
-            case Guid:
-                if (isNull) { w.U8(0); return; }
-                w.U8(16); w.Bytes((value is System.Guid g ? g : System.Guid.Parse(Values.ToText(value))).ToByteArray()); return;
             case DecimalN: case NumericN: case DecimalLegacy: case NumericLegacy:
                 {
                     if (isNull) { w.U8(0); return; }
@@ -543,8 +498,6 @@ public sealed class TypeInfo
                     Array.Copy(mag, buf, Math.Min(mag.Length, buf.Length));
                     w.Bytes(buf); return;
                 }
-            case Xml:
-                WritePlp(w, isNull ? null : Encoding.Unicode.GetBytes(Values.ToText(value))); return;
             case NVarChar: case NChar: case BigVarChar: case BigChar: case Text: case NText:
                 {
                     byte[] bytes = null;

@@ -631,8 +631,6 @@ public sealed class TdsSession : IDisposable
         if (clr == typeof(float)) return TypeInfo.FloatOf(4);
         if (clr == typeof(DateTime)) return pgType == "date" ? TypeInfo.DateOf() : TypeInfo.DateTimeOf();
         if (clr == typeof(DateOnly)) return TypeInfo.DateOf();
-        if (clr == typeof(TimeSpan) && pgType.StartsWith("time")) return TypeInfo.TimeOf();
-        if (clr == typeof(Guid)) return TypeInfo.GuidOf();
         if (clr == typeof(byte[])) return TypeInfo.VarBinaryOf(present.All(v => ((byte[])v).Length <= 8000) ? 8000 : -1);
         return TypeInfo.NVarCharOf(present.All(v => Values.ToText(v).Length <= 4000) ? 4000 : -1);
     }
@@ -780,9 +778,7 @@ public sealed class TdsSession : IDisposable
             null or DBNull => new PgValue(DBNull.Value, NpgsqlDbType.Unknown),
             string s => new PgValue(s, NpgsqlDbType.Unknown),
             DateTime d => new PgValue(DateTime.SpecifyKind(d, DateTimeKind.Unspecified), NpgsqlDbType.Timestamp),
-            DateTimeOffset o => new PgValue(o.UtcDateTime, NpgsqlDbType.TimestampTz),
             byte b => new PgValue((short)b, NpgsqlDbType.Smallint),
-            TimeSpan t => new PgValue(t, NpgsqlDbType.Time),
             _ => new PgValue(value, null),
         };
     }

@@ -34,8 +34,6 @@ public static class Values
     {
         DateTime d => d.Kind == DateTimeKind.Utc ? d.ToLocalTime() : d,
         DateOnly d => d.ToDateTime(TimeOnly.MinValue),
-        DateTimeOffset o => o.LocalDateTime,
-        TimeSpan t => DateTime.MinValue.Add(t),
         string s => DateTime.Parse(s, CultureInfo.GetCultureInfo("en-US")),
         _ => Convert.ToDateTime(v, Inv),
     };
@@ -55,7 +53,6 @@ public static class Values
     {
         byte[] b => b,
         string s => System.Text.Encoding.UTF8.GetBytes(s),
-        Guid g => g.ToByteArray(),
         _ => throw new TdsException(257, $"Implicit conversion from data type {v.GetType().Name} to varbinary is not allowed."),
     };
 }
