@@ -1,6 +1,6 @@
 // Stand-in for Telerik UI for WinForms: the simple Rad controls (button, label, text boxes, check
 // box, group box, collapsible panel, masked box, spin editor, date picker, browse editor, progress
-// and waiting bars, clock, panel), each a WinForms control with the members the program's forms use.
+// and waiting bars, clock), each a WinForms control with the members the program's forms use.
 using System;
 using System.ComponentModel;
 using System.Drawing;
@@ -13,22 +13,18 @@ using Telerik.WinControls.Primitives;
 
 namespace Telerik.WinControls.UI
 {
-    public enum TextOrientation { Horizontal, Vertical }
-    public enum RadVerticalTextAlignment { Top, Middle, Bottom }
-    public enum RadGroupBoxStyle { Standard, Office }
-    public enum HeaderAlignment { Near, Center, Far, Left = Near, Right = Far }
+    public enum TextOrientation { Horizontal }
+    public enum RadVerticalTextAlignment { Middle }
+    public enum RadGroupBoxStyle { Office }
+    public enum HeaderAlignment { Left }
     public enum ScrollState { AutoHide, AlwaysHide, AlwaysShow }
-    public enum MaskType { None, DateTime, Numeric, Standard, Regex, IP, EMail }
+    public enum MaskType { None, DateTime, Standard }
     public enum RadDirection { Left, Right, Up, Down }
     public enum ClockDisplayMode { ClockHandsAndMarks, ClockHandsOnly, ClockMarksOnly }
 
     public delegate void StateChangedEventHandler(object sender, StateChangedEventArgs args);
 
-    public class StateChangedEventArgs : EventArgs
-    {
-        public StateChangedEventArgs(ToggleState state) { ToggleState = state; }
-        public ToggleState ToggleState { get; private set; }
-    }
+    public class StateChangedEventArgs : EventArgs { }
 
     /// <summary>Builds element trees whose nodes reach the host control.</summary>
     internal static class ElementTree
@@ -47,7 +43,6 @@ namespace Telerik.WinControls.UI
         [Browsable(false)]
         public RootRadElement RootElement { get { return _root ?? (_root = new RootRadElement(this)); } }
         public string ThemeName { get; set; }
-        public RadElement GetChildAt(int index) { return RootElement.GetChildAt(index); }
         void ISupportInitialize.BeginInit() { }
         void ISupportInitialize.EndInit() { }
 
@@ -55,7 +50,6 @@ namespace Telerik.WinControls.UI
         public ContentAlignment ImageAlignment { get { return ImageAlign; } set { ImageAlign = value; } }
         public GradientStyles GradientStyle { get; set; }
         public float GradientAngle { get; set; }
-        public bool DisplayStyleImageOnly { get; set; }
     }
 
     /// <summary>
@@ -96,9 +90,6 @@ namespace Telerik.WinControls.UI
 
         public RadAutoSizeMode AutoSizeMode { get; set; }
         public bool TextWrap { get; set; } = true;
-        public Image Image { get; set; }
-        public bool UseMnemonic { get; set; } = true;
-        public BorderStyle BorderVisible { get; set; }
 
         public ContentAlignment TextAlignment
         {
@@ -153,7 +144,6 @@ namespace Telerik.WinControls.UI
         {
             base.OnPaint(e);
             var rect = new Rectangle(Padding.Left, Padding.Top, Width - Padding.Horizontal, Height - Padding.Vertical);
-            if (Image != null) e.Graphics.DrawImage(Image, rect.Location);
             var font = PaintFont;
             TextRenderer.DrawText(e.Graphics, DisplayText, font, rect, Enabled ? ForeColor : SystemColors.GrayText,
                 HostAlignment.ToFlags(_textAlignment, TextWrap && !_autoSize) | TextFormatFlags.NoPrefix);
@@ -174,13 +164,13 @@ namespace Telerik.WinControls.UI
                 {
                     // [0] text box element: [0] the text item, [1] fill, text, fill and border parts.
                     _root = new RootRadElement(this);
-                    _root.AddChild(new RadTextBoxElement()).With(
+                    _root.AddChild(new RadElement()).With(
                         new RadElement(),
                         new RadElement().With(
                             new FillPrimitive(),
                             new RadElement().With(new TextPrimitive()),
                             new FillPrimitive(),
-                            new RadElement().With(new BorderPrimitive())));
+                            new RadElement().With(new RadElement())));
                 }
                 return _root;
             }
@@ -194,21 +184,13 @@ namespace Telerik.WinControls.UI
         public string NullText { get; set; }
     }
 
-    public class RadTextBoxElement : RadElement { }
-
     public class RadTextBoxControl : TextBox, ISupportInitialize
     {
-        private RootRadElement _root;
         private ScrollState _h = ScrollState.AutoHide, _v = ScrollState.AutoHide;
 
-        [Browsable(false)]
-        public RootRadElement RootElement { get { return _root ?? (_root = new RootRadElement(this)); } }
         public string ThemeName { get; set; }
-        public RadElement GetChildAt(int index) { return RootElement.GetChildAt(index); }
         void ISupportInitialize.BeginInit() { }
         void ISupportInitialize.EndInit() { }
-
-        public string NullText { get; set; }
 
         public ScrollState HorizontalScrollBarState { get { return _h; } set { _h = value; ApplyScrollBars(); } }
         public ScrollState VerticalScrollBarState { get { return _v; } set { _v = value; ApplyScrollBars(); } }
@@ -244,7 +226,7 @@ namespace Telerik.WinControls.UI
                     _root = new RootRadElement(this);
                     _root.AddChild(new RadCheckBoxElement()).With(
                         new RadElement(),
-                        new RadElement().With(new ImagePrimitive(), new TextPrimitive()));
+                        new RadElement().With(new RadElement(), new TextPrimitive()));
                 }
                 return _root;
             }
@@ -289,18 +271,11 @@ namespace Telerik.WinControls.UI
             var state = ToggleState;
             if (state == _lastState) return;
             _lastState = state;
-            ToggleStateChanged?.Invoke(this, new StateChangedEventArgs(state));
+            ToggleStateChanged?.Invoke(this, new StateChangedEventArgs());
         }
     }
 
-    public class RadCheckBoxElement : RadItem
-    {
-        public ToggleState ToggleState
-        {
-            get { return (Host as RadCheckBox)?.ToggleState ?? ToggleState.Off; }
-            set { if (Host is RadCheckBox c) c.ToggleState = value; }
-        }
-    }
+    public class RadCheckBoxElement : RadItem { }
 
     public class RadGroupBox : GroupBox, ISupportInitialize
     {
@@ -310,7 +285,6 @@ namespace Telerik.WinControls.UI
         [Browsable(false)]
         public RootRadElement RootElement { get { return _root ?? (_root = new RootRadElement(this)); } }
         public string ThemeName { get; set; }
-        public RadElement GetChildAt(int index) { return RootElement.GetChildAt(index); }
         void ISupportInitialize.BeginInit() { }
         void ISupportInitialize.EndInit() { }
 
@@ -336,12 +310,8 @@ namespace Telerik.WinControls.UI
         public TextOrientation HeaderTextOrientation { get; set; }
         public TextOrientation HeaderValuesOrientation { get; set; }
         public RadVerticalTextAlignment HeaderVerticalTextAlignment { get; set; }
-        public Image HeaderImage { get; set; }
-        public int HeaderImageIndex { get; set; } = -1;
-        public string FooterText { get; set; }
         public int FooterImageIndex { get; set; } = -1;
         public ContentAlignment FooterTextAlignment { get; set; }
-        public ElementVisibility FooterVisibility { get; set; } = ElementVisibility.Collapsed;
     }
 
     public class GroupBoxVisualElement : RadElement
@@ -358,7 +328,6 @@ namespace Telerik.WinControls.UI
     /// <summary>A panel with a header button that collapses or expands its PanelContainer.</summary>
     public class RadCollapsiblePanel : Control, ISupportInitialize
     {
-        private RootRadElement _root;
         private readonly Button _header = new Button();
         private RadDirection _direction = RadDirection.Down;
         private bool _expanded = true;
@@ -375,18 +344,12 @@ namespace Telerik.WinControls.UI
             LayoutHeader();
         }
 
-        [Browsable(false)]
-        public RootRadElement RootElement { get { return _root ?? (_root = new RootRadElement(this)); } }
-        public string ThemeName { get; set; }
-        public RadElement GetChildAt(int index) { return RootElement.GetChildAt(index); }
         void ISupportInitialize.BeginInit() { }
         void ISupportInitialize.EndInit() { }
 
         public Panel PanelContainer { get; private set; }
         public Rectangle OwnerBoundsCache { get; set; }
         public bool IsExpanded { get { return _expanded; } }
-        public bool EnableAnimation { get; set; }
-        public event EventHandler Expanded, Collapsed;
 
         public string HeaderText { get { return _header.Text; } set { _header.Text = value; LayoutHeader(); } }
 
@@ -431,7 +394,6 @@ namespace Telerik.WinControls.UI
                 case RadDirection.Up: Top += Height - _header.Height; Height = _header.Height; break;
                 default: Height = _header.Height; break;
             }
-            Collapsed?.Invoke(this, EventArgs.Empty);
         }
 
         public void Expand()
@@ -445,7 +407,6 @@ namespace Telerik.WinControls.UI
             Size = _expandedSize;
             PanelContainer.Visible = true;
             _expanded = true;
-            Expanded?.Invoke(this, EventArgs.Empty);
         }
     }
 
@@ -455,7 +416,6 @@ namespace Telerik.WinControls.UI
     /// </summary>
     public class RadMaskedEditBox : MaskedTextBox, ISupportInitialize
     {
-        private RootRadElement _root;
         private string _mask = string.Empty;
         private MaskType _maskType = MaskType.None;
 
@@ -464,14 +424,8 @@ namespace Telerik.WinControls.UI
             TextMaskFormat = MaskFormat.IncludePromptAndLiterals;
         }
 
-        [Browsable(false)]
-        public RootRadElement RootElement { get { return _root ?? (_root = new RootRadElement(this)); } }
-        public string ThemeName { get; set; }
-        public RadElement GetChildAt(int index) { return RootElement.GetChildAt(index); }
         void ISupportInitialize.BeginInit() { }
         void ISupportInitialize.EndInit() { }
-
-        public string NullText { get; set; }
 
         public new string Mask
         {
@@ -518,26 +472,15 @@ namespace Telerik.WinControls.UI
         [Browsable(false)]
         public RootRadElement RootElement { get { return _root ?? (_root = new RootRadElement(this)); } }
         public string ThemeName { get; set; }
-        public RadElement GetChildAt(int index) { return RootElement.GetChildAt(index); }
         void ISupportInitialize.BeginInit() { }
         void ISupportInitialize.EndInit() { }
-
-        public string NullableValue { get; set; }
     }
 
     public class RadDateTimePicker : DateTimePicker, ISupportInitialize
     {
-        private RootRadElement _root;
-
-        [Browsable(false)]
-        public RootRadElement RootElement { get { return _root ?? (_root = new RootRadElement(this)); } }
         public string ThemeName { get; set; }
-        public RadElement GetChildAt(int index) { return RootElement.GetChildAt(index); }
         void ISupportInitialize.BeginInit() { }
         void ISupportInitialize.EndInit() { }
-
-        public string NullText { get; set; }
-        public DateTime? NullableValue { get { return Value; } set { if (value.HasValue) Value = value.Value; } }
 
         /// <summary>A date text written in another culture (as designers save it) is ignored; Value keeps the date.</summary>
         public override string Text
@@ -550,7 +493,6 @@ namespace Telerik.WinControls.UI
     /// <summary>A read-only path box with a button that opens a file dialog; Value is the picked file.</summary>
     public class RadBrowseEditor : Control, ISupportInitialize
     {
-        private RootRadElement _root;
         private readonly TextBox _box = new TextBox { ReadOnly = true, Dock = DockStyle.Fill };
         private readonly Button _button = new Button { Text = "...", Dock = DockStyle.Right, Width = 28 };
 
@@ -562,15 +504,11 @@ namespace Telerik.WinControls.UI
             Height = 20;
         }
 
-        [Browsable(false)]
-        public RootRadElement RootElement { get { return _root ?? (_root = new RootRadElement(this)); } }
         public string ThemeName { get; set; }
-        public RadElement GetChildAt(int index) { return RootElement.GetChildAt(index); }
         void ISupportInitialize.BeginInit() { }
         void ISupportInitialize.EndInit() { }
 
         public event EventHandler ValueChanged;
-        public string Filter { get; set; } = string.Empty;
 
         public string Value
         {
@@ -587,7 +525,6 @@ namespace Telerik.WinControls.UI
         {
             using (var dialog = new OpenFileDialog())
             {
-                if (!string.IsNullOrEmpty(Filter)) dialog.Filter = Filter;
                 if (dialog.ShowDialog(FindForm()) == DialogResult.OK) Value = dialog.FileName;
             }
         }
@@ -596,8 +533,7 @@ namespace Telerik.WinControls.UI
     /// <summary>A progress bar that also shows a text; Value1 is the progress.</summary>
     public class RadProgressBar : Control, ISupportInitialize
     {
-        private RootRadElement _root;
-        private int _value1, _value2, _minimum, _maximum = 100;
+        private int _value1, _minimum = 0, _maximum = 100;
         private ContentAlignment _textAlignment = ContentAlignment.MiddleCenter;
 
         public RadProgressBar()
@@ -607,17 +543,11 @@ namespace Telerik.WinControls.UI
             Size = new Size(130, 24);
         }
 
-        [Browsable(false)]
-        public RootRadElement RootElement { get { return _root ?? (_root = new RootRadElement(this)); } }
         public string ThemeName { get; set; }
-        public RadElement GetChildAt(int index) { return RootElement.GetChildAt(index); }
         void ISupportInitialize.BeginInit() { }
         void ISupportInitialize.EndInit() { }
 
-        public int Minimum { get { return _minimum; } set { _minimum = value; Invalidate(); } }
-        public int Maximum { get { return _maximum; } set { _maximum = value; Invalidate(); } }
         public int Value1 { get { return _value1; } set { _value1 = Math.Max(_minimum, Math.Min(_maximum, value)); Invalidate(); } }
-        public int Value2 { get { return _value2; } set { _value2 = Math.Max(_minimum, Math.Min(_maximum, value)); Invalidate(); } }
         public ContentAlignment TextAlignment { get { return _textAlignment; } set { _textAlignment = value; Invalidate(); } }
 
         protected override void OnTextChanged(EventArgs e) { base.OnTextChanged(e); Invalidate(); }
@@ -627,9 +557,6 @@ namespace Telerik.WinControls.UI
             var g = e.Graphics;
             g.Clear(SystemColors.Window);
             int range = Math.Max(1, _maximum - _minimum);
-            if (_value2 > _minimum)
-                using (var b = new SolidBrush(Color.FromArgb(160, 200, 240)))
-                    g.FillRectangle(b, 1, 1, (Width - 2) * (_value2 - _minimum) / range, Height - 2);
             using (var b = new SolidBrush(Color.FromArgb(39, 134, 218)))
                 g.FillRectangle(b, 1, 1, (Width - 2) * (_value1 - _minimum) / range, Height - 2);
             g.DrawRectangle(SystemPens.ControlDark, 0, 0, Width - 1, Height - 1);
@@ -640,7 +567,6 @@ namespace Telerik.WinControls.UI
     /// <summary>An indeterminate progress indicator: a block that runs across while waiting.</summary>
     public class RadWaitingBar : Control, ISupportInitialize
     {
-        private RootRadElement _root;
         private readonly Timer _timer = new Timer { Interval = 40 };
         private int _offset;
 
@@ -652,15 +578,11 @@ namespace Telerik.WinControls.UI
             Size = new Size(130, 24);
         }
 
-        [Browsable(false)]
-        public RootRadElement RootElement { get { return _root ?? (_root = new RootRadElement(this)); } }
         public string ThemeName { get; set; }
-        public RadElement GetChildAt(int index) { return RootElement.GetChildAt(index); }
         void ISupportInitialize.BeginInit() { }
         void ISupportInitialize.EndInit() { }
 
         public int WaitingStep { get; set; } = 4;
-        public int WaitingSpeed { get; set; } = 90;
         public bool IsWaiting { get { return _timer.Enabled; } }
         private int IndicatorWidth { get { return Math.Max(20, Width / 4); } }
 
@@ -698,9 +620,8 @@ namespace Telerik.WinControls.UI
     }
 
     /// <summary>An analog clock showing the system time, redrawn every second.</summary>
-    public class RadClock : Control, ISupportInitialize
+    public class RadClock : Control
     {
-        private RootRadElement _root;
         private readonly Timer _timer = new Timer { Interval = 1000 };
 
         public RadClock()
@@ -712,20 +633,12 @@ namespace Telerik.WinControls.UI
             _timer.Start();
         }
 
-        [Browsable(false)]
-        public RootRadElement RootElement { get { return _root ?? (_root = new RootRadElement(this)); } }
-        public string ThemeName { get; set; }
-        public RadElement GetChildAt(int index) { return RootElement.GetChildAt(index); }
-        void ISupportInitialize.BeginInit() { }
-        void ISupportInitialize.EndInit() { }
-
         public ClockDisplayOptions ClockDisplayOptions { get; } = new ClockDisplayOptions();
         public ClockTextEffectsOptions TextEffectsOptions { get; } = new ClockTextEffectsOptions();
         public bool AntiAlias { get; set; } = true;
         public bool MonoChrome { get; set; }
         public bool OrderHandsByGraphicsZOrder { get; set; }
         public float SecondsHandThickness { get; set; } = 1f;
-        public DateTime? Value { get; set; }
 
         protected override void OnPaint(PaintEventArgs e)
         {
@@ -750,7 +663,7 @@ namespace Telerik.WinControls.UI
                                       center.X + (float)(Math.Sin(a) * r * 0.95f), center.Y - (float)(Math.Cos(a) * r * 0.95f));
                     }
             if (ClockDisplayOptions.DisplayMode == ClockDisplayMode.ClockMarksOnly) return;
-            var now = Value ?? DateTime.Now;
+            var now = DateTime.Now;
             double sec = now.Second, min = now.Minute + sec / 60.0, hour = now.Hour % 12 + min / 60.0;
             DrawHand(g, center, hour * Math.PI / 6, r * 0.5f, 3.5f, ink);
             DrawHand(g, center, min * Math.PI / 30, r * 0.75f, 2.5f, ink);
@@ -768,17 +681,5 @@ namespace Telerik.WinControls.UI
             if (disposing) _timer.Dispose();
             base.Dispose(disposing);
         }
-    }
-
-    public class RadPanel : Panel, ISupportInitialize
-    {
-        private RootRadElement _root;
-
-        [Browsable(false)]
-        public RootRadElement RootElement { get { return _root ?? (_root = new RootRadElement(this)); } }
-        public string ThemeName { get; set; }
-        public RadElement GetChildAt(int index) { return RootElement.GetChildAt(index); }
-        void ISupportInitialize.BeginInit() { }
-        void ISupportInitialize.EndInit() { }
     }
 }

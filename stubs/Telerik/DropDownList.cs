@@ -14,11 +14,7 @@ namespace Telerik.WinControls.UI.Data
 {
     public delegate void PositionChangedEventHandler(object sender, PositionChangedEventArgs e);
 
-    public class PositionChangedEventArgs : EventArgs
-    {
-        public PositionChangedEventArgs(int position) { Position = position; }
-        public int Position { get; private set; }
-    }
+    public class PositionChangedEventArgs : EventArgs { }
 }
 
 namespace Telerik.WinControls.UI
@@ -30,15 +26,9 @@ namespace Telerik.WinControls.UI
         private bool _valueSet;
 
         public RadListDataItem() { }
-        public RadListDataItem(string text) { Text = text; }
-        public RadListDataItem(string text, object value) { Text = text; Value = value; }
 
         public string Text { get; set; } = string.Empty;
         public object DataBoundItem { get; internal set; }
-        public object Tag { get; set; }
-        public bool Enabled { get; set; } = true;
-        public Image Image { get; set; }
-        public bool Selected { get; internal set; }
         internal bool IsBound { get; set; }
 
         /// <summary>The value set, or the text when none was set.</summary>
@@ -54,19 +44,6 @@ namespace Telerik.WinControls.UI
     public class RadListDataItemCollection : Collection<RadListDataItem>
     {
         internal Action Changed;
-
-        public void AddRange(IEnumerable<RadListDataItem> items)
-        {
-            foreach (var item in items) base.InsertItem(Count, item);
-            Changed?.Invoke();
-        }
-
-        public RadListDataItem Add(string text)
-        {
-            var item = new RadListDataItem(text);
-            Add(item);
-            return item;
-        }
 
         protected override void InsertItem(int index, RadListDataItem item) { base.InsertItem(index, item); Changed?.Invoke(); }
         protected override void RemoveItem(int index) { base.RemoveItem(index); Changed?.Invoke(); }
@@ -90,7 +67,6 @@ namespace Telerik.WinControls.UI
     /// </summary>
     public class RadDropDownList : UserControl, ISupportInitialize
     {
-        private RootRadElement _root;
         private readonly ComboBox _combo = new ComboBox();
         private readonly RadListDataItemCollection _items = new RadListDataItemCollection();
         private object _dataSource;
@@ -126,10 +102,7 @@ namespace Telerik.WinControls.UI
             Size = new Size(125, _combo.PreferredHeight);
         }
 
-        [Browsable(false)]
-        public RootRadElement RootElement { get { return _root ?? (_root = new RootRadElement(this)); } }
         public string ThemeName { get; set; }
-        public RadElement GetChildAt(int index) { return RootElement.GetChildAt(index); }
         void ISupportInitialize.BeginInit() { }
         void ISupportInitialize.EndInit() { }
 
@@ -140,8 +113,6 @@ namespace Telerik.WinControls.UI
         public string NullText { get; set; }
         public string AutoCompleteDisplayMember { get; set; }
         public string AutoCompleteValueMember { get; set; }
-        public AutoCompleteMode AutoCompleteMode { get; set; }
-        public bool SortStyle { get; set; }
 
         public RadDropDownStyle DropDownStyle
         {
@@ -219,11 +190,6 @@ namespace Telerik.WinControls.UI
                 _combo.Text = value;
             }
         }
-
-        public void BeginUpdate() { _combo.BeginUpdate(); }
-        public void EndUpdate() { _combo.EndUpdate(); }
-        public void ShowDropDown() { _combo.DroppedDown = true; }
-        public void CloseDropDown() { _combo.DroppedDown = false; }
 
         protected override void OnGotFocus(EventArgs e) { base.OnGotFocus(e); _combo.Focus(); }
 
@@ -303,11 +269,10 @@ namespace Telerik.WinControls.UI
         {
             if (_refreshing) return;
             int index = _combo.SelectedIndex;
-            for (int i = 0; i < _items.Count; i++) _items[i].Selected = i == index;
             if (index != _lastIndex)
             {
                 _lastIndex = index;
-                SelectedIndexChanged?.Invoke(this, new PositionChangedEventArgs(index));
+                SelectedIndexChanged?.Invoke(this, new PositionChangedEventArgs());
             }
             var value = SelectedValue;
             if (!ValuesEqual(value, _lastValue))

@@ -11,9 +11,9 @@ using System.Windows.Forms;
 
 namespace Telerik.WinControls
 {
-    public enum ElementVisibility { Visible, Hidden, Collapsed }
-    public enum RadAutoSizeMode { Auto, FitToAvailableSize, WrapAroundChildren }
-    public enum GradientStyles { Solid, Linear, Radial, Glass, OfficeGlass, OfficeGlassRect, Vista, Gel, Lines }
+    public enum ElementVisibility { Visible, Collapsed }
+    public enum RadAutoSizeMode { WrapAroundChildren }
+    public enum GradientStyles { Linear }
     public enum RadDropDownStyle { DropDown, DropDownList }
     public enum ToggleState { Off, On, Indeterminate }
 
@@ -39,9 +39,6 @@ namespace Telerik.WinControls
             set { _host = value; }
         }
 
-        public RadElement Parent { get { return _parent; } }
-        public IList<RadElement> Children { get { return _children; } }
-
         public RadElement AddChild(RadElement child)
         {
             child._parent = this;
@@ -64,10 +61,6 @@ namespace Telerik.WinControls
         public Color BackColor2 { get; set; }
         public Color BackColor3 { get; set; }
         public Color BackColor4 { get; set; }
-        public GradientStyles GradientStyle { get; set; }
-        public float GradientAngle { get; set; }
-        public int NumberOfColors { get; set; }
-        public Color BorderColor { get; set; }
 
         public virtual Color ForeColor
         {
@@ -79,12 +72,6 @@ namespace Telerik.WinControls
         {
             get { return _text; }
             set { _text = value ?? string.Empty; ApplyToHost(c => c.Text = _text); }
-        }
-
-        public virtual Font Font
-        {
-            get { return Host?.Font; }
-            set { if (value != null) ApplyToHost(c => c.Font = value); }
         }
 
         public string CustomFont
@@ -119,18 +106,9 @@ namespace Telerik.WinControls
         public RadAutoSizeMode AutoSizeMode { get; set; }
         public bool CanFocus { get; set; }
         public bool StretchVertically { get; set; }
-        public bool StretchHorizontally { get; set; }
         public bool ShouldHandleMouseInput { get; set; } = true;
-        public bool ShouldPaint { get; set; } = true;
-        public bool AutoSize { get; set; } = true;
-        public Padding Padding { get; set; }
-        public Padding Margin { get; set; }
-        public Size MinSize { get; set; }
-        public Size MaxSize { get; set; }
         public string Name { get; set; }
-        public object Tag { get; set; }
         public bool UseCompatibleTextRendering { get; set; }
-        public bool EnableElementShadow { get; set; }
 
         public virtual ElementVisibility Visibility
         {
@@ -180,11 +158,8 @@ namespace Telerik.WinControls
         private TextImageRelation _textImageRelation = TextImageRelation.ImageBeforeText;
 
         public RadItem() { }
-        public RadItem(string text) { Text = text; }
 
         public event EventHandler Click;
-        public event EventHandler DoubleClick;
-        public event EventHandler TextChanged;
 
         /// <summary>Raised when something shown changes, so an owner can redraw or lay out.</summary>
         internal event EventHandler AppearanceChanged;
@@ -197,7 +172,6 @@ namespace Telerik.WinControls
                 {
                     _stripItem = CreateToolStripItem();
                     _stripItem.Click += (s, e) => PerformClick();
-                    _stripItem.DoubleClick += (s, e) => OnDoubleClick(e);
                     SyncToolStripItem();
                 }
                 return _stripItem;
@@ -221,7 +195,7 @@ namespace Telerik.WinControls
         }
 
         private Font _customStripFont;
-        public override Font Font
+        public Font Font
         {
             get { return _customStripFont ?? _stripItem?.Font; }
             set { _customStripFont = value; Changed(); }
@@ -241,7 +215,6 @@ namespace Telerik.WinControls
             {
                 base.Text = value;
                 Changed();
-                TextChanged?.Invoke(this, EventArgs.Empty);
             }
         }
 
@@ -261,7 +234,6 @@ namespace Telerik.WinControls
         }
 
         protected virtual void OnClick(EventArgs e) { Click?.Invoke(this, e); }
-        protected virtual void OnDoubleClick(EventArgs e) { DoubleClick?.Invoke(this, e); }
     }
 
     /// <summary>An ordered collection of items that tells its owner about additions and removals.</summary>
@@ -299,7 +271,6 @@ namespace Telerik.WinControls
     /// <summary>Base of the shapes a shaped form or element can take.</summary>
     public abstract class ElementShape : Component
     {
-        protected ElementShape() { }
         protected ElementShape(IContainer container) { container?.Add(this); }
         public bool IsRightToLeft { get; set; }
         public abstract GraphicsPath CreatePath(Rectangle bounds);
@@ -308,9 +279,7 @@ namespace Telerik.WinControls
     /// <summary>A rectangle with rounded corners.</summary>
     public class RoundRectShape : ElementShape
     {
-        public RoundRectShape() { }
         public RoundRectShape(IContainer container) : base(container) { }
-        public RoundRectShape(int radius) { Radius = radius; }
 
         public int Radius { get; set; } = 5;
         public bool TopLeftRounded { get; set; } = true;
@@ -395,9 +364,6 @@ namespace Telerik.WinControls.Primitives
     /// <summary>Background fill of an element; its colours apply to the host control.</summary>
     public class FillPrimitive : RadElement { }
 
-    /// <summary>Border of an element.</summary>
-    public class BorderPrimitive : RadElement { }
-
     /// <summary>Text of an element; colours, text and alignment apply to the host control.</summary>
     public class TextPrimitive : RadElement
     {
@@ -407,25 +373,14 @@ namespace Telerik.WinControls.Primitives
             set { TextAlignment = value; }
         }
     }
-
-    public class ImagePrimitive : RadElement { }
 }
 
 namespace Telerik.WinControls.Themes
 {
     /// <summary>Theme component: accepted by the designers, draws nothing special.</summary>
-    public class RadThemeComponentBase : Component
-    {
-        public RadThemeComponentBase() { }
-        public RadThemeComponentBase(IContainer container) { container?.Add(this); }
-        public virtual string ThemeName { get { return GetType().Name.Replace("Theme", string.Empty); } }
-    }
-
-    public class TelerikMetroTheme : RadThemeComponentBase
+    public class TelerikMetroTheme : Component
     {
         public TelerikMetroTheme() { }
-        public TelerikMetroTheme(IContainer container) : base(container) { }
-        public override string ThemeName { get { return "TelerikMetro"; } }
     }
 }
 

@@ -24,7 +24,6 @@ namespace Telerik.WinControls.UI
         public RootRadElement RootElement { get { return _root ?? (_root = new RootRadElement(this)); } }
 
         public string ThemeName { get; set; }
-        public bool AllowTheming { get; set; } = true;
         public Color BackColorRadialCenter { get; set; }
         public ImageAlign BackgroundImageAlignment { get; set; }
         public SizeGripDisplay SizeGripDisplay
@@ -32,8 +31,6 @@ namespace Telerik.WinControls.UI
             get { return SizeGripStyle == SizeGripStyle.Hide ? SizeGripDisplay.Hide : SizeGripDisplay.Auto; }
             set { SizeGripStyle = value == SizeGripDisplay.Hide ? SizeGripStyle.Hide : value == SizeGripDisplay.Show ? SizeGripStyle.Show : SizeGripStyle.Auto; }
         }
-
-        public RadElement GetChildAt(int index) { return RootElement.GetChildAt(index); }
 
         private bool _closing;
 
@@ -108,9 +105,6 @@ namespace Telerik.WinControls.UI
             set { _shape = value; ApplyShape(); }
         }
 
-        public Color BorderColor { get; set; } = Color.Gray;
-        public int BorderWidth { get; set; } = 1;
-
         protected override void OnSizeChanged(EventArgs e)
         {
             base.OnSizeChanged(e);
@@ -134,6 +128,6 @@ namespace System.Windows.Forms
     /// </summary>
     public enum ImageAlign
     {
-        TopLeft, TopCenter, TopRight, MiddleLeft, MiddleCenter, MiddleRight, BottomLeft, BottomCenter, BottomRight
+        MiddleCenter
     }
 }

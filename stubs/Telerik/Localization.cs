@@ -1,9 +1,7 @@
 // Stand-in for Telerik UI for WinForms: localisation providers. LocalizationProvider<T> holds the
 // current provider of each kind; RadGridLocalizationProvider and RadMessageLocalizationProvider give
-// the English text of each string id, and subclasses (the program's Spanish providers) override
+// each string id back as its text, and subclasses (the program's Spanish providers) override
 // GetLocalizedString.
-using System;
-using System.Collections.Generic;
 
 namespace Telerik.WinControls.Localization
 {
@@ -12,16 +10,10 @@ namespace Telerik.WinControls.Localization
     {
         private static T _current;
 
-        public static event EventHandler CurrentProviderChanged;
-
         public static T CurrentProvider
         {
             get { return _current ?? (_current = new T()); }
-            set
-            {
-                _current = value;
-                CurrentProviderChanged?.Invoke(value, EventArgs.Empty);
-            }
+            set { _current = value; }
         }
 
         /// <summary>The text for an id; the id itself when the provider has none.</summary>
@@ -45,24 +37,8 @@ namespace Telerik.WinControls
         public const string Yes = "Yes";
     }
 
-    /// <summary>English captions of the RadMessageBox buttons.</summary>
-    public class RadMessageLocalizationProvider : LocalizationProvider<RadMessageLocalizationProvider>
-    {
-        public override string GetLocalizedString(string id)
-        {
-            switch (id)
-            {
-                case RadMessageControlStringId.Abort: return "Abort";
-                case RadMessageControlStringId.Cancel: return "Cancel";
-                case RadMessageControlStringId.Ignore: return "Ignore";
-                case RadMessageControlStringId.No: return "No";
-                case RadMessageControlStringId.OK: return "OK";
-                case RadMessageControlStringId.Retry: return "Retry";
-                case RadMessageControlStringId.Yes: return "Yes";
-                default: return base.GetLocalizedString(id);
-            }
-        }
-    }
+    /// <summary>Captions of the RadMessageBox buttons: the id itself unless a subclass says otherwise.</summary>
+    public class RadMessageLocalizationProvider : LocalizationProvider<RadMessageLocalizationProvider> { }
 }
 
 namespace Telerik.WinControls.UI.Localization
@@ -205,147 +181,6 @@ namespace Telerik.WinControls.UI.Localization
         public const string UnpinRowMenuItem = "UnpinRowMenuItem";
     }
 
-    /// <summary>English texts of the grid.</summary>
-    public class RadGridLocalizationProvider : LocalizationProvider<RadGridLocalizationProvider>
-    {
-        private static readonly Dictionary<string, string> English = new Dictionary<string, string>
-        {
-            { RadGridStringId.AddNewRowString, "Click here to add a new row" },
-            { RadGridStringId.BestFitMenuItem, "Best Fit" },
-            { RadGridStringId.ClearSortingMenuItem, "Clear Sorting" },
-            { RadGridStringId.ClearValueMenuItem, "Clear Value" },
-            { RadGridStringId.ColumnChooserFormCaption, "Column Chooser" },
-            { RadGridStringId.ColumnChooserFormMessage, "Drag a column header from the\ngrid here to remove it from\nthe current view." },
-            { RadGridStringId.ColumnChooserMenuItem, "Column Chooser" },
-            { RadGridStringId.CompositeFilterFormErrorCaption, "Filter Error" },
-            { RadGridStringId.CompositeFilterFunctionPatternChooseOne, "[Choose one]" },
-            { RadGridStringId.CompositeFilterFunctionPatternContainsValue1, "contains [Value1]" },
-            { RadGridStringId.CompositeFilterFunctionPatternDoesNotContainValue1, "does not contain [Value1]" },
-            { RadGridStringId.CompositeFilterFunctionPatternEndsWithValue1, "ends with [Value1]" },
-            { RadGridStringId.CompositeFilterFunctionPatternEqualToValue1, "equals [Value1]" },
-            { RadGridStringId.CompositeFilterFunctionPatternIsBetweenValue1AndValue2, "is between [Value1] and [Value2]" },
-            { RadGridStringId.CompositeFilterFunctionPatternIsGreaterThanOrEqualValue1, "is greater than or equal to [Value1]" },
-            { RadGridStringId.CompositeFilterFunctionPatternIsGreaterThanValue1, "is greater than [Value1]" },
-            { RadGridStringId.CompositeFilterFunctionPatternIsLessThanOrEqualToValue1, "is less than or equal to [Value1]" },
-            { RadGridStringId.CompositeFilterFunctionPatternIsLessThanValue1, "is less than [Value1]" },
-            { RadGridStringId.CompositeFilterFunctionPatternIsNotBetweenValue1AndValue1, "is not between [Value1] and [Value2]" },
-            { RadGridStringId.CompositeFilterFunctionPatternIsNotEqualToValue1, "is not equal to [Value1]" },
-            { RadGridStringId.CompositeFilterFunctionPatternRuleAppliesOn, "Rule applies on: " },
-            { RadGridStringId.CompositeFilterFunctionPatternStartsWithValue1, "starts with [Value1]" },
-            { RadGridStringId.ConditionalFormattingBtnAdd, "Add new rule" },
-            { RadGridStringId.ConditionalFormattingBtnApply, "Apply" },
-            { RadGridStringId.ConditionalFormattingBtnCancel, "Cancel" },
-            { RadGridStringId.ConditionalFormattingBtnExpression, "Expression editor" },
-            { RadGridStringId.ConditionalFormattingBtnOK, "OK" },
-            { RadGridStringId.ConditionalFormattingBtnRemove, "Remove" },
-            { RadGridStringId.ConditionalFormattingCaption, "Conditional Formatting Rules Manager" },
-            { RadGridStringId.ConditionalFormattingChkApplyOnSelectedRows, "Apply this format if the row is selected" },
-            { RadGridStringId.ConditionalFormattingChkApplyToRow, "Apply this formatting to the entire row" },
-            { RadGridStringId.ConditionalFormattingConditionColumn, "Condition" },
-            { RadGridStringId.ConditionalFormattingGrpConditions, "Rules" },
-            { RadGridStringId.ConditionalFormattingGrpProperties, "Rule Properties" },
-            { RadGridStringId.ConditionalFormattingLblColumn, "Format only cells with" },
-            { RadGridStringId.ConditionalFormattingLblFormat, "Format" },
-            { RadGridStringId.ConditionalFormattingLblName, "Rule name" },
-            { RadGridStringId.ConditionalFormattingLblType, "Cell value" },
-            { RadGridStringId.ConditionalFormattingLblValue1, "Value 1" },
-            { RadGridStringId.ConditionalFormattingLblValue2, "Value 2" },
-            { RadGridStringId.ConditionalFormattingMenuItem, "Conditional Formatting" },
-            { RadGridStringId.ConditionalFormattingMenuItemExpression, "Expression" },
-            { RadGridStringId.ConditionalFormattingSortAlphabetically, "Sort columns alphabetically" },
-            { RadGridStringId.ConditionalFormattingTextBoxExpression, "Expression:" },
-            { RadGridStringId.CopyMenuItem, "Copy" },
-            { RadGridStringId.CustomFilterDialogBtnCancel, "Cancel" },
-            { RadGridStringId.CustomFilterDialogBtnOk, "OK" },
-            { RadGridStringId.CustomFilterDialogCaption, "RadGridView Filter Dialog [{0}]" },
-            { RadGridStringId.CustomFilterDialogCheckBoxNot, "Not" },
-            { RadGridStringId.CustomFilterDialogFalse, "False" },
-            { RadGridStringId.CustomFilterDialogLabel, "Show rows where:" },
-            { RadGridStringId.CustomFilterDialogRbAnd, "And" },
-            { RadGridStringId.CustomFilterDialogRbOr, "Or" },
-            { RadGridStringId.CustomFilterDialogTrue, "True" },
-            { RadGridStringId.CustomFilterMenuItem, "Custom" },
-            { RadGridStringId.CutMenuItem, "Cut" },
-            { RadGridStringId.DeleteRowMenuItem, "Delete Row" },
-            { RadGridStringId.EditMenuItem, "Edit" },
-            { RadGridStringId.FilterByDate, "Filter by specific dates:" },
-            { RadGridStringId.FilterCompositeNotOperator, "NOT" },
-            { RadGridStringId.FilterFunctionContains, "Contains" },
-            { RadGridStringId.FilterFunctionDoesNotContain, "Does not contain" },
-            { RadGridStringId.FilterFunctionDuringLast7days, "During last 7 days" },
-            { RadGridStringId.FilterFunctionEndsWith, "Ends with" },
-            { RadGridStringId.FilterFunctionEqualTo, "Equals" },
-            { RadGridStringId.FilterFunctionGreaterThan, "Greater than" },
-            { RadGridStringId.FilterFunctionGreaterThanOrEqualTo, "Greater than or equal to" },
-            { RadGridStringId.FilterFunctionIsEmpty, "Is empty" },
-            { RadGridStringId.FilterFunctionIsNull, "Is null" },
-            { RadGridStringId.FilterFunctionLessThan, "Less than" },
-            { RadGridStringId.FilterFunctionLessThanOrEqualTo, "Less than or equal to" },
-            { RadGridStringId.FilterFunctionNoFilter, "No filter" },
-            { RadGridStringId.FilterFunctionNotBetween, "Not between" },
-            { RadGridStringId.FilterFunctionNotEqualTo, "Not equal to" },
-            { RadGridStringId.FilterFunctionNotIsEmpty, "Is not empty" },
-            { RadGridStringId.FilterFunctionNotIsNull, "Is not null" },
-            { RadGridStringId.FilterFunctionStartsWith, "Starts with" },
-            { RadGridStringId.FilterFunctionToday, "Today" },
-            { RadGridStringId.FilterFunctionYesterday, "Yesterday" },
-            { RadGridStringId.FilterFunctionsBetween, "Between" },
-            { RadGridStringId.FilterFunctionsCustom, "Custom" },
-            { RadGridStringId.FilterLogicalOperatorAnd, "AND" },
-            { RadGridStringId.FilterLogicalOperatorOr, "OR" },
-            { RadGridStringId.FilterMenuAvailableFilters, "Available Filters" },
-            { RadGridStringId.FilterMenuButtonCancel, "Cancel" },
-            { RadGridStringId.FilterMenuButtonOK, "OK" },
-            { RadGridStringId.FilterMenuClearFilters, "Clear Filter" },
-            { RadGridStringId.FilterMenuSearchBoxText, "Search..." },
-            { RadGridStringId.FilterMenuSelectionAll, "All" },
-            { RadGridStringId.FilterMenuSelectionAllSearched, "All Search Results" },
-            { RadGridStringId.FilterMenuSelectionNotNull, "Not Null" },
-            { RadGridStringId.FilterMenuSelectionNull, "Null" },
-            { RadGridStringId.FilterOperatorBetween, "Between" },
-            { RadGridStringId.FilterOperatorContains, "Contains" },
-            { RadGridStringId.FilterOperatorCustom, "Custom" },
-            { RadGridStringId.FilterOperatorDoesNotContain, "NotContains" },
-            { RadGridStringId.FilterOperatorEndsWith, "EndsWith" },
-            { RadGridStringId.FilterOperatorEqualTo, "Equals" },
-            { RadGridStringId.FilterOperatorGreaterThan, "GreaterThan" },
-            { RadGridStringId.FilterOperatorGreaterThanOrEqualTo, "GreaterThanOrEquals" },
-            { RadGridStringId.FilterOperatorIsContainedIn, "ContainedIn" },
-            { RadGridStringId.FilterOperatorIsEmpty, "IsEmpty" },
-            { RadGridStringId.FilterOperatorIsLike, "Like" },
-            { RadGridStringId.FilterOperatorIsNull, "IsNull" },
-            { RadGridStringId.FilterOperatorLessThan, "LessThan" },
-            { RadGridStringId.FilterOperatorLessThanOrEqualTo, "LessThanOrEquals" },
-            { RadGridStringId.FilterOperatorNoFilter, "No filter" },
-            { RadGridStringId.FilterOperatorNotBetween, "NotBetween" },
-            { RadGridStringId.FilterOperatorNotEqualTo, "NotEquals" },
-            { RadGridStringId.FilterOperatorNotIsContainedIn, "NotContainedIn" },
-            { RadGridStringId.FilterOperatorNotIsEmpty, "NotEmpty" },
-            { RadGridStringId.FilterOperatorNotIsLike, "NotLike" },
-            { RadGridStringId.FilterOperatorNotIsNull, "NotNull" },
-            { RadGridStringId.FilterOperatorStartsWith, "StartsWith" },
-            { RadGridStringId.GroupByThisColumnMenuItem, "Group by this column" },
-            { RadGridStringId.GroupingPanelDefaultMessage, "Drag a column here to group by this column." },
-            { RadGridStringId.GroupingPanelHeader, "Group by:" },
-            { RadGridStringId.HideGroupMenuItem, "Hide Group" },
-            { RadGridStringId.HideMenuItem, "Hide Column" },
-            { RadGridStringId.NoDataText, "No data to display" },
-            { RadGridStringId.PasteMenuItem, "Paste" },
-            { RadGridStringId.PinAtBottomMenuItem, "Pin at bottom" },
-            { RadGridStringId.PinAtLeftMenuItem, "Pin at left" },
-            { RadGridStringId.PinAtRightMenuItem, "Pin at right" },
-            { RadGridStringId.PinAtTopMenuItem, "Pin at top" },
-            { RadGridStringId.PinMenuItem, "Pinned state" },
-            { RadGridStringId.SortAscendingMenuItem, "Sort Ascending" },
-            { RadGridStringId.SortDescendingMenuItem, "Sort Descending" },
-            { RadGridStringId.UngroupThisColumn, "Ungroup this column" },
-            { RadGridStringId.UnpinMenuItem, "Unpin Column" },
-            { RadGridStringId.UnpinRowMenuItem, "Unpin Row" },
-        };
-
-        public override string GetLocalizedString(string id)
-        {
-            return id != null && English.TryGetValue(id, out var text) ? text : base.GetLocalizedString(id);
-        }
-    }
+    /// <summary>Texts of the grid: the id itself unless a subclass says otherwise.</summary>
+    public class RadGridLocalizationProvider : LocalizationProvider<RadGridLocalizationProvider> { }
 }

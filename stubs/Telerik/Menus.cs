@@ -1,6 +1,6 @@
 // Stand-in for Telerik UI for WinForms: menus and menu items, the drop-down button, the status
-// strip with its label elements and separators, the panorama with tile groups and live tiles,
-// and the page view. Items are RadItems shown through WinForms tool strip items or buttons.
+// strip with its label elements and separators, and the panorama with tile groups and live tiles.
+// Items are RadItems shown through WinForms tool strip items or buttons.
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -10,9 +10,6 @@ using System.Windows.Forms;
 
 namespace Telerik.WinControls.UI
 {
-    public enum RadStatusBarLayoutStyle { Overflow, Stack }
-    public enum PageViewMode { Strip, Stack, Outlook, ExplorerBar, Backstage, NavigationView }
-
     /// <summary>Keeps a tool strip item collection in step with a RadItemCollection.</summary>
     internal static class StripSync
     {
@@ -26,47 +23,27 @@ namespace Telerik.WinControls.UI
 
     public class RadMenuItem : RadItem
     {
-        public RadMenuItem() { Items = new RadItemCollection(); StripSync.Attach(Items, ((ToolStripMenuItem)ToolStripItem).DropDownItems); }
-        public RadMenuItem(string text) : this() { Text = text; }
-        public RadMenuItem(string text, object tag) : this(text) { Tag = tag; }
-
-        public RadItemCollection Items { get; private set; }
-        public bool IsChecked { get { return ((ToolStripMenuItem)ToolStripItem).Checked; } set { ((ToolStripMenuItem)ToolStripItem).Checked = value; } }
-        public bool CheckOnClick { get { return ((ToolStripMenuItem)ToolStripItem).CheckOnClick; } set { ((ToolStripMenuItem)ToolStripItem).CheckOnClick = value; } }
-
         protected override ToolStripItem CreateToolStripItem() { return new ToolStripMenuItem(); }
-    }
-
-    public class RadMenuSeparatorItem : RadItem
-    {
-        protected override ToolStripItem CreateToolStripItem() { return new ToolStripSeparator(); }
     }
 
     public class RadMenu : MenuStrip, ISupportInitialize
     {
-        private RootRadElement _root;
-
         public RadMenu()
         {
             Items = new RadItemCollection();
             StripSync.Attach(Items, base.Items);
         }
 
-        [Browsable(false)]
-        public RootRadElement RootElement { get { return _root ?? (_root = new RootRadElement(this)); } }
         public string ThemeName { get; set; }
-        public RadElement GetChildAt(int index) { return RootElement.GetChildAt(index); }
         void ISupportInitialize.BeginInit() { }
         void ISupportInitialize.EndInit() { }
 
         public new RadItemCollection Items { get; private set; }
-        public bool AllItemsEqualHeight { get; set; }
     }
 
     /// <summary>A button that opens its Items as a drop-down menu.</summary>
     public class RadDropDownButton : Button, ISupportInitialize
     {
-        private RootRadElement _root;
         private readonly ContextMenuStrip _menu = new ContextMenuStrip();
 
         public RadDropDownButton()
@@ -75,17 +52,11 @@ namespace Telerik.WinControls.UI
             StripSync.Attach(Items, _menu.Items);
         }
 
-        [Browsable(false)]
-        public RootRadElement RootElement { get { return _root ?? (_root = new RootRadElement(this)); } }
         public string ThemeName { get; set; }
-        public RadElement GetChildAt(int index) { return RootElement.GetChildAt(index); }
         void ISupportInitialize.BeginInit() { }
         void ISupportInitialize.EndInit() { }
 
         public RadItemCollection Items { get; private set; }
-        public ContentAlignment TextAlignment { get { return TextAlign; } set { TextAlign = value; } }
-        public ContentAlignment ImageAlignment { get { return ImageAlign; } set { ImageAlign = value; } }
-        public bool ShowArrow { get; set; } = true;
 
         protected override void OnClick(EventArgs e)
         {
@@ -96,7 +67,6 @@ namespace Telerik.WinControls.UI
         protected override void OnPaint(PaintEventArgs pevent)
         {
             base.OnPaint(pevent);
-            if (!ShowArrow) return;
             int x = Width - 12, y = Height / 2 - 1;
             using (var b = new SolidBrush(Enabled ? ForeColor : SystemColors.GrayText))
                 pevent.Graphics.FillPolygon(b, new[] { new Point(x, y), new Point(x + 7, y), new Point(x + 3, y + 4) });
@@ -111,48 +81,37 @@ namespace Telerik.WinControls.UI
 
     public class RadStatusStrip : StatusStrip, ISupportInitialize
     {
-        private RootRadElement _root;
-
         public RadStatusStrip()
         {
             Items = new RadItemCollection();
             StripSync.Attach(Items, base.Items);
         }
 
-        [Browsable(false)]
-        public RootRadElement RootElement { get { return _root ?? (_root = new RootRadElement(this)); } }
         public string ThemeName { get; set; }
-        public RadElement GetChildAt(int index) { return RootElement.GetChildAt(index); }
         void ISupportInitialize.BeginInit() { }
         void ISupportInitialize.EndInit() { }
 
         public new RadItemCollection Items { get; private set; }
-        public new RadStatusBarLayoutStyle LayoutStyle { get; set; }
-
-        /// <summary>Lets a label element take the strip's spare width.</summary>
-        public void SetSpring(RadItem item, bool spring)
-        {
-            if (item.ToolStripItem is ToolStripStatusLabel label) label.Spring = spring;
-        }
     }
 
     /// <summary>A text (and image) item of a status strip.</summary>
     public class RadLabelElement : RadItem
     {
         public RadLabelElement() { }
-        public RadLabelElement(string text) { Text = text; }
         protected override ToolStripItem CreateToolStripItem() { return new ToolStripStatusLabel(); }
     }
 
     public class CommandBarSeparator : RadItem
     {
-        public Orientation Orientation { get; set; } = Orientation.Vertical;
         public bool VisibleInOverflowMenu { get; set; }
         protected override ToolStripItem CreateToolStripItem() { return new ToolStripSeparator(); }
     }
 
-    /// <summary>A tile: placed on its group's grid by Row, Column, RowSpan and ColSpan.</summary>
-    public class RadTileElement : RadItem
+    /// <summary>
+    /// A live tile: placed on its group's grid by Row, Column, RowSpan and ColSpan; shows its text
+    /// and image and raises Click when enabled.
+    /// </summary>
+    public class RadLiveTileElement : RadItem
     {
         private int _row, _column, _rowSpan = 1, _colSpan = 1;
 
@@ -160,18 +119,6 @@ namespace Telerik.WinControls.UI
         public int Column { get { return _column; } set { _column = value; Changed(); } }
         public int RowSpan { get { return _rowSpan; } set { _rowSpan = Math.Max(1, value); Changed(); } }
         public int ColSpan { get { return _colSpan; } set { _colSpan = Math.Max(1, value); Changed(); } }
-        public ImageLayout ImageLayout { get; set; }
-        public bool AllowDrag { get; set; }
-    }
-
-    /// <summary>A live tile: shows its text and image and raises Click when enabled.</summary>
-    public class RadLiveTileElement : RadTileElement
-    {
-        public RadLiveTileElement() { Items = new RadItemCollection(); }
-        public RadItemCollection Items { get; private set; }
-        public int ContentChangeInterval { get; set; }
-        public int AnimationFrames { get; set; }
-        public int AnimationInterval { get; set; }
     }
 
     /// <summary>A titled group of tiles in a panorama.</summary>
@@ -201,7 +148,6 @@ namespace Telerik.WinControls.UI
     /// </summary>
     public class RadPanorama : Panel, ISupportInitialize
     {
-        private RootRadElement _root;
         private readonly Dictionary<RadItem, Control> _shown = new Dictionary<RadItem, Control>();
         private Size _cellSize = new Size(200, 200);
         private int _rowsCount = 1;
@@ -211,35 +157,19 @@ namespace Telerik.WinControls.UI
         {
             AutoScroll = true;
             Groups = new RadItemCollection();
-            Items = new RadItemCollection();
-            foreach (var collection in new[] { Groups, Items })
-            {
-                collection.Inserted = (i, item) => { item.AppearanceChanged += ItemChanged; LayoutTiles(); };
-                collection.Removed = item => { item.AppearanceChanged -= ItemChanged; LayoutTiles(); };
-                collection.Cleared = LayoutTiles;
-            }
+            Groups.Inserted = (i, item) => { item.AppearanceChanged += ItemChanged; LayoutTiles(); };
+            Groups.Removed = item => { item.AppearanceChanged -= ItemChanged; LayoutTiles(); };
+            Groups.Cleared = LayoutTiles;
         }
 
-        [Browsable(false)]
-        public RootRadElement RootElement { get { return _root ?? (_root = new RootRadElement(this)); } }
         public string ThemeName { get; set; }
-        public RadElement GetChildAt(int index) { return RootElement.GetChildAt(index); }
         void ISupportInitialize.BeginInit() { }
         void ISupportInitialize.EndInit() { LayoutTiles(); }
 
         public RadItemCollection Groups { get; private set; }
-        public RadItemCollection Items { get; private set; }
         public bool ShowGroups { get { return _showGroups; } set { _showGroups = value; LayoutTiles(); } }
         public int RowsCount { get { return _rowsCount; } set { _rowsCount = Math.Max(1, value); LayoutTiles(); } }
         public Size CellSize { get { return _cellSize; } set { _cellSize = value; LayoutTiles(); } }
-        public int ColumnsCount { get; set; }
-        public bool AutoArrangeNewTiles { get; set; }
-        public bool AllowDragDrop { get; set; }
-        public bool EnableZooming { get; set; }
-        public int ScrollBarThickness { get; set; }
-        public ScrollBars ScrollBarAlignment { get; set; }
-        public Image PanelImage { get { return BackgroundImage; } set { BackgroundImage = value; } }
-        public Size PanelImageSize { get; set; }
 
         private void ItemChanged(object sender, EventArgs e) { LayoutTiles(); }
 
@@ -254,7 +184,6 @@ namespace Telerik.WinControls.UI
             int x = 20 - HorizontalScroll.Value, top = 20 - VerticalScroll.Value;
 
             var groups = Groups.OfType<TileGroupElement>().Select(g => (Group: g, Tiles: (IEnumerable<RadItem>)g.Items)).ToList();
-            if (Items.Count > 0) groups.Add((null, Items));   // tiles placed directly on the panorama
 
             foreach (var (g, tiles) in groups)
             {
@@ -272,7 +201,7 @@ namespace Telerik.WinControls.UI
                     keep.Add(g);
                     width = header.PreferredWidth;
                 }
-                foreach (var tile in tiles.OfType<RadTileElement>())
+                foreach (var tile in tiles.OfType<RadLiveTileElement>())
                 {
                     if (tile.Visibility == ElementVisibility.Collapsed) continue;
                     var button = (Button)Show(tile, () => CreateTileButton(tile));
@@ -314,45 +243,12 @@ namespace Telerik.WinControls.UI
             return control;
         }
 
-        private static Button CreateTileButton(RadTileElement tile)
+        private static Button CreateTileButton(RadLiveTileElement tile)
         {
             var button = new Button { FlatStyle = FlatStyle.Flat, TabStop = true, Cursor = Cursors.Hand };
             button.FlatAppearance.BorderSize = 0;
             button.Click += (s, e) => tile.PerformClick();
             return button;
-        }
-    }
-
-    public class RadPageViewPage : TabPage
-    {
-        public RadPageViewPage() { }
-        public RadPageViewPage(string text) : base(text) { }
-        public string Title { get { return Text; } set { Text = value; } }
-        public Size ItemSize { get; set; }
-        public string Description { get; set; }
-        public Image Image { get; set; }
-    }
-
-    /// <summary>Pages shown as tabs.</summary>
-    public class RadPageView : TabControl, ISupportInitialize
-    {
-        private RootRadElement _root;
-
-        [Browsable(false)]
-        public RootRadElement RootElement { get { return _root ?? (_root = new RootRadElement(this)); } }
-        public string ThemeName { get; set; }
-        public RadElement GetChildAt(int index) { return RootElement.GetChildAt(index); }
-        void ISupportInitialize.BeginInit() { }
-        void ISupportInitialize.EndInit() { }
-
-        public PageViewMode ViewMode { get; set; }
-        public TabControl.TabPageCollection Pages { get { return TabPages; } }
-        public RadPageViewPage DefaultPage { get; set; }
-
-        public RadPageViewPage SelectedPage
-        {
-            get { return SelectedTab as RadPageViewPage; }
-            set { SelectedTab = value; }
         }
     }
 }

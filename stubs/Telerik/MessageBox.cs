@@ -12,20 +12,8 @@ namespace Telerik.WinControls
 
     public static class RadMessageBox
     {
-        public static string ThemeName { get; set; }
-
         /// <summary>Accepted: the box draws with the standard colours whatever the theme.</summary>
-        public static void SetThemeName(string themeName) { ThemeName = themeName; }
-
-        public static DialogResult Show(string text)
-        {
-            return Show(null, text, string.Empty, MessageBoxButtons.OK, RadMessageIcon.None, MessageBoxDefaultButton.Button1);
-        }
-
-        public static DialogResult Show(string text, string caption)
-        {
-            return Show(null, text, caption, MessageBoxButtons.OK, RadMessageIcon.None, MessageBoxDefaultButton.Button1);
-        }
+        public static void SetThemeName(string themeName) { }
 
         public static DialogResult Show(string text, string caption, MessageBoxButtons buttons)
         {
@@ -35,31 +23,6 @@ namespace Telerik.WinControls
         public static DialogResult Show(string text, string caption, MessageBoxButtons buttons, RadMessageIcon icon)
         {
             return Show(null, text, caption, buttons, icon, MessageBoxDefaultButton.Button1);
-        }
-
-        public static DialogResult Show(string text, string caption, MessageBoxButtons buttons, RadMessageIcon icon, MessageBoxDefaultButton defaultButton)
-        {
-            return Show(null, text, caption, buttons, icon, defaultButton);
-        }
-
-        public static DialogResult Show(IWin32Window parent, string text)
-        {
-            return Show(parent, text, string.Empty, MessageBoxButtons.OK, RadMessageIcon.None, MessageBoxDefaultButton.Button1);
-        }
-
-        public static DialogResult Show(IWin32Window parent, string text, string caption)
-        {
-            return Show(parent, text, caption, MessageBoxButtons.OK, RadMessageIcon.None, MessageBoxDefaultButton.Button1);
-        }
-
-        public static DialogResult Show(IWin32Window parent, string text, string caption, MessageBoxButtons buttons)
-        {
-            return Show(parent, text, caption, buttons, RadMessageIcon.None, MessageBoxDefaultButton.Button1);
-        }
-
-        public static DialogResult Show(IWin32Window parent, string text, string caption, MessageBoxButtons buttons, RadMessageIcon icon)
-        {
-            return Show(parent, text, caption, buttons, icon, MessageBoxDefaultButton.Button1);
         }
 
         public static DialogResult Show(IWin32Window parent, string text, string caption, MessageBoxButtons buttons, RadMessageIcon icon, MessageBoxDefaultButton defaultButton)
