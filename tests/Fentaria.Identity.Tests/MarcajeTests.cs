@@ -117,7 +117,7 @@ namespace Fentaria.Identity.Tests
         {
             Bd.Iniciar();
             Conectar();
-            Properties.Settings.Default["DuracionMensajes"] = 0;
+            Properties.Settings.Default["DuracionMensajes"] = 1;
             Properties.Settings.Default["UmbralMarcaje"] = 1;
             _pantalla = new frmMarcaje();
         }
