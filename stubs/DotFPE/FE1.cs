@@ -17,14 +17,8 @@ namespace DotFPE
 
         public static BigInteger Encrypt(BigInteger modulus, BigInteger input, byte[] key, byte[] tweak)
         {
-            if (modulus.Sign <= 0)
-                throw new ArgumentOutOfRangeException(nameof(modulus), "The modulus must be positive.");
             if (input.Sign < 0 || input >= modulus)
                 throw new ArgumentOutOfRangeException(nameof(input), "The input must be at least 0 and below the modulus.");
-            if (key == null) throw new ArgumentNullException(nameof(key));
-            if (tweak == null) throw new ArgumentNullException(nameof(tweak));
-            if (modulus.IsOne)
-                return BigInteger.Zero;
 
             BigInteger a = CeilingSqrt(modulus);
             BigInteger b = (modulus + a - 1) / a;

@@ -45,7 +45,6 @@ namespace DpapiStandIn
         /// base64 cipher text.</summary>
         public override XmlNode Encrypt(XmlNode node)
         {
-            if (node == null) throw new ArgumentNullException(nameof(node));
             byte[] clear = Encoding.UTF8.GetBytes(node.OuterXml);
             byte[] cipher = ProtectedData.Protect(clear, _entropy, _scope);
 
@@ -58,7 +57,6 @@ namespace DpapiStandIn
         /// <summary>Turns an EncryptedData element written by Encrypt back into the section's XML.</summary>
         public override XmlNode Decrypt(XmlNode encryptedNode)
         {
-            if (encryptedNode == null) throw new ArgumentNullException(nameof(encryptedNode));
             // Mono hands over the whole document holding the element.
             if (encryptedNode is XmlDocument holder)
                 encryptedNode = holder.DocumentElement;

@@ -20,7 +20,7 @@ namespace Microsoft.Practices.EnterpriseLibrary.Data
             if (string.IsNullOrEmpty(connectionString))
                 throw new ArgumentException("The connection string is empty.", nameof(connectionString));
             _connectionString = connectionString;
-            _factory = dbProviderFactory ?? throw new ArgumentNullException(nameof(dbProviderFactory));
+            _factory = dbProviderFactory;
         }
 
         /// <summary>Fills the command's parameter collection from the server's definition of the procedure.

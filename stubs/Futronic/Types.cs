@@ -7,8 +7,6 @@ namespace Futronic.SDKHelper
     /// <summary>Template format version requested by the caller; the stand-in has one format.</summary>
     public enum VersionCompatible
     {
-        ftr_version_previous,
-        ftr_version_current,
         ftr_version_compatible
     }
 
