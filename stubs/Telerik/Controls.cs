@@ -530,10 +530,10 @@ namespace Telerik.WinControls.UI
         }
     }
 
-    /// <summary>A progress bar that also shows a text; Value1 is the progress.</summary>
+    /// <summary>A progress bar that also shows a text; Value1 is the progress, 0 to 100.</summary>
     public class RadProgressBar : Control, ISupportInitialize
     {
-        private int _value1, _minimum = 0, _maximum = 100;
+        private int _value1;
         private ContentAlignment _textAlignment = ContentAlignment.MiddleCenter;
 
         public RadProgressBar()
@@ -547,7 +547,7 @@ namespace Telerik.WinControls.UI
         void ISupportInitialize.BeginInit() { }
         void ISupportInitialize.EndInit() { }
 
-        public int Value1 { get { return _value1; } set { _value1 = Math.Max(_minimum, Math.Min(_maximum, value)); Invalidate(); } }
+        public int Value1 { get { return _value1; } set { _value1 = Math.Max(0, Math.Min(100, value)); Invalidate(); } }
         public ContentAlignment TextAlignment { get { return _textAlignment; } set { _textAlignment = value; Invalidate(); } }
 
         protected override void OnTextChanged(EventArgs e) { base.OnTextChanged(e); Invalidate(); }
@@ -556,9 +556,8 @@ namespace Telerik.WinControls.UI
         {
             var g = e.Graphics;
             g.Clear(SystemColors.Window);
-            int range = Math.Max(1, _maximum - _minimum);
             using (var b = new SolidBrush(Color.FromArgb(39, 134, 218)))
-                g.FillRectangle(b, 1, 1, (Width - 2) * (_value1 - _minimum) / range, Height - 2);
+                g.FillRectangle(b, 1, 1, (Width - 2) * _value1 / 100, Height - 2);
             g.DrawRectangle(SystemPens.ControlDark, 0, 0, Width - 1, Height - 1);
             TextRenderer.DrawText(g, Text, Font, ClientRectangle, ForeColor, HostAlignment.ToFlags(_textAlignment, false));
         }

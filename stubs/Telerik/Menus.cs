@@ -183,14 +183,12 @@ namespace Telerik.WinControls.UI
             int headerHeight = _showGroups ? 32 : 0;
             int x = 20 - HorizontalScroll.Value, top = 20 - VerticalScroll.Value;
 
-            var groups = Groups.OfType<TileGroupElement>().Select(g => (Group: g, Tiles: (IEnumerable<RadItem>)g.Items)).ToList();
-
-            foreach (var (g, tiles) in groups)
+            foreach (var g in Groups.OfType<TileGroupElement>())
             {
-                if (g != null && g.Visibility == ElementVisibility.Collapsed) continue;
-                var cell = g == null || g.CellSize.IsEmpty ? _cellSize : g.CellSize;
+                if (g.Visibility == ElementVisibility.Collapsed) continue;
+                var cell = g.CellSize.IsEmpty ? _cellSize : g.CellSize;
                 int width = 0;
-                if (_showGroups && g != null)
+                if (_showGroups)
                 {
                     var header = (Label)Show(g, () => new Label { AutoSize = true });
                     header.Text = g.Text;
@@ -201,7 +199,7 @@ namespace Telerik.WinControls.UI
                     keep.Add(g);
                     width = header.PreferredWidth;
                 }
-                foreach (var tile in tiles.OfType<RadLiveTileElement>())
+                foreach (var tile in g.Items.OfType<RadLiveTileElement>())
                 {
                     if (tile.Visibility == ElementVisibility.Collapsed) continue;
                     var button = (Button)Show(tile, () => CreateTileButton(tile));
