@@ -88,12 +88,13 @@ namespace CapaPresentacion.Formularios
                     txtValor.Enabled = false;
                 }
 
-                // When cell 6 is present, its text replaces the cell 7 text loaded above.
+                // When cell 6 is present, its dependency type goes to cmbDependencia, beside the cell 7
+                // text loaded above.
                 if (gridTablas.CurrentRow.Cells[6].Value!=null)
                 { 
                     chkTieneDependencia.IsChecked= true;
                     txtDependencia.Enabled = true;
-                    txtDependencia.Text = gridTablas.CurrentRow.Cells[6].Value.ToString();
+                    cmbDependencia.Text = gridTablas.CurrentRow.Cells[6].Value.ToString();
                 }
                 else
                 {
@@ -130,8 +131,8 @@ namespace CapaPresentacion.Formularios
                 gridTablas.CurrentRow.Cells[11].Value = chkOpcional.Checked;
                 gridTablas.CurrentRow.Cells[12].Value = chkMultiselect.Checked;
                 // Removes the mask prompt underscores. A lone "_" becomes "", and "12_____" from
-                // the int mask becomes "12".
-                gridTablas.CurrentRow.Cells[13].Value = txtValor.Text == "_" ? "" : txtValor.Text.Trim().Replace("_", "");
+                // the int mask becomes "12"; with no mask (string) the text is kept as typed.
+                gridTablas.CurrentRow.Cells[13].Value = txtValor.Text == "_" ? "" : txtValor.MaskType == Telerik.WinControls.UI.MaskType.None ? txtValor.Text.Trim() : txtValor.Text.Trim().Replace("_", "");
                 gridTablas.CurrentRow.Cells[14].Value = chkDeSistema.Checked;
                 // Resets the panel so the next double-click or Agregar starts from blank fields.
                 limpiar();
@@ -290,9 +291,9 @@ namespace CapaPresentacion.Formularios
                 gridTablas.Rows[gridTablas.Rows.Count - 1].Cells[10].Value = txtSql.Text.Trim();
                 gridTablas.Rows[gridTablas.Rows.Count - 1].Cells[11].Value = chkOpcional.Checked;
                 gridTablas.Rows[gridTablas.Rows.Count - 1].Cells[12].Value = chkMultiselect.Checked;
-                // Strips the mask's prompt underscores. The panel is not cleared afterwards, so
-                // pressing again adds a copy with the next sequence number.
-                gridTablas.Rows[gridTablas.Rows.Count - 1].Cells[13].Value = txtValor.Text.Trim().Replace("_", "");
+                // Strips the mask's prompt underscores (none for a string). The panel is not cleared
+                // afterwards, so pressing again adds a copy with the next sequence number.
+                gridTablas.Rows[gridTablas.Rows.Count - 1].Cells[13].Value = txtValor.MaskType == Telerik.WinControls.UI.MaskType.None ? txtValor.Text.Trim() : txtValor.Text.Trim().Replace("_", "");
                 gridTablas.Rows[gridTablas.Rows.Count - 1].Cells[14].Value = chkDeSistema.Checked;                
             }
             catch (Exception)
@@ -315,12 +316,13 @@ namespace CapaPresentacion.Formularios
                     if (i == gridTablas.Rows.Count - 1)
                     {
                         // The last row gets no trailing comma. A null value cell in any row
-                        // throws, and the catch returns "" instead of a partial list.
-                        retorno += gridTablas.Rows[i].Cells[13].Value.ToString().Replace("_", "");
+                        // throws, and the catch returns "" instead of a partial list. A string
+                        // value (cell 4) keeps its underscores.
+                        retorno += Convert.ToString(gridTablas.Rows[i].Cells[4].Value) == "string" ? gridTablas.Rows[i].Cells[13].Value.ToString() : gridTablas.Rows[i].Cells[13].Value.ToString().Replace("_", "");
                     }
                     else
                     {
-                        retorno += gridTablas.Rows[i].Cells[13].Value.ToString().Replace("_", "") + ",";
+                        retorno += (Convert.ToString(gridTablas.Rows[i].Cells[4].Value) == "string" ? gridTablas.Rows[i].Cells[13].Value.ToString() : gridTablas.Rows[i].Cells[13].Value.ToString().Replace("_", "")) + ",";
                     }
                 }
                 retorno += " ";

@@ -117,11 +117,14 @@ namespace CapaPresentacion.Formularios
                 DataSet Ds = new DataSet();
                 SqlDataAdapter DaReporte = new SqlDataAdapter();
                 ConexionReporte Con = new ConexionReporte();
-                SqlCommand Cmd = new SqlCommand(txtStringValores.Text.Trim().Replace("(", " ").Replace(")", " "), Con.AbrirConexion());
-                Cmd.CommandType = CommandType.Text;
+                using (SqlConnection Cn = Con.AbrirConexion())
+                using (SqlCommand Cmd = new SqlCommand(txtStringValores.Text.Trim().Replace("(", " ").Replace(")", " "), Cn))
+                {
+                    Cmd.CommandType = CommandType.Text;
 
-                DaReporte.SelectCommand = Cmd;
-                DaReporte.Fill(Ds, "ds1");
+                    DaReporte.SelectCommand = Cmd;
+                    DaReporte.Fill(Ds, "ds1");
+                }
                 Reporte.RegisterData(Ds, "ds1");
 
                 if (txtXml.Text.Trim().Length > 0)
@@ -144,6 +147,7 @@ namespace CapaPresentacion.Formularios
             }
             catch (Exception)
             {
+                if (Reporte != null) Reporte.Dispose();
                 RadMessageBox.Show("Debe corregir el origen de datos.", "FENTARIA", MessageBoxButtons.OK, RadMessageIcon.Info);
                 txtSql.Focus();
             }
@@ -189,6 +193,7 @@ namespace CapaPresentacion.Formularios
 
                 if (catalogo.IsSelect == false)
                 {
+                    catalogo.Dispose();
                     Show();
                     return;
                 }
@@ -223,6 +228,7 @@ namespace CapaPresentacion.Formularios
             }
             catch (Exception)
             {
+                RadMessageBox.Show("Hubo un error inesperado.", "FENTARIA", MessageBoxButtons.OK, RadMessageIcon.Exclamation);
             }
         }
 
@@ -422,6 +428,7 @@ namespace CapaPresentacion.Formularios
             }
             catch (Exception)
             {
+                RadMessageBox.Show("No es posible almacenar el reporte. Por favor verifique sus datos.", "FENTARIA", MessageBoxButtons.OK, RadMessageIcon.Error);
             }
         }
 
@@ -509,7 +516,8 @@ namespace CapaPresentacion.Formularios
         private void SustituirParametrosxValores()
         {
             txtStringValores.Text = txtSql.Text.Trim();
-            string psf = txtStringValores.Text.Substring(0, txtStringValores.Text.IndexOf("("));
+            // A procedure without parentheses is kept whole.
+            string psf = txtStringValores.Text.IndexOf("(") < 0 ? txtStringValores.Text : txtStringValores.Text.Substring(0, txtStringValores.Text.IndexOf("("));
             txtStringValores.Text = psf;
         }
 

@@ -43,8 +43,10 @@ namespace CapaPresentacion.Formularios
             try
             {
                 // The form is hidden before the value is stored, but both happen in the same
-                // handler. If CurrentRow or the cell value is null, the exception is rethrown
-                // unchanged.
+                // handler. With no current row (an empty grid) nothing is picked; a null cell
+                // value throws and the exception is rethrown unchanged.
+                if (grid.CurrentRow == null)
+                    return;
                 switch (Origen)
                 {
                     case "VARIABLE":

@@ -97,6 +97,8 @@ namespace Fentaria.Identity
                 Log.Fatal("Se ha generado un error iniciando la aplicacion", ex);
                 RadMessageBox.Show("Se ha generado un error no manejado por la Aplicacion.", "FENTARIA", MessageBoxButtons.OK, RadMessageIcon.Error);
             }
+            // Keeps the mutex alive until Main ends, so the single-instance guard holds.
+            GC.KeepAlive(mu);
            
         }
 

@@ -170,7 +170,7 @@ namespace Fentaria.Identity
                 case RadGridStringId.HideMenuItem:
                     return "Ocultar columna";
                 case RadGridStringId.UnpinMenuItem:
-                    return "Fijar columna";
+                    return "Desfijar columna";
 
                 // PinMenuItem gets the bare verb Fijar, and each direction id adds Izquierda,
                 // Derecha, Arriba or Abajo to it; a new pin direction should follow the same
@@ -263,7 +263,7 @@ namespace Fentaria.Identity
                 case RadGridStringId.CompositeFilterFunctionPatternIsLessThanOrEqualToValue1:
                     return "es menor o igual que [Value1]";
                 case RadGridStringId.CompositeFilterFunctionPatternIsNotBetweenValue1AndValue1:
-                    return "no está entre [Value1] y [Value1]";
+                    return "no está entre [Value1] y [Value2]";
                 case RadGridStringId.CompositeFilterFunctionPatternIsNotEqualToValue1:
                     return "no es igual a [Value1]";
                 case RadGridStringId.CompositeFilterFunctionPatternRuleAppliesOn:

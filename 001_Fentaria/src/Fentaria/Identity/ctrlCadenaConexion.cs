@@ -48,7 +48,7 @@ namespace Fentaria.Identity
 
         private void rdServidores_Click(object sender, EventArgs e)
         {
-            if (_servidoresCargados)
+            if (_servidoresCargados || worker.IsBusy)
                 return;
             radWaitingBar1.Visible = true;
             radLabel2.Visible = true;
@@ -85,6 +85,13 @@ namespace Fentaria.Identity
             radWaitingBar1.StopWaiting();
             radWaitingBar1.Visible = false;
             radLabel2.Visible = false;
+            // A failed search leaves the list unloaded, so the next click searches again.
+            if (e.Error != null)
+            {
+                Log.Fatal("Error buscando los servidores de base de datos.", e.Error);
+                RadMessageBox.Show("Se ha generado un error buscando los servidores de base de datos", "Fentaria ", MessageBoxButtons.OK, RadMessageIcon.Error);
+                return;
+            }
             List<DatosServidores> datos = new List<DatosServidores>();
         
             foreach (System.Data.DataRow dr in dtServidores.Rows)
@@ -150,7 +157,8 @@ namespace Fentaria.Identity
         private void btnVerificar_Click(object sender, EventArgs e)
         {
             // Clearing first removes error icons left by an earlier attempt, and the checks stop
-            // at the first empty field, so only one icon shows.
+            // at the first empty field, so only one icon shows. With integrated security the
+            // user and password are not needed.
             _errProvider.Clear();
             _errProvider.BlinkStyle = ErrorBlinkStyle.AlwaysBlink;
             if (rdServidores.Text.Length == 0)
@@ -159,14 +167,14 @@ namespace Fentaria.Identity
 
                 return;
             }
-            if (txtUsuario.Text.Length == 0)
+            if (!chkSeguridadIntegrada.Checked && txtUsuario.Text.Length == 0)
             {
                 _errProvider.SetError(txtUsuario, "Campo no puede estar vacio");
 
                 return;
             }
 
-            if (txtPassword.Text.Length == 0)
+            if (!chkSeguridadIntegrada.Checked && txtPassword.Text.Length == 0)
             {
                 _errProvider.SetError(txtPassword, "Campo no puede estar vacio");
 
@@ -204,31 +212,36 @@ namespace Fentaria.Identity
         /// <summary>
         /// Connects with the current fields on every click, so the list follows the chosen server
         /// and credentials. InitialCatalog may still be blank here, because it is only set when
-        /// text is present.
+        /// text is present. A connection that fails is logged and shown as a message.
         /// </summary>
         private void rdBaseDatos_Click(object sender, EventArgs e)
         {
-            
-            using (SqlConnection connection = new SqlConnection(CreateConnectionString()))
+            try
             {
-                connection.Open();
+                using (SqlConnection connection = new SqlConnection(CreateConnectionString()))
+                {
+                    connection.Open();
                
 
-               // The four system databases are dropped, so only user databases are offered.
-               var datosBd = connection.GetSchema("Databases").Rows.Cast<DataRow>()
-                   .Where(dr => dr["database_name"].ToString() != "master" && dr["database_name"].ToString() != "tempdb" && dr["database_name"].ToString() != "model" && dr["database_name"].ToString() != "msdb")
-                   .Select(dr => new DatosServidores() { Servidor = dr["database_name"].ToString() }).ToList();
+                   // The four system databases are dropped, so only user databases are offered.
+                   var datosBd = connection.GetSchema("Databases").Rows.Cast<DataRow>()
+                       .Where(dr => dr["database_name"].ToString() != "master" && dr["database_name"].ToString() != "tempdb" && dr["database_name"].ToString() != "model" && dr["database_name"].ToString() != "msdb")
+                       .Select(dr => new DatosServidores() { Servidor = dr["database_name"].ToString() }).ToList();
               
                
-                rdBaseDatos.DataSource = datosBd;
-                rdBaseDatos.DataMember = "Servidor";
-                rdBaseDatos.ValueMember = "Servidor";
-                rdBaseDatos.DisplayMember = "Servidor";
+                    rdBaseDatos.DataSource = datosBd;
+                    rdBaseDatos.DataMember = "Servidor";
+                    rdBaseDatos.ValueMember = "Servidor";
+                    rdBaseDatos.DisplayMember = "Servidor";
 
 
+                }
             }
-
-
+            catch (Exception ex)
+            {
+                Log.Fatal("Error listando las bases de datos del servidor.", ex);
+                RadMessageBox.Show("Se ha generado un error verificando las credenciales de la base de datos", "Fentaria ", MessageBoxButtons.OK, RadMessageIcon.Error);
+            }
         }
 
         /// <summary>
@@ -253,7 +266,7 @@ namespace Fentaria.Identity
             // Save & reload connection strings section
 
             ConfigManager.Save(ConfigurationSaveMode.Modified);
-            ConfigurationManager.RefreshSection("configuration");
+            ConfigurationManager.RefreshSection("connectionStrings");
 
 
 

@@ -40,7 +40,7 @@ namespace Fentaria.Identity
         public List<DatosCargo> _listaCargo;
         /// <summary>
         /// Path of a photo file picked in this session; the empty string means none was picked, and
-        /// saving then falls back to the image shown in picFoto.
+        /// saving then keeps the stored photo (a new record falls back to the image in picFoto).
         /// </summary>
         public string _imagePath;
         public Personal _personal;
@@ -164,7 +164,8 @@ namespace Fentaria.Identity
             if (_imagePath != null)
             {
 
-                picFoto.Image = Util.ResizeImage(new Bitmap(_imagePath), new Size(153, 152));
+                using (var original = new Bitmap(_imagePath))
+                    picFoto.Image = Util.ResizeImage(original, new Size(153, 152));
                 picFoto.SizeMode = PictureBoxSizeMode.CenterImage;
             }
         }
@@ -212,7 +213,7 @@ namespace Fentaria.Identity
         /// Checks run in a fixed order and stop at the first failure, marking only that control
         /// with a blinking icon. A new record always gets a DatosSeguridad built from the
         /// credential boxes, even when access is unchecked, while an existing one keeps its
-        /// security info unchanged.
+        /// security info unchanged unless its credentials are incomplete.
         /// </summary>
         private void rdPersonalGuardar_Click(object sender, EventArgs e)
         {
@@ -240,7 +241,7 @@ namespace Fentaria.Identity
                 return;
             }
 
-            if (rdCargo.SelectedItems == null)
+            if (rdCargo.SelectedItem == null)
             {
                 errorProvider.SetError(rdCargo, "Especifique el cargo del trabajador");
                 return;
@@ -310,7 +311,7 @@ namespace Fentaria.Identity
             _datopersonal.UsuarioAplicacion = rdTieneAccesoAplicacion.Checked;
             _datopersonal.MarcajeInterdiario = rdMarcajeInterdiario.Checked;
 
-            //si tiene asignada seguridad no se modifica
+            //si tiene asignada seguridad completa no se modifica
             if (_datopersonal.SeguridadInfo == null)
             {
                 //Instanciar los datos de seguridad en caso de que los tenga
@@ -320,6 +321,12 @@ namespace Fentaria.Identity
                     Password = txtPassword.Text,
                 };
             }
+            else if (_datopersonal.SeguridadInfo.UserName.Length == 0 || _datopersonal.SeguridadInfo.Password.Length == 0)
+            {
+                // Incomplete credentials are editable (see the toggle handler), so the typed ones are kept.
+                _datopersonal.SeguridadInfo.UserName = txtUserName.Text.ToUpperInvariant();
+                _datopersonal.SeguridadInfo.Password = txtPassword.Text;
+            }
             
 
             // A newly picked file is stored byte for byte as read from disk, not as the resized
@@ -327,22 +334,25 @@ namespace Fentaria.Identity
             if (_imagePath != String.Empty)
             {
                 //se carga la foto atravez del path
-                var fs = new FileStream(_imagePath, FileMode.Open, FileAccess.Read);
-                var length = fs.Length;
+                byte[] photo;
+                using (var fs = new FileStream(_imagePath, FileMode.Open, FileAccess.Read))
+                {
+                    var length = fs.Length;
 
 
-                byte[] photo = new byte[length];
-                // The array is sized to the file length and filled from a single Read call.
-                fs.Read(photo, 0, Convert.ToInt32(length));
+                    photo = new byte[length];
+                    // The array is sized to the file length and filled from a single Read call.
+                    fs.Read(photo, 0, Convert.ToInt32(length));
+                }
 
                 //buscar arreglo de la imagen 
                 _datopersonal.Fotografia = photo;
             }
-            else
+            else if (_datopersonal.IdPersonal == 0)
             {
                 // For a new record with no file picked, Load never set an image, so this is null
-                // and no photo is stored. When editing, the 153x152 image on screen is re-encoded
-                // and replaces the stored photo.
+                // and no photo is stored. When editing, the stored photo is kept as it is, since
+                // the image on screen is only its 153x152 preview (or the silhouette).
                 if (picFoto.Image != null)
                 {
                     var bmp = new Bitmap(picFoto.Image);

@@ -55,7 +55,7 @@ namespace Fentaria.Identity
 			errProvider.Clear();
 
 			// Only the first empty field gets flagged, because each check returns before the next
-			// one runs.
+			// one runs. A role typed rather than picked from the list counts as empty.
 			if (txtUserName.Text.Length == 0)
 			{
 				errProvider.SetError(txtUserName, "Campo no puede estar vacio");
@@ -68,7 +68,7 @@ namespace Fentaria.Identity
 				return;
 			}
 
-			if (rdRol.Text.Length == 0)
+			if (rdRol.Text.Length == 0 || rdRol.SelectedIndex < 0)
 			{
 				errProvider.SetError(rdRol, "Campo no puede estar vacio");
 				return;

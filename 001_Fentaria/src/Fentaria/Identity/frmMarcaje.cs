@@ -62,8 +62,9 @@ namespace Fentaria.Identity
 
                 txtNumeroCarnet.GotFocus += new EventHandler(txtNumeroCarnet_GotFocus);
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                Log.Fatal("Se ha generado un error leyendo la configuración del marcaje.", ex);
             }
         }
 
@@ -123,7 +124,8 @@ namespace Fentaria.Identity
                     UltimoMarcaje = Accesos.ObtenerUltimoMarcaje();
                     Personal = new Personal(cnTienda);
                 }
-                ListaPatronesPersonal = Personal.ListarPatronesPersonalActivo();
+                // Only entries with a template, so an identified index is also an index of this list.
+                ListaPatronesPersonal = Personal.ListarPatronesPersonalActivo()?.Where(datos => datos.Template != null).ToList();
                 ListaCarnetEmpleados = Personal.ListarCarnetPersonal();
 
                 if (ListaPatronesPersonal == null)
@@ -216,6 +218,8 @@ namespace Fentaria.Identity
         private void AsignarEventos()
         {
             FutronicSdkBase operationIdentification = new FutronicIdentification();
+            // A finished operation is released before the next one starts.
+            RemoverEventos();
             _mOperacionMarcaje = null;
             _mOperacionMarcaje = operationIdentification;
             _mOperacionMarcaje.FakeDetection = Fentaria.Identity.Properties.Settings.Default.HabilitarFake;
@@ -236,6 +240,8 @@ namespace Fentaria.Identity
 
         private void RemoverEventos()
         {
+            if (_mOperacionMarcaje == null)
+                return;
             _mOperacionMarcaje.OnPutOn -= OnPutOn;
             _mOperacionMarcaje.OnTakeOff -= OnTakeOff;
             _mOperacionMarcaje.UpdateScreenImage -= UpdateScreenImage;
@@ -433,8 +439,12 @@ namespace Fentaria.Identity
             {
                 UltimoMarcaje = Accesos.ObtenerUltimoMarcaje();
             }
-            catch
+            catch (Exception ex)
             {
+                Log.Fatal("Se ha generado un error obteniendo el ultimo marcaje.", ex);
+                RadMessageBox.Show("Se ha generado un error no manejado por la aplicación.",
+                                   "FENTARIA", MessageBoxButtons.OK,
+                                   RadMessageIcon.Error);
                 return false;
             }
             try
@@ -483,7 +493,7 @@ namespace Fentaria.Identity
                                               : ListaCarnetEmpleados[index].Cedula;
                     datosControl.IdPatronMarcaje = 0;
                 }
-                if (txtNumeroCarnet.Text.Length > 0)
+                if (!IdentificacionDactilar && txtNumeroCarnet.Text.Length > 0)
                 {
                     habilitarCarnetInter = ListaCarnetEmpleados[index].MarcajeInterdiario;
                 }
@@ -532,7 +542,7 @@ namespace Fentaria.Identity
                             return true;
                         }
 
-                        accesos.Guardar(datosControl, ref tipoMarcaje, habilitarCarnetInter);
+                        accesos.Guardar(datosControl, ref tipoMarcaje, habilitarCarnetInter || rdForzarMarcajeSalida.Checked);
                     }
 
                     else
@@ -549,12 +559,12 @@ namespace Fentaria.Identity
                             return true;
                         }
 
-                        accesos.Guardar(datosControl, ref tipoMarcaje, habilitarCarnetInter);
+                        accesos.Guardar(datosControl, ref tipoMarcaje, habilitarCarnetInter || rdForzarMarcajeSalida.Checked);
                     }
                 }
                 else
                 {
-                    accesos.Guardar(datosControl, ref tipoMarcaje, habilitarCarnetInter);
+                    accesos.Guardar(datosControl, ref tipoMarcaje, habilitarCarnetInter || rdForzarMarcajeSalida.Checked);
                 }
 
                 lblTipoMarcaje.Text = tipoMarcaje.ToString().ToUpperInvariant();
@@ -706,6 +716,7 @@ namespace Fentaria.Identity
                     {
                         var ventana = new frmSeguridad(principal, 1);
                         ventana.ShowDialog();
+                        ventana.Dispose();
                         Show();
                     }
                     else
@@ -724,11 +735,13 @@ namespace Fentaria.Identity
                             Show();
                         }
                     }
+                    principal.Dispose();
                 }
                 else
                 {
                     var ventana = new frmSeguridadPrincipal();
                     ventana.ShowDialog();
+                    ventana.Dispose();
                     Show();
                 }
 
@@ -817,6 +830,7 @@ namespace Fentaria.Identity
         protected override void OnFormClosing(FormClosingEventArgs e)
         {
             m_bExit = true;
+            RemoverEventos();
             _mOperacionMarcaje = null;
             base.OnFormClosing(e);
         }

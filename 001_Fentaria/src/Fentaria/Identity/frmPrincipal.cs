@@ -113,7 +113,7 @@ namespace Fentaria.Identity
                 }
 
                 // Configurar la información de la base de datos y la dirección IP
-                SqlConnectionStringBuilder sqlConnection = new SqlConnectionStringBuilder(ConfigurationManager.ConnectionStrings["BD_MARCAJE"].ConnectionString);
+                SqlConnectionStringBuilder sqlConnection = new SqlConnectionStringBuilder(ConfigurationManager.ConnectionStrings["BD_MARCAJE"]?.ConnectionString);
                 // For example, DataSource "srv" and InitialCatalog "db" are shown as "srv\db".
                 lblBd2.Text = $"{sqlConnection.DataSource}\\{sqlConnection.InitialCatalog}";
                 // The first address in the IPv4 family is picked; a host with only IPv6 addresses

@@ -158,8 +158,8 @@ namespace Fentaria.Identity
             }
             catch (Exception ex)
             {
-                // On failure the form is disposed, and the method falls through to return null,
-                // which `VerificarPatron` treats as nothing to compare against.
+                // On failure the form is disposed, and the method falls through to return null;
+                // `VerificarPatron` tells it from an empty list by the disposed form.
                 RadMessageBox.Show("Se ha generado un error no manejado por la aplicación.", "FENTARIA",
                                        MessageBoxButtons.OK, RadMessageIcon.Error);
                 Log.Fatal("Se ha generado un error generando colección de marcajes.", ex);
@@ -295,7 +295,13 @@ namespace Fentaria.Identity
         private void OnEnrollmentComplete(bool bSuccess, int nRetCode)
         {
             // Final device callback of an enrollment; `bSuccess` false carries an SDK return code
-            // to report.
+            // to report. The device raises it on its own thread, so the work is moved to the UI
+            // thread.
+            if (InvokeRequired)
+            {
+                BeginInvoke(new OnEnrollmentCompleteHandler(OnEnrollmentComplete), bSuccess, nRetCode);
+                return;
+            }
             try
             {
                 var sb = new StringBuilder();
@@ -309,6 +315,7 @@ namespace Fentaria.Identity
                         RadMessageBox.Show(
                             "La calidad del patron de huella dactilar es baja. Se procedera a realizar nuevamente el registro del dedo.",
                             "FENTARIA", MessageBoxButtons.OK, RadMessageIcon.Exclamation);
+                        RemoverEventos();
                         frmRegistroDactilar_Load(null, null);
                         return;
                     }
@@ -484,13 +491,14 @@ namespace Fentaria.Identity
         private bool VerificarPatron(byte[] template)
         {
             // Returns true to block saving (a match or an error) and false to allow it. A null
-            // collection means no check is made and the template may be saved.
+            // collection means no check is made and the template may be saved, unless loading it
+            // failed (the form is then disposed), which blocks saving like any other error.
             try
             {
                 Log.Debug("Verificando patron obtenido contra patron personal registrado...");
 
                 var registroHuellas = CargarColeccionesPersonal(_datoPatronEliminar == null ? 0 : _datoPatronEliminar.IdPatron);
-                if (registroHuellas == null) return false;
+                if (registroHuellas == null) return IsDisposed;
 
                 var matchIndex = -1;
 

@@ -72,6 +72,9 @@ namespace Fentaria.Identity
             }
 
             CambiaValoresSqlImprime();
+            // No SQL (the report could not be loaded): nothing to print.
+            if (string.IsNullOrEmpty(_sql))
+                return;
 
             ImprimirReporte();
 
@@ -181,8 +184,9 @@ namespace Fentaria.Identity
                 _sql = _sql.Replace("@", "").Replace("(", " ").Replace(")", "");
                 long idDocumento;
                 _sql = _sql.Replace("Id", long.TryParse(new string(txtDoc.Text.Where(Char.IsDigit).ToArray()), out idDocumento) ? idDocumento.ToString() : "0");
-                _sql = _sql.Replace("FechaDesde", "'" + fechaDesde.Value.ToShortDateString() + "'");
-                _sql = _sql.Replace("FechaHasta", "'" + fechaHasta.Value.ToShortDateString() + "'");
+                // yyyyMMdd is read the same way whatever the server's date format.
+                _sql = _sql.Replace("FechaDesde", "'" + fechaDesde.Value.ToString("yyyyMMdd") + "'");
+                _sql = _sql.Replace("FechaHasta", "'" + fechaHasta.Value.ToString("yyyyMMdd") + "'");
             }
             catch (Exception erro)
             {
@@ -197,8 +201,7 @@ namespace Fentaria.Identity
 
             try
             {
-                var conexion = _conexionReporte.AbrirConexion();
-
+                using (var conexion = _conexionReporte.AbrirConexion())
                 using (Report report = new Report())
                 {
                     var data = new DataSet();
@@ -240,6 +243,8 @@ namespace Fentaria.Identity
             }
             catch (Exception ex)
             {
+                _sql = _sqlOld;
+                Log.Fatal("Se ha generado un error imprimiendo el reporte.", ex);
                 RadMessageBox.Show("Hubo problema con la configuración del reporte, debe corregirla.", @"FENTARIA", MessageBoxButtons.OK, RadMessageIcon.Error);
             }
 
@@ -268,6 +273,8 @@ namespace Fentaria.Identity
             }
             catch (Exception exc)
             {
+                Log.Fatal("Se ha generado un error cargando el reporte seleccionado.", exc);
+                RadMessageBox.Show("No es posible cargar el reporte seleccionado.", @"FENTARIA", MessageBoxButtons.OK, RadMessageIcon.Error);
                 return;
             }
 

@@ -80,6 +80,7 @@ namespace CapaServicio.Dao
 
                 var tablaReporte = _SqlServerBaseDatos.ExecuteDataSet(_SqlServerComando).Tables[0];
                 
+                regModelo.Id = Convert.ToInt32(id);
                 regModelo.Descripcion = tablaReporte.Rows[0]["Descripcion"].ToString();
                 regModelo.Ruta = tablaReporte.Rows[0]["Ruta"].ToString();
                 regModelo.StringSql = tablaReporte.Rows[0]["StringSql"].ToString();

@@ -44,13 +44,16 @@ namespace Fentaria.Identity.Wizard
             txtBaseDatosTienda.Text = configuration.BaseDatos;
             txtUsuario.Text = configuration.Usuario;
             txtPassword.Text = configuration.Password;
+            chkSeguridadIntegrada.Checked = configuration.SeguridadIntegrada;
 
         }
 
         private void btnExplorar_Click(object sender, EventArgs e)
         {
             ofDialog.FileName = Path.GetFileName(txtRuta.Text);
-            ofDialog.ShowDialog();
+            // Cancelling keeps the path and the fields loaded so far.
+            if (ofDialog.ShowDialog() != DialogResult.OK)
+                return;
             // An empty file name from the dialog falls back to the FileConnect path.
             txtRuta.Text = ofDialog.FileName == string.Empty ? ConfigurationManager.AppSettings["FileConnect"] : ofDialog.FileName;
 
@@ -82,9 +85,8 @@ namespace Fentaria.Identity.Wizard
             if (VerificarCredenciales())
                 return;
 
-            // Only the name in txtBaseDatosTienda is tested; when it is empty, the string has no
-            // Initial Catalog.
-            _cadenaConexion = CreateConnectionString(txtBaseDatosTienda.Text);
+            // VerificarCredenciales leaves exactly one of the two names filled, and that one is tested.
+            _cadenaConexion = CreateConnectionString(txtBaseDatosInstalacion.Text.Length > 0 ? txtBaseDatosInstalacion.Text : txtBaseDatosTienda.Text);
             _cnConexion = new SqlConnection(_cadenaConexion);
             try
             {
@@ -107,7 +109,7 @@ namespace Fentaria.Identity.Wizard
 
         /// <summary>
         /// Returns true at the first rule that fails, marking the field or showing a message.
-        /// Server, user and password must be non-empty, and exactly one of the two database names
+        /// Server, user and password (unless integrated security is checked) must be non-empty, and exactly one of the two database names
         /// must be filled. Example: both names empty fails with the first message, and both filled
         /// fails with the second.
         /// </summary>
@@ -122,14 +124,14 @@ namespace Fentaria.Identity.Wizard
             }
 
 
-            if (txtUsuario.Text.Length == 0)
+            if (!chkSeguridadIntegrada.Checked && txtUsuario.Text.Length == 0)
             {
                 _errProvider.SetError(txtUsuario, @"Campo no puede estar vacio");
                 return true;
             }
 
 
-            if (txtPassword.Text.Length == 0)
+            if (!chkSeguridadIntegrada.Checked && txtPassword.Text.Length == 0)
             {
                 _errProvider.SetError(txtPassword, @"Campo no puede estar vacio");
                 return true;

@@ -4,6 +4,7 @@ using System.Data;
 using System.Data.Common;
 using System.Linq;
 using System.Reflection;
+using System.Transactions;
 using log4net;
 using Microsoft.Practices.EnterpriseLibrary.Data.Sql;
 using Microsoft.Practices.EnterpriseLibrary.Data;
@@ -106,7 +107,7 @@ namespace Fentaria.Identity.Business
 
                 return new DatosPatron
                 {
-                    Cedula = datos.Rows[0]["IdPersonal"].ToString(),
+                    Cedula = datos.Rows[0]["Cedula"].ToString(),
                     IdPersonal = Convert.ToInt32(datos.Rows[0]["IdPersonal"].ToString()),
                     IdPatron = Convert.ToInt32(datos.Rows[0]["IdPatron"].ToString()),
                     Mano = (EnumMano)Convert.ToInt32(datos.Rows[0]["IdMano"].ToString()),
@@ -131,28 +132,33 @@ namespace Fentaria.Identity.Business
         {
             try
             {
-                //Verificar si el patron existe para eliminarlo
-                if (datosPatron.IdPatron != 0)
-                    Eliminar(datosPatron);
+                // El patron anterior solo se elimina junto con la insercion del nuevo
+                using (TransactionScope scope = new TransactionScope())
+                {
+                    //Verificar si el patron existe para eliminarlo
+                    if (datosPatron.IdPatron != 0 && !Eliminar(datosPatron))
+                        return false;
 
-                _SqlServerComando = _SqlServerBaseDatos.GetStoredProcCommand("InsertarPatron");
-                //Verificar si es una BD normal o no para establecer si la cedula es el idpersonal o el rif para buscar el mismo
-                if (Util.Tipo == "NORMAL")
-                    _SqlServerBaseDatos.AddInParameter(_SqlServerComando, "@IdPersonal", DbType.Int16, datosPatron.IdPersonal);
-                else
-                    _SqlServerBaseDatos.AddInParameter(_SqlServerComando, "@IdPersonal", DbType.String, datosPatron.Cedula);
+                    _SqlServerComando = _SqlServerBaseDatos.GetStoredProcCommand("InsertarPatron");
+                    //Verificar si es una BD normal o no para establecer si la cedula es el idpersonal o el rif para buscar el mismo
+                    if (Util.Tipo == "NORMAL")
+                        _SqlServerBaseDatos.AddInParameter(_SqlServerComando, "@IdPersonal", DbType.Int32, datosPatron.IdPersonal);
+                    else
+                        _SqlServerBaseDatos.AddInParameter(_SqlServerComando, "@IdPersonal", DbType.String, datosPatron.Cedula);
                 
-                _SqlServerBaseDatos.AddInParameter(_SqlServerComando, "@IdMano", DbType.Int16, datosPatron.Mano.GetHashCode());
-                _SqlServerBaseDatos.AddInParameter(_SqlServerComando, "@IdDedo", DbType.Int16, datosPatron.Dedo.GetHashCode());
-                _SqlServerBaseDatos.AddInParameter(_SqlServerComando, "@Patron", DbType.Binary, datosPatron.Patron);
-                _SqlServerBaseDatos.AddOutParameter(_SqlServerComando, "@IdPatron", DbType.Int32, 3);                
+                    _SqlServerBaseDatos.AddInParameter(_SqlServerComando, "@IdMano", DbType.Int16, datosPatron.Mano.GetHashCode());
+                    _SqlServerBaseDatos.AddInParameter(_SqlServerComando, "@IdDedo", DbType.Int16, datosPatron.Dedo.GetHashCode());
+                    _SqlServerBaseDatos.AddInParameter(_SqlServerComando, "@Patron", DbType.Binary, datosPatron.Patron);
+                    _SqlServerBaseDatos.AddOutParameter(_SqlServerComando, "@IdPatron", DbType.Int32, 3);                
 
-                _SqlServerBaseDatos.ExecuteNonQuery(_SqlServerComando);
+                    _SqlServerBaseDatos.ExecuteNonQuery(_SqlServerComando);
 
-                datosPatron.IdPatron = Convert.ToInt32(_SqlServerBaseDatos.GetParameterValue(_SqlServerComando, "@IdPatron"));
-                datosPatron.Activo = true;
+                    datosPatron.IdPatron = Convert.ToInt32(_SqlServerBaseDatos.GetParameterValue(_SqlServerComando, "@IdPatron"));
+                    datosPatron.Activo = true;
                 
-                return true;
+                    scope.Complete();
+                    return true;
+                }
             }
             catch (Exception ex)
             {
