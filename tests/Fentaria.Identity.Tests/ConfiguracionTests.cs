@@ -34,7 +34,7 @@ namespace Fentaria.Identity.Tests
 
         // Opens frmDetalleUsuario through the handler, fills it (null leaves a box as loaded) and saves;
         // returns the error marks when it refuses.
-        private static string Usuario(Form dueño, string manejador, string nombre, string clave, int rol = -1, bool cambiarClave = false)
+        private static string Usuario(Form dueño, string manejador, string nombre, string clave, int rol = -1, bool cambiarClave = false, string rolEscrito = null)
         {
             string error = "sin abrir";
             Atender(() => Clic(dueño, manejador), f => f is frmDetalleUsuario detalle ? () =>
@@ -43,6 +43,7 @@ namespace Fentaria.Identity.Tests
                 if (cambiarClave) detalle.rdCambiarClaveAcceso.Checked = true;
                 if (clave != null) detalle.txtPassword.Text = clave;
                 if (rol >= 0) detalle.rdRol.SelectedIndex = rol;
+                if (rolEscrito != null) detalle.rdRol.Text = rolEscrito;
                 error = Guardar(detalle, "btnGuardar_Click", "errProvider", "txtUserName", "txtPassword", "rdRol");
             } : (Action)null);
             return error;
@@ -56,6 +57,8 @@ namespace Fentaria.Identity.Tests
                 configuracion.Show();
                 var grid = Campo<RadGridView>(configuracion, "gridUsuarios");
                 Assert.Contains("vacio", Usuario(configuracion, "btnNuevo_Click", _usuario, "", 1));
+                // A role typed instead of picked from the list.
+                Assert.Contains("vacio", Usuario(configuracion, "btnNuevo_Click", _usuario, "clave1", rolEscrito: "JEFE"));
                 Assert.Null(Usuario(configuracion, "btnNuevo_Click", _usuario.ToLowerInvariant(), "clave1", 1));
                 Assert.Equal((EnumRol.Sistema, 0, Crypto.EncryptString("clave1")), (Guardado().Rol, Guardado().IdPersonal, Guardado().Password));
                 Assert.Contains("en uso", Usuario(configuracion, "btnNuevo_Click", _usuario, "clave", 0));
@@ -98,6 +101,21 @@ namespace Fentaria.Identity.Tests
                     Assert.Contains("correctamente", string.Concat(Responder(() => Clic(principal, "btnVerificar_Click"))));
                     Ctl(principal, "txtPassword").Text = "mala";
                     Assert.Contains("error verificando", string.Concat(Responder(() => Clic(principal, "btnVerificar_Click"))));
+                    // The database list of a server that refuses the login.
+                    Assert.Contains("error verificando", string.Concat(Responder(() => Clic(principal, "rdBaseDatos_Click"))));
+                    // Integrated security needs no user or password: the connection itself is tried.
+                    Campo<RadCheckBox>(principal, "chkSeguridadIntegrada").Checked = true;
+                    Ctl(principal, "txtUsuario").Text = Ctl(principal, "txtPassword").Text = "";
+                    Assert.NotEmpty(Responder(() => Clic(principal, "btnVerificar_Click")));
+                    Campo<RadCheckBox>(principal, "chkSeguridadIntegrada").Checked = false;
+                    // The server search, clicked twice while it runs; here it fails (Mono has no enumerator) and says so.
+                    var busqueda = Campo<System.ComponentModel.BackgroundWorker>(principal, "worker");
+                    Assert.Contains("error buscando los servidores", string.Concat(Responder(() =>
+                    {
+                        Clic(principal, "rdServidores_Click");
+                        Clic(principal, "rdServidores_Click");
+                        Escaner.Esperar(() => !busqueda.IsBusy);
+                    })));
                     Assert.Contains("reinicie", string.Concat(Responder(() => Clic(configuracion.ctrlAplicacion, "btnGuardar_Click"))));
                     cadena = configuracion.ctrlAplicacion.CreateConnectionString();
                 }

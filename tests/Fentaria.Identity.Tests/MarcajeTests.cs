@@ -218,6 +218,17 @@ namespace Fentaria.Identity.Tests
             Llamar(_pantalla, "txtNumeroCarnet_KeyDown", caja, enter);
             Assert.Equal("Información de carnet no encontrada", Campo<RadLabel>(_pantalla, "txtMessage").Text);
 
+            // Forced exit: the badge closes an entry left open on an earlier day, instead of opening one.
+            var tipo = EnumTipoMarcaje.ENTRADA;
+            Assert.True(new ControlAcceso(Bd.Cadena).Guardar(new DatosControlAcceso { IdPersonal = id, Fecha = DateTime.Today.AddDays(-1).AddHours(8), IdZonaHoraria = "UTC" }, ref tipo, false));
+            var forzar = Campo<RadCheckBox>(_pantalla, "rdForzarMarcajeSalida");
+            Assert.NotEmpty(Responder(() => forzar.Checked = true));
+            caja.Text = carnet;
+            var salida = Vigilar();
+            Assert.Empty(Responder(() => Llamar(_pantalla, "txtNumeroCarnet_KeyDown", caja, enter)));
+            Assert.Equal("SALIDA SALIDA " + _cedula, salida());
+            forzar.Checked = false;
+
             // The badge reader's leading character is dropped.
             foreach (string esperado in new[] { "ENTRADA", "SALIDA" })
             {
@@ -227,7 +238,7 @@ namespace Fentaria.Identity.Tests
                 Assert.Equal(esperado + " " + esperado + " " + _cedula, visto());
             }
 
-            Assert.Equal("0 True True", Marcas(id));
+            Assert.Equal(new[] { " False True", "0 True True" }, Marcas(id).Split(';').OrderBy(m => m));
         }
     }
 }

@@ -34,7 +34,8 @@ namespace Fentaria.Identity.Tests
             DatosPatron guardado = patron.ListarPatrones(idPersonal).Single();
             Assert.Equal(datos.IdPatron, guardado.IdPatron);
             Assert.Equal(new byte[] { 1, 2, 3, 250 }, guardado.Patron);
-            Assert.Equal(EnumDedo.INDICE, patron.ListarPatron(idPersonal.ToString(), EnumMano.IZQUIERDA, EnumDedo.INDICE).Dedo);
+            DatosPatron dedo = patron.ListarPatron(idPersonal.ToString(), EnumMano.IZQUIERDA, EnumDedo.INDICE);
+            Assert.Equal((EnumDedo.INDICE, _cedula), (dedo.Dedo, dedo.Cedula));
             Assert.Null(patron.ListarPatron(idPersonal.ToString(), EnumMano.DERECHA, EnumDedo.INDICE));
 
             // The clock-in screen identifies against the fingerprints of active staff.

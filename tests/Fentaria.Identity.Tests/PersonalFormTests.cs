@@ -44,7 +44,7 @@ namespace Fentaria.Identity.Tests
             Atender(() => Clic(lista, manejador), f => f is frmDetallePersonal ficha ? () =>
             {
                 cambiar(ficha);
-                error = Guardar(ficha, "rdPersonalGuardar_Click", "errorProvider", "txtCedula", "txtCelular", "txtUserName");
+                error = Guardar(ficha, "rdPersonalGuardar_Click", "errorProvider", "txtCedula", "txtCelular", "txtUserName", "rdCargo");
             } : (Action)null);
             return error;
         }
@@ -60,7 +60,16 @@ namespace Fentaria.Identity.Tests
                 var grid = Campo<RadGridView>(lista, "gridPersonal");
                 Func<DatosPersonal> listado = () => ((IEnumerable<DatosPersonal>)grid.DataSource).Single(p => p.Cedula == _cedula);
 
-                Assert.Null(Ficha(lista, "rdNuevo_Click", ficha => Llenar(ficha, cargo.IdCargo, true, true)));
+                // A save the database refuses leaves the form open, with empty credentials; those typed afterwards are stored.
+                Assert.Null(Ficha(lista, "rdNuevo_Click", ficha =>
+                {
+                    Llenar(ficha, cargo.IdCargo, true, false);
+                    Ctl(ficha, "txtUserName").Text = Ctl(ficha, "txtPassword").Text = "";
+                    Ctl(ficha, "txtDireccion").Text = new string('X', 501);
+                    Clic(ficha, "rdPersonalGuardar_Click");
+                    Assert.False(ficha.IsDisposed);
+                    Llenar(ficha, cargo.IdCargo, true, true);
+                }));
                 DatosPersonal nuevo = listado();
                 Assert.Equal(("JUAN", "PEREZ", cargo.IdCargo, true, true), (nuevo.Nombres, nuevo.Apellidos, nuevo.Cargo.IdCargo, nuevo.UsaCarnet, nuevo.UsuarioAplicacion));
                 Assert.Equal(("U" + _cedula, Crypto.EncryptString("clave"), EnumRol.Administrador),
@@ -68,6 +77,12 @@ namespace Fentaria.Identity.Tests
                 // Another one with the same user name, or the same cédula (the badge number), is refused.
                 Assert.Contains("en uso", Ficha(lista, "rdNuevo_Click", ficha => Llenar(ficha, 0, false, true)));
                 Assert.Contains("Carnet ya existe", Ficha(lista, "rdNuevo_Click", ficha => Llenar(ficha, 0, true, false)));
+                // No position picked in the list.
+                Assert.Contains("Especifique el cargo", Ficha(lista, "rdNuevo_Click", ficha =>
+                {
+                    Llenar(ficha, 0, false, false);
+                    Campo<RadDropDownList>(ficha, "rdCargo").SelectedIndex = -1;
+                }));
 
                 grid.CurrentRow = grid.Rows.Single(r => ((DatosPersonal)r.DataBoundItem).Cedula == _cedula);
                 Assert.Null(Ficha(lista, "rdEditar_Click", ficha =>
@@ -75,7 +90,8 @@ namespace Fentaria.Identity.Tests
                     Ctl(ficha, "txtApellidos").Text = "Gomez";
                     Campo<RadDropDownList>(ficha, "rdCargo").SelectedValue = 0;
                 }));
-                Assert.Equal((nuevo.IdPersonal, "GOMEZ", (DatosCargo)null), (listado().IdPersonal, listado().Apellidos, listado().Cargo));
+                // The worker has no photo: the silhouette shown on the form is not stored.
+                Assert.Equal((nuevo.IdPersonal, "GOMEZ", (DatosCargo)null, (byte[])null), (listado().IdPersonal, listado().Apellidos, listado().Cargo, listado().Fotografia));
             }
         }
 

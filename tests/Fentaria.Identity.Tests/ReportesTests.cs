@@ -1,6 +1,8 @@
 using System;
+using System.Globalization;
 using System.IO;
 using System.Linq;
+using System.Threading;
 using System.Windows.Forms;
 using CapaPresentacion.Formularios;
 using CapaServicio.Facade;
@@ -48,7 +50,10 @@ namespace Fentaria.Identity.Tests
         public void ElReporteDeMarcajesSeImprimeParaElTrabajadorElegidoDelCatalogo()
         {
             // The chosen worker's cédula has dashes (as the staff screen stores it); another worker has marks too.
-            DateTime entrada = DateTime.Today.AddDays(-1).AddHours(8);
+            // The screen runs with day-first dates: the range starts on a 13th.
+            DateTime entrada = new DateTime(DateTime.Today.Year - 1, 1, 20, 8, 0, 0);
+            CultureInfo cultura = Thread.CurrentThread.CurrentCulture;
+            Thread.CurrentThread.CurrentCulture = new CultureInfo("es-ES");
             foreach (string cedula in new[] { _cedula, _guiones })
             {
                 var tipo = EnumTipoMarcaje.ENTRADA;
@@ -72,9 +77,10 @@ namespace Fentaria.Identity.Tests
                     f => f is frmCatalogo catalogo ? Elegir(catalogo, p => ((DatosPersonal)p).Cedula == _guiones) : null);
                 Assert.Equal((_guiones, "PRUEBA T" + _guiones), (Ctl(reportes, "txtDoc").Text, Ctl(reportes, "txtNombre").Text));
                 Assert.Contains("Reporte sin data para mostrar.", string.Concat(Responder(imprimir)));
-                Campo<RadDateTimePicker>(reportes, "fechaDesde").Value = DateTime.Today.AddDays(-2);
+                Campo<RadDateTimePicker>(reportes, "fechaDesde").Value = entrada.AddDays(-7);
                 Assert.Empty(Responder(imprimir));
             }
+            Thread.CurrentThread.CurrentCulture = cultura;
 
             string impreso = File.ReadAllText(Directory.GetFiles(_carpeta).Single());
             Assert.Contains(_guiones + "  T" + _guiones + "  " + entrada.ToString("yyyy-MM-dd HH:mm"), impreso);
@@ -88,6 +94,13 @@ namespace Fentaria.Identity.Tests
             Directory.CreateDirectory(_carpeta);
             File.WriteAllText(diseno, "<Report />");
             Modulo.ValorGenerico = null;
+            using (var variables = new frmVariablesFunciones { Origen = "VARIABLE" })
+            {
+                // Nothing lists variables: a double-click on the empty grid picks nothing.
+                variables.Show();
+                Llamar(variables, "grid_DoubleClick", variables, EventArgs.Empty);
+                Assert.Null(Modulo.ValorGenerico);
+            }
             using (var reporteador = new frmReporteador())
             {
                 reporteador.Show();
@@ -105,17 +118,26 @@ namespace Fentaria.Identity.Tests
 
                 // Parámetros: a row with the type int and a default value.
                 int tipoInt = new ConsultaFacade().ListarTipoC().Single(t => t.Nombre == "int").Id;
-                object[] fila = null;
+                object[] fila = null, dependencia = null;
                 Atender(() => Clic(reporteador, "btnParametros_Click"), f => f is frmReporteParametro parametros ? () =>
                 {
                     Campo<RadDropDownList>(parametros, "cmbTipo").SelectedValue = tipoInt;
                     Clic(parametros, "chkValorParametro_Click");
                     Ctl(parametros, "txtValor").Text = "12";
                     Clic(parametros, "btnAgregar_Click");
-                    fila = new[] { 4, 5, 13 }.Select(i => Campo<RadGridView>(parametros, "gridTablas").Rows.Last().Cells[i].Value).ToArray();
+                    var gridTablas = Campo<RadGridView>(parametros, "gridTablas");
+                    fila = new[] { 4, 5, 13 }.Select(i => gridTablas.Rows.Last().Cells[i].Value).ToArray();
+                    // A row with a dependency, opened with a double-click and updated, keeps its type and text.
+                    gridTablas.Rows.Last().Cells[6].Value = "App.";
+                    gridTablas.Rows.Last().Cells[7].Value = "IdModulo";
+                    gridTablas.CurrentRow = gridTablas.Rows.Last();
+                    Clic(parametros, "gridTablas_DoubleClick");
+                    Clic(parametros, "btnActualizar_Click");
+                    dependencia = new[] { 6, 7 }.Select(i => gridTablas.Rows.Last().Cells[i].Value).ToArray();
                     Clic(parametros, "btnGuardar_Click");
                 } : (Action)null);
                 Assert.Equal(new object[] { "int", tipoInt, "12" }, fila);
+                Assert.Equal(new object[] { "App.", "IdModulo" }, dependencia);
                 Assert.Equal(Funcion, Ctl(reporteador, "txtStringValores").Text);
 
                 // The designer stand-in starts from the function's columns; Aceptar keeps that layout.
@@ -129,6 +151,15 @@ namespace Fentaria.Identity.Tests
                     f.Controls.OfType<ComboBox>().Single(c => c.DropDownStyle == ComboBoxStyle.DropDown).Text = diseno;
                     f.Controls.OfType<Button>().Single(b => b.Text == "Open").PerformClick();
                 } : (Action)null);
+                // A procedure without parentheses keeps its whole text when the parameters are saved.
+                Ctl(reporteador, "txtSql").Text = Funcion;
+                Atender(() => Clic(reporteador, "btnParametros_Click"), f => f is frmReporteParametro parametros ? () => Clic(parametros, "btnGuardar_Click") : (Action)null);
+                Assert.Equal((Funcion, true), (Ctl(reporteador, "txtStringValores").Text, reporteador.Visible));
+                Ctl(reporteador, "txtSql").Text = Llamada;
+                // A name longer than the database takes: the save fails and says so.
+                Ctl(reporteador, "txtNombre").Text = new string('X', 201);
+                Assert.Contains("No es posible almacenar el reporte", string.Concat(Responder(() => Clic(reporteador, "btnGuardar_Click_1"))));
+                Ctl(reporteador, "txtNombre").Text = nombre;
                 Assert.Contains("guardado", string.Concat(Responder(() => Clic(reporteador, "btnGuardar_Click_1"))));
             }
 
