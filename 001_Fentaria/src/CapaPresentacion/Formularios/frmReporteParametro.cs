@@ -313,16 +313,17 @@ namespace CapaPresentacion.Formularios
                 string retorno = " ";
                 for (int i = 0; i <= gridTablas.Rows.Count - 1; i++)
                 {
+                    // A string value (cell 4) keeps its underscores.
+                    string valor = Convert.ToString(gridTablas.Rows[i].Cells[4].Value) == "string" ? gridTablas.Rows[i].Cells[13].Value.ToString() : gridTablas.Rows[i].Cells[13].Value.ToString().Replace("_", "");
                     if (i == gridTablas.Rows.Count - 1)
                     {
                         // The last row gets no trailing comma. A null value cell in any row
-                        // throws, and the catch returns "" instead of a partial list. A string
-                        // value (cell 4) keeps its underscores.
-                        retorno += Convert.ToString(gridTablas.Rows[i].Cells[4].Value) == "string" ? gridTablas.Rows[i].Cells[13].Value.ToString() : gridTablas.Rows[i].Cells[13].Value.ToString().Replace("_", "");
+                        // throws, and the catch returns "" instead of a partial list.
+                        retorno += valor;
                     }
                     else
                     {
-                        retorno += (Convert.ToString(gridTablas.Rows[i].Cells[4].Value) == "string" ? gridTablas.Rows[i].Cells[13].Value.ToString() : gridTablas.Rows[i].Cells[13].Value.ToString().Replace("_", "")) + ",";
+                        retorno += valor + ",";
                     }
                 }
                 retorno += " ";
