@@ -3,7 +3,7 @@
 # (SqlServerStandIn, .NET 10) that answers System.Data.SqlClient and hands the work to PostgreSQL.
 # Run as root on a fresh machine (or as any user that can run initdb); does nothing already done.
 #
-# ---- Facts for clients and for 002_CapaServicio/Database/schema.sql --------------------------
+# ---- Facts for clients and for src/Database/schema.sql --------------------------
 # Ports/env: TDS server on 127.0.0.1:${SQLSTANDIN_PORT:-1433}; PostgreSQL on 127.0.0.1:${FENTARIA_PGPORT:-5433}
 #   (cluster in ${FENTARIA_PGDATA:-/tmp/fentaria-pgdata}, owner OS user postgres, superuser role postgres
 #   by peer auth on the socket in that folder); logs, pid files and the build in
@@ -41,7 +41,7 @@ PGDATA_DIR="${FENTARIA_PGDATA:-/tmp/fentaria-pgdata}"
 PG_PORT="${FENTARIA_PGPORT:-5433}"
 TDS_PORT="${SQLSTANDIN_PORT:-1433}"
 RUN_DIR="${FENTARIA_RUNDIR:-/tmp/fentaria-sqlstandin}"
-SCHEMA="${FENTARIA_SCHEMA:-$HERE/../../002_CapaServicio/Database/schema.sql}"
+SCHEMA="${FENTARIA_SCHEMA:-$HERE/../../src/Database/schema.sql}"
 ROLE=fentaria
 ROLE_PASSWORD=fentaria
 DATABASES="bd_marcaje spdv"
