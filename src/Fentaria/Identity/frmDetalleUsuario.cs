@@ -169,7 +169,7 @@ namespace Fentaria.Identity
 		/// <summary>
 		/// Any toggle, on or off, discards the password text.
 		/// </summary>
-		private void radCheckBox1_ToggleStateChanged(object sender, StateChangedEventArgs args)
+		private void rdCambiarClaveAcceso_ToggleStateChanged(object sender, StateChangedEventArgs args)
 		{
 			txtPassword.Text = string.Empty;
 			txtPassword.Focus();
@@ -243,7 +243,7 @@ namespace Fentaria.Identity
 			rdCambiarClaveAcceso.TabIndex = 10;
 			rdCambiarClaveAcceso.Text = "Cambiar clave de acceso";
 			rdCambiarClaveAcceso.ThemeName = "TelerikMetroBlue";
-			rdCambiarClaveAcceso.ToggleStateChanged += new StateChangedEventHandler(radCheckBox1_ToggleStateChanged);
+			rdCambiarClaveAcceso.ToggleStateChanged += new StateChangedEventHandler(rdCambiarClaveAcceso_ToggleStateChanged);
 			//
 			// radLabel3
 			//
