@@ -101,11 +101,10 @@ namespace Fentaria.Identity
                 // SRV01\SQLEXPRESS, the form a Data Source expects.
                 string servidor = dr["InstanceName"].ToString() == string.Empty ? dr["ServerName"].ToString() : string.Format("{0}\\{1}", dr["ServerName"], dr["InstanceName"]);
 
-                DatosServidores objdatos = new DatosServidores()
+                datos.Add(new DatosServidores()
                 {
                     Servidor = servidor
-                };
-                datos.Add(objdatos);
+                });
             }
             // Display and value both bind to Servidor, so the dropdown's Text, which
             // CreateConnectionString reads, is exactly the built server name.
