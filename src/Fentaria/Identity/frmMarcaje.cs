@@ -135,7 +135,7 @@ namespace Fentaria.Identity
 
                 _registroHuellas = new FtrIdentifyRecord[ListaPatronesPersonal.Count];
 
-                var ab = 0;
+                var indice = 0;
                 foreach (
                     var registroHuella in
                         ListaPatronesPersonal
@@ -151,8 +151,8 @@ namespace Fentaria.Identity
                                     })
                     )
                 {
-                    _registroHuellas[ab] = registroHuella;
-                    ab += 1;
+                    _registroHuellas[indice] = registroHuella;
+                    indice += 1;
                 }
             }
             catch (Exception ex)
@@ -622,10 +622,10 @@ namespace Fentaria.Identity
                 var fechaActualSistema = DateTime.Now;
                 var fechaUltimoMarcaje = !Salida.HasValue ? Entrada : Salida.Value;
 
-                double diferenciaSegundos = fechaActualSistema.Subtract(fechaUltimoMarcaje).TotalMilliseconds;
-                double consiguracionSegundos = Properties.Settings.Default.UmbralMarcaje * 60000;
+                double diferenciaMilisegundos = fechaActualSistema.Subtract(fechaUltimoMarcaje).TotalMilliseconds;
+                double configuracionMilisegundos = Properties.Settings.Default.UmbralMarcaje * 60000;
 
-                if (diferenciaSegundos <= consiguracionSegundos)
+                if (diferenciaMilisegundos <= configuracionMilisegundos)
                 {
                     if (grid.Rows.Count > 0)
                     {
@@ -710,9 +710,9 @@ namespace Fentaria.Identity
                     var principal = new frmPrincipal { userInfo = null };
                     var login = new frmLogin();
 
-                    var Segirdad = new Seguridad(CnCadenaConexion);
+                    var seguridad = new Seguridad(CnCadenaConexion);
 
-                    if (Segirdad.Listar() == null || Segirdad.Listar().Count == 0)
+                    if (seguridad.Listar() == null || seguridad.Listar().Count == 0)
                     {
                         var ventana = new frmSeguridad(principal, 1);
                         ventana.ShowDialog();
