@@ -179,8 +179,7 @@ namespace Fentaria.Identity
                     Accesos = new ControlAcceso(cnTienda);
                 }
 
-                List<DatosUltimosMarcaje> ListaMarcajes = new List<DatosUltimosMarcaje>();
-                ListaMarcajes = Accesos.ObtenerUltimosAccesos(IdPersonal);
+                List<DatosUltimosMarcaje> ListaMarcajes = Accesos.ObtenerUltimosAccesos(IdPersonal);
 
                 if (ListaMarcajes.Count > 0)
                 {
@@ -481,7 +480,7 @@ namespace Fentaria.Identity
                                                   : ListaCarnetEmpleados[index].IdPersonal;
 
                     datosControl.IdPatronMarcaje = IdentificacionDactilar
-                                                       ? (long?)ListaPatronesPersonal[index].IdPatron
+                                                       ? ListaPatronesPersonal[index].IdPatron
                                                        : 0;
                 }
                 else
@@ -761,13 +760,13 @@ namespace Fentaria.Identity
 
         private void txtNumeroCarnet_KeyDown(object sender, KeyEventArgs e)
         {
-            string NumeroCarnet = txtNumeroCarnet.Text.ToString();
+            string NumeroCarnet = txtNumeroCarnet.Text;
 
             if (e.KeyCode == Keys.Return)
             {
                 if (NumeroCarnet.Length > 0 && !IsNumeric(NumeroCarnet.Substring(0, 1)))
                 {
-                    NumeroCarnet = NumeroCarnet.Substring(1, NumeroCarnet.Length - 1).ToString();
+                    NumeroCarnet = NumeroCarnet.Substring(1, NumeroCarnet.Length - 1);
                 }
 
                 txtNumeroCarnet.Text = NumeroCarnet;
