@@ -30,13 +30,13 @@ namespace Fentaria.Identity.Tests
         // Three scans of a finger refused by the enrolment screen: returns its messages once it starts over.
         private static List<string> Rechazar(frmRegistroDactilar registro, byte[] dedo)
         {
-            object antes = Campo<object>(registro, "dummy");
+            object antes = Campo<object>(registro, "_ultimaOperacion");
             return Responder(() =>
             {
                 Poner(dedo, 3);
                 Esperar(() =>
                 {
-                    object ahora = Campo<object>(registro, "dummy");
+                    object ahora = Campo<object>(registro, "_ultimaOperacion");
                     return ahora != antes && ahora is FutronicEnrollment;
                 });
             });

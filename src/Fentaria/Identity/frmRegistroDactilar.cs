@@ -59,7 +59,7 @@ namespace Fentaria.Identity
         /// Holds the same object as `_mOperacionRegistroDactilar` while an operation is active. It
         /// still points to the finished enrollment after `RemoverEventos` clears the other field.
         /// </summary>
-        private FutronicSdkBase dummy;
+        private FutronicSdkBase _ultimaOperacion;
         /// <summary>
         /// Set by the caller before showing the form; `Load` reads its names for the title.
         /// </summary>
@@ -310,7 +310,7 @@ namespace Fentaria.Identity
                     // `Quality` is cast to uint and compared with
                     // `Settings.Default.CalidadPatron`. For example, with a minimum of 5, quality
                     // 4 restarts while 5 goes on to the duplicate check.
-                    if ((uint) ((FutronicEnrollment) dummy).Quality < Settings.Default.CalidadPatron)
+                    if ((uint) ((FutronicEnrollment) _ultimaOperacion).Quality < Settings.Default.CalidadPatron)
                     {
                         RadMessageBox.Show(
                             "La calidad del patron de huella dactilar es baja. Se procedera a realizar nuevamente el registro del dedo.",
@@ -322,7 +322,7 @@ namespace Fentaria.Identity
 
                     // Read before `RemoverEventos` disposes the enrollment and clears the
                     // operation field.
-                    var template = ((FutronicEnrollment) dummy).Template;
+                    var template = ((FutronicEnrollment) _ultimaOperacion).Template;
                     // Frees the enrollment so `VerificarPatron` can put an identification
                     // operation into the same two fields.
                     RemoverEventos();
@@ -433,9 +433,9 @@ namespace Fentaria.Identity
             try
             {
                 Log.Debug("Realizando inicialización de dispositivo...");
-                dummy = new FutronicEnrollment();
+                _ultimaOperacion = new FutronicEnrollment();
                 _mOperacionRegistroDactilar = null;
-                _mOperacionRegistroDactilar = dummy;
+                _mOperacionRegistroDactilar = _ultimaOperacion;
                 // Fake detection, FAR level and MIOT come from settings; the same three calls are
                 // repeated for identification in `VerificarPatron`.
                 _mOperacionRegistroDactilar.FakeDetection = Settings.Default.HabilitarFake;
@@ -503,11 +503,11 @@ namespace Fentaria.Identity
                 var matchIndex = -1;
 
                 //Iniciar Verificacion de Patron
-                dummy = new FutronicIdentification();
+                _ultimaOperacion = new FutronicIdentification();
                 // Replaces the enrollment with an identification whose base template is the new
                 // capture, configured with the same settings.
                 _mOperacionRegistroDactilar = null;
-                _mOperacionRegistroDactilar = dummy;
+                _mOperacionRegistroDactilar = _ultimaOperacion;
                 _mOperacionRegistroDactilar.FakeDetection = Settings.Default.HabilitarFake;
                 _mOperacionRegistroDactilar.FFDControl = true;
                 _mOperacionRegistroDactilar.FARN = Settings.Default.TasaFARN;
