@@ -136,9 +136,8 @@ namespace Fentaria.Identity
                 // Deferred query, evaluated once by `Count` and again by the `foreach`. Both
                 // passes see the same list, so the array size matches the items written.
                 var coleccion = ListaPatronesPersonal.Where(info => info.Template != null && !(info.IdPatron == IdPatronExcluir));
-                int contarSalchichoncitos = coleccion.Count();
-                _registroHuellas = new FtrIdentifyRecord[contarSalchichoncitos];
-                var x = 0;
+                _registroHuellas = new FtrIdentifyRecord[coleccion.Count()];
+                var indice = 0;
 
 
                 // Each record's key is the ASCII text of its `IdPatron` in invariant culture; for
@@ -150,8 +149,8 @@ namespace Fentaria.Identity
                                                                         Template = datos.Template
                                                                     }))
                 {
-                    _registroHuellas[x] = datos;
-                    x++;
+                    _registroHuellas[indice] = datos;
+                    indice++;
                 }
 
                 return _registroHuellas;
