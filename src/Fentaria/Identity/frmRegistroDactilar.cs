@@ -120,7 +120,7 @@ namespace Fentaria.Identity
             {
                 // Replaced on both branches below; `Util.Tipo` "NORMAL" selects the main database,
                 // and any other value selects the store database.
-                var personal = new Personal((string) null);
+                var personal = new Personal(null);
                 if (Fentaria.Identity.Business.Util.Tipo == "NORMAL")
                 {
                     personal = new Personal(CnCadenaConexion);
@@ -341,7 +341,7 @@ namespace Fentaria.Identity
                     // `Guardar` takes the record by ref, so it may update `_datoPatron` in place;
                     // the connection choice matches `CargarColeccionesPersonal`.
                     _datoPatron.Patron = template;                    
-                    var patron = new Patron((string) null);
+                    var patron = new Patron(null);
                     if (Fentaria.Identity.Business.Util.Tipo == "NORMAL")
                     {
                         patron = new Patron(CnCadenaConexion);
