@@ -87,8 +87,7 @@ namespace Fentaria.Identity
 
         private void AsignarEventos()
         {
-            FutronicSdkBase operationIdentification = new FutronicIdentification();
-            _mOperacionConsulta = operationIdentification;
+            _mOperacionConsulta = new FutronicIdentification();
             _mOperacionConsulta.FakeDetection = Properties.Settings.Default.HabilitarFake;
             _mOperacionConsulta.FFDControl = true;
             _mOperacionConsulta.FARN = Properties.Settings.Default.TasaFARN;
