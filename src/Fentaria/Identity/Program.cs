@@ -40,11 +40,11 @@ namespace Fentaria.Identity
 			/*
 			 * Variables para el Mutex, esto es para solo correr una instancia a la vez
 			 */
-			bool aBoolean = false;
-			// aBoolean comes back true only for the process that creates the named mutex
+			bool primeraInstancia = false;
+			// primeraInstancia comes back true only for the process that creates the named mutex
 			// "Identity". A second instance gets false, skips EntrarMarcaje, and Main just
 			// returns.
-			Mutex mu = new Mutex(true, "Identity",out aBoolean);
+			Mutex mutex = new Mutex(true, "Identity",out primeraInstancia);
 
             Application.EnableVisualStyles();
             Application.SetCompatibleTextRenderingDefault(false);
@@ -62,7 +62,7 @@ namespace Fentaria.Identity
 				frmLicencia License = new frmLicencia();
 				if (ly.VerificaLicencia())
 				{
-					if (aBoolean == true)
+					if (primeraInstancia == true)
 					{
 						EntrarMarcaje();
 					}
@@ -76,7 +76,7 @@ namespace Fentaria.Identity
 					if (ly.VerificaLicencia())
 					{
 						
-						if (aBoolean == true)
+						if (primeraInstancia == true)
 						{
 							EntrarMarcaje();
 						}
@@ -98,7 +98,7 @@ namespace Fentaria.Identity
                 RadMessageBox.Show("Se ha generado un error no manejado por la Aplicacion.", "FENTARIA", MessageBoxButtons.OK, RadMessageIcon.Error);
             }
             // Keeps the mutex alive until Main ends, so the single-instance guard holds.
-            GC.KeepAlive(mu);
+            GC.KeepAlive(mutex);
            
         }
 
