@@ -17,7 +17,6 @@ using Fentaria.Identity.Business;
 using Fentaria.Identity.Wizard;
 using Fentaria.Identity.Properties;
 
-using Fentaria.Identity;
 
 
 namespace Fentaria.Identity
