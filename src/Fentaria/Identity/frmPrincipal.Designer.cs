@@ -21,7 +21,7 @@ namespace Fentaria.Identity
             this.rltReporteador = new Telerik.WinControls.UI.RadLiveTileElement();
             this.tgeGeneral = new Telerik.WinControls.UI.TileGroupElement();
             this.rltRegistro = new Telerik.WinControls.UI.RadLiveTileElement();
-            this.radLiveTileElement1 = new Telerik.WinControls.UI.RadLiveTileElement();
+            this.rltInstalacion = new Telerik.WinControls.UI.RadLiveTileElement();
             this.rltAcerca = new Telerik.WinControls.UI.RadLiveTileElement();
             this.btnUserInfo = new Telerik.WinControls.UI.RadDropDownButton();
             this.rdCambioClave = new Telerik.WinControls.UI.RadMenuItem();
@@ -29,7 +29,7 @@ namespace Fentaria.Identity
             this.lblBd1 = new Telerik.WinControls.UI.RadLabelElement();
             this.lblBd2 = new Telerik.WinControls.UI.RadLabelElement();
             this.commandBarSeparator6 = new Telerik.WinControls.UI.CommandBarSeparator();
-            this.radLabelElement1 = new Telerik.WinControls.UI.RadLabelElement();
+            this.lblPc1 = new Telerik.WinControls.UI.RadLabelElement();
             this.lblPc2 = new Telerik.WinControls.UI.RadLabelElement();
             this.commandBarSeparator3 = new Telerik.WinControls.UI.CommandBarSeparator();
             this.lblIp1 = new Telerik.WinControls.UI.RadLabelElement();
@@ -136,7 +136,7 @@ namespace Fentaria.Identity
             this.tgeGeneral.CellSize = new System.Drawing.Size(150, 150);
             this.tgeGeneral.Items.AddRange(new Telerik.WinControls.RadItem[] {
             this.rltRegistro,
-            this.radLiveTileElement1,
+            this.rltInstalacion,
             this.rltAcerca});
             this.tgeGeneral.Name = "tgeGeneral";
             this.tgeGeneral.RowsCount = 2;
@@ -152,15 +152,15 @@ namespace Fentaria.Identity
             this.rltRegistro.TextAlignment = System.Drawing.ContentAlignment.BottomLeft;
             this.rltRegistro.Click += new System.EventHandler(this.rltRegistro_Click);
             // 
-            // radLiveTileElement1
+            // rltInstalacion
             // 
-            this.radLiveTileElement1.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(27)))), ((int)(((byte)(161)))), ((int)(((byte)(226)))));
-            this.radLiveTileElement1.Font = new System.Drawing.Font("Segoe UI", 14F);
-            this.radLiveTileElement1.Name = "radLiveTileElement1";
-            this.radLiveTileElement1.Row = 1;
-            this.radLiveTileElement1.Text = "Instalación";
-            this.radLiveTileElement1.TextAlignment = System.Drawing.ContentAlignment.BottomLeft;
-            this.radLiveTileElement1.Click += new System.EventHandler(this.radLiveTileElement1_Click);
+            this.rltInstalacion.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(27)))), ((int)(((byte)(161)))), ((int)(((byte)(226)))));
+            this.rltInstalacion.Font = new System.Drawing.Font("Segoe UI", 14F);
+            this.rltInstalacion.Name = "rltInstalacion";
+            this.rltInstalacion.Row = 1;
+            this.rltInstalacion.Text = "Instalación";
+            this.rltInstalacion.TextAlignment = System.Drawing.ContentAlignment.BottomLeft;
+            this.rltInstalacion.Click += new System.EventHandler(this.rltInstalacion_Click);
             // 
             // rltAcerca
             // 
@@ -198,7 +198,7 @@ namespace Fentaria.Identity
             this.lblBd1,
             this.lblBd2,
             this.commandBarSeparator6,
-            this.radLabelElement1,
+            this.lblPc1,
             this.lblPc2,
             this.commandBarSeparator3,
             this.lblIp1,
@@ -224,10 +224,10 @@ namespace Fentaria.Identity
             this.commandBarSeparator6.Name = "commandBarSeparator6";
             this.commandBarSeparator6.VisibleInOverflowMenu = false;
             // 
-            // radLabelElement1
+            // lblPc1
             // 
-            this.radLabelElement1.Name = "radLabelElement1";
-            this.radLabelElement1.Text = "PC:";
+            this.lblPc1.Name = "lblPc1";
+            this.lblPc1.Text = "PC:";
             // 
             // lblPc2
             // 
@@ -278,6 +278,6 @@ namespace Fentaria.Identity
 
         #endregion
 
-        private Telerik.WinControls.UI.RadLiveTileElement radLiveTileElement1;
+        private Telerik.WinControls.UI.RadLiveTileElement rltInstalacion;
     }
 }

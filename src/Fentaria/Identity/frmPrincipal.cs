@@ -55,7 +55,7 @@ namespace Fentaria.Identity
         private Telerik.WinControls.UI.RadLabelElement lblBd1;
         private Telerik.WinControls.UI.RadLabelElement lblBd2;
         private Telerik.WinControls.UI.CommandBarSeparator commandBarSeparator6;
-        private Telerik.WinControls.UI.RadLabelElement radLabelElement1;
+        private Telerik.WinControls.UI.RadLabelElement lblPc1;
         private Telerik.WinControls.UI.RadLabelElement lblPc2;
         private Telerik.WinControls.UI.CommandBarSeparator commandBarSeparator3;
         private Telerik.WinControls.UI.RadLabelElement lblIp1;
@@ -132,7 +132,7 @@ namespace Fentaria.Identity
         /// Opens the setup window on request, in the same modeless way that Load uses when no
         /// connection exists.
         /// </summary>
-        private void radLiveTileElement1_Click(object sender, EventArgs e)
+        private void rltInstalacion_Click(object sender, EventArgs e)
         {
             Control frmInstalacion = new frmInstalacion();
             frmInstalacion.BringToFront();
