@@ -113,9 +113,9 @@ namespace Fentaria.Identity
                 }
 
                 // Configurar la información de la base de datos y la dirección IP
-                SqlConnectionStringBuilder sqlConnection = new SqlConnectionStringBuilder(ConfigurationManager.ConnectionStrings["BD_MARCAJE"]?.ConnectionString);
+                SqlConnectionStringBuilder cadenaConexion = new SqlConnectionStringBuilder(ConfigurationManager.ConnectionStrings["BD_MARCAJE"]?.ConnectionString);
                 // For example, DataSource "srv" and InitialCatalog "db" are shown as "srv\db".
-                lblBd2.Text = $"{sqlConnection.DataSource}\\{sqlConnection.InitialCatalog}";
+                lblBd2.Text = $"{cadenaConexion.DataSource}\\{cadenaConexion.InitialCatalog}";
                 // The first address in the IPv4 family is picked; a host with only IPv6 addresses
                 // leaves the label empty.
                 IPAddress ipv4 = ipHostInfo.AddressList.FirstOrDefault(a => a.AddressFamily == AddressFamily.InterNetwork);
@@ -177,8 +177,8 @@ namespace Fentaria.Identity
             // ShowDialog blocks until the reports dialog closes, so the menu stays hidden for that
             // whole time and reappears after it.
             Hide();
-            frmReportes frmRepoortes = new frmReportes();
-            frmRepoortes.ShowDialog();
+            frmReportes frmReportes = new frmReportes();
+            frmReportes.ShowDialog();
             Show();
         }
 
