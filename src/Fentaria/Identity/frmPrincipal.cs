@@ -120,7 +120,7 @@ namespace Fentaria.Identity
                 // leaves the label empty.
                 IPAddress ipv4 = ipHostInfo.AddressList.FirstOrDefault(a => a.AddressFamily == AddressFamily.InterNetwork);
                 lblIp2.Text = ipv4 != null ? ipv4.ToString() : string.Empty;
-                lblPc2.Text = EstacionPc.ToString();
+                lblPc2.Text = EstacionPc;
             }
             catch (Exception)
             {
