@@ -222,10 +222,10 @@ namespace Fentaria.Identity.Business
                     return null;
 
 
-                var PatronMySQL = new Patron(_SqlServerConectionString);
-                var CargoMySQL = new Cargo(_SqlServerConectionString);
+                var PatronSqlServer = new Patron(_SqlServerConectionString);
+                var CargoSqlServer = new Cargo(_SqlServerConectionString);
 
-                var SeguridadMySQL = new Seguridad(_SqlServerConectionString);
+                var SeguridadSqlServer = new Seguridad(_SqlServerConectionString);
 
                 return datos.Rows.Cast<DataRow>().
                     Select(dr => new DatosPersonal
@@ -242,13 +242,13 @@ namespace Fentaria.Identity.Business
                                          Activo = Convert.ToInt32(dr["IndEstatus"].ToString()) == 1,
                                          UsaCarnet = Convert.ToInt32(dr["IndUsarCarnet"].ToString()) == 1,
                                          Fotografia = (dr["Fotografia"] == DBNull.Value) ? null : (byte[])dr["Fotografia"],
-                                         Cargo = (dr["IdCargo"] == DBNull.Value) ? null : CargoMySQL.Listar(Convert.ToInt32(dr["IdCargo"].ToString()))
-                                         , Patron = PatronMySQL.ListarPatrones(Convert.ToInt32(dr["IdPersonal"].ToString()))
+                                         Cargo = (dr["IdCargo"] == DBNull.Value) ? null : CargoSqlServer.Listar(Convert.ToInt32(dr["IdCargo"].ToString()))
+                                         , Patron = PatronSqlServer.ListarPatrones(Convert.ToInt32(dr["IdPersonal"].ToString()))
                                          , NumeroCarnet = (dr["NumeroCarnet"] == DBNull.Value) ? null : dr["NumeroCarnet"].ToString(),
                                          Nacionalidad = (dr["Nacionalidad"] == DBNull.Value) ? 0 : (EnumNacionalidad)Convert.ToInt32(dr["Nacionalidad"].ToString()),
                                          UsuarioAplicacion = dr["IndUsuarioAplicacion"] == DBNull.Value ? false : (Convert.ToInt32(dr["IndUsuarioAplicacion"])==1 ? true:false),
                                          MarcajeInterdiario = (bool)dr["MarcajeInterdiario"],
-                                         SeguridadInfo = SeguridadMySQL.BuscarPorId(Convert.ToInt32(dr["IdPersonal"].ToString()))
+                                         SeguridadInfo = SeguridadSqlServer.BuscarPorId(Convert.ToInt32(dr["IdPersonal"].ToString()))
                                      }).ToList();    
             }
             catch (Exception ex)
@@ -275,8 +275,8 @@ namespace Fentaria.Identity.Business
                 if (datos.Rows.Count == 0)
                     return null;
 
-                var PatronMySQL = new Patron(_SqlServerConectionString);
-                var CargoMySQL = new Cargo(_SqlServerConectionString);
+                var PatronSqlServer = new Patron(_SqlServerConectionString);
+                var CargoSqlServer = new Cargo(_SqlServerConectionString);
 
                 return new DatosPersonal
                            {
@@ -292,8 +292,8 @@ namespace Fentaria.Identity.Business
                                Activo = Convert.ToInt32(datos.Rows[0]["IndEstatus"].ToString()) == 1,
                                UsaCarnet = Convert.ToInt32(datos.Rows[0]["IndUsarCarnet"].ToString()) == 1,
                                Fotografia = (datos.Rows[0]["Fotografia"] == DBNull.Value) ? null : (byte[])datos.Rows[0]["Fotografia"],
-                               Cargo = (datos.Rows[0]["IdCargo"] == DBNull.Value) ? null : CargoMySQL.Listar(Convert.ToInt32(datos.Rows[0]["IdCargo"].ToString())),
-                               Patron = PatronMySQL.ListarPatrones(Convert.ToInt32(datos.Rows[0]["IdPersonal"].ToString())),
+                               Cargo = (datos.Rows[0]["IdCargo"] == DBNull.Value) ? null : CargoSqlServer.Listar(Convert.ToInt32(datos.Rows[0]["IdCargo"].ToString())),
+                               Patron = PatronSqlServer.ListarPatrones(Convert.ToInt32(datos.Rows[0]["IdPersonal"].ToString())),
                                NumeroCarnet = (datos.Rows[0]["NumeroCarnet"] == DBNull.Value) ? null : datos.Rows[0]["NumeroCarnet"].ToString(),
                                Nacionalidad = (datos.Rows[0]["Nacionalidad"] == DBNull.Value) ? 0 : (EnumNacionalidad)Convert.ToInt32(datos.Rows[0]["Nacionalidad"].ToString()),
                                MarcajeInterdiario = (bool)datos.Rows[0]["MarcajeInterdiario"]
@@ -392,12 +392,12 @@ namespace Fentaria.Identity.Business
                     _SqlServerBaseDatos.ExecuteNonQuery(_SqlServerComando);
 
                     // Si el usuario original no existe y debe almacenarse, se hace el quemado del respectivo usuario administrador.
-                    Seguridad SeguridadMySql = new Seguridad(_SqlServerConectionString);
-                    if (personal.UsuarioAplicacion && !SeguridadMySql.BuscarPorUserName(personal.SeguridadInfo.UserName))
+                    Seguridad SeguridadSqlServer = new Seguridad(_SqlServerConectionString);
+                    if (personal.UsuarioAplicacion && !SeguridadSqlServer.BuscarPorUserName(personal.SeguridadInfo.UserName))
                     {
                         personal.SeguridadInfo.IdPersonal = Convert.ToInt32(_SqlServerBaseDatos.GetParameterValue(_SqlServerComando, "@IdPersonal"));
                         personal.SeguridadInfo.Rol = EnumRol.Administrador;
-                        SeguridadMySql.Guardar(personal.SeguridadInfo, true);
+                        SeguridadSqlServer.Guardar(personal.SeguridadInfo, true);
                     }                    
                     
                     Transaccion.Complete();
