@@ -63,8 +63,8 @@ namespace Fentaria.Identity.Business
             try
             {
                 _SqlServerComando = _SqlServerBaseDatos.GetStoredProcCommand("ListarPatron", IdPersonal, null, null);
-                ((System.Data.SqlClient.SqlCommand)(_SqlServerComando)).CommandType = CommandType.StoredProcedure;
-                ((System.Data.SqlClient.SqlCommand)(_SqlServerComando)).CommandTimeout = 0;
+                _SqlServerComando.CommandType = CommandType.StoredProcedure;
+                _SqlServerComando.CommandTimeout = 0;
                 DataTable datos = _SqlServerBaseDatos.ExecuteDataSet(_SqlServerComando).Tables[0];
 
                 if (datos.Rows.Count == 0)
@@ -98,8 +98,8 @@ namespace Fentaria.Identity.Business
             try
             {
                 _SqlServerComando = _SqlServerBaseDatos.GetStoredProcCommand("ListarPatron", IdPersonal, Mano.GetHashCode(), Dedo.GetHashCode());
-                ((System.Data.SqlClient.SqlCommand)(_SqlServerComando)).CommandType = CommandType.StoredProcedure;
-                ((System.Data.SqlClient.SqlCommand)(_SqlServerComando)).CommandTimeout = 0;
+                _SqlServerComando.CommandType = CommandType.StoredProcedure;
+                _SqlServerComando.CommandTimeout = 0;
                 DataTable datos = _SqlServerBaseDatos.ExecuteDataSet(_SqlServerComando).Tables[0];
 
                 if (datos.Rows.Count == 0)

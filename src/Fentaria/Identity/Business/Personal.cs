@@ -214,8 +214,8 @@ namespace Fentaria.Identity.Business
             try
             {
                 _SqlServerComando = _SqlServerBaseDatos.GetStoredProcCommand("ListarPersonal");
-                ((System.Data.SqlClient.SqlCommand)(_SqlServerComando)).CommandType = CommandType.StoredProcedure;
-                ((System.Data.SqlClient.SqlCommand)(_SqlServerComando)).CommandTimeout = 0;
+                _SqlServerComando.CommandType = CommandType.StoredProcedure;
+                _SqlServerComando.CommandTimeout = 0;
                 DataTable datos = _SqlServerBaseDatos.ExecuteDataSet(_SqlServerComando).Tables[0];
                 
                 if (datos.Rows.Count == 0)
@@ -268,8 +268,8 @@ namespace Fentaria.Identity.Business
             try
             {
                 _SqlServerComando = _SqlServerBaseDatos.GetStoredProcCommand("ListarPersonal", idPersonal);
-                ((System.Data.SqlClient.SqlCommand)(_SqlServerComando)).CommandType = CommandType.StoredProcedure;
-                ((System.Data.SqlClient.SqlCommand)(_SqlServerComando)).CommandTimeout = 0;
+                _SqlServerComando.CommandType = CommandType.StoredProcedure;
+                _SqlServerComando.CommandTimeout = 0;
                 DataTable datos = _SqlServerBaseDatos.ExecuteDataSet(_SqlServerComando).Tables[0];
 
                 if (datos.Rows.Count == 0)
@@ -317,8 +317,8 @@ namespace Fentaria.Identity.Business
             try
             {
                 _SqlServerComando = _SqlServerBaseDatos.GetStoredProcCommand("ListarCarnetEmpleado");
-                ((System.Data.SqlClient.SqlCommand)(_SqlServerComando)).CommandType = CommandType.StoredProcedure;
-                ((System.Data.SqlClient.SqlCommand)(_SqlServerComando)).CommandTimeout = 0;
+                _SqlServerComando.CommandType = CommandType.StoredProcedure;
+                _SqlServerComando.CommandTimeout = 0;
                 DataTable datos = _SqlServerBaseDatos.ExecuteDataSet(_SqlServerComando).Tables[0];
 
                 if (datos.Rows.Count == 0)
@@ -387,8 +387,8 @@ namespace Fentaria.Identity.Business
                                                           personal.UsuarioAplicacion,
                                                           personal.MarcajeInterdiario
                                                     );
-                    ((System.Data.SqlClient.SqlCommand)(_SqlServerComando)).CommandType = CommandType.StoredProcedure;
-                    ((System.Data.SqlClient.SqlCommand)(_SqlServerComando)).CommandTimeout = 0;
+                    _SqlServerComando.CommandType = CommandType.StoredProcedure;
+                    _SqlServerComando.CommandTimeout = 0;
                     _SqlServerBaseDatos.ExecuteNonQuery(_SqlServerComando);
 
                     // Si el usuario original no existe y debe almacenarse, se hace el quemado del respectivo usuario administrador.
@@ -439,8 +439,8 @@ namespace Fentaria.Identity.Business
             try
             {
                 _SqlServerComando = _SqlServerBaseDatos.GetStoredProcCommand("ListarPatronesEmpleado");
-                ((System.Data.SqlClient.SqlCommand)(_SqlServerComando)).CommandType = CommandType.StoredProcedure;
-                ((System.Data.SqlClient.SqlCommand)(_SqlServerComando)).CommandTimeout = 0;
+                _SqlServerComando.CommandType = CommandType.StoredProcedure;
+                _SqlServerComando.CommandTimeout = 0;
                 DataTable datos = _SqlServerBaseDatos.ExecuteDataSet(_SqlServerComando).Tables[0];
 
                 if (datos.Rows.Count == 0)
@@ -490,8 +490,8 @@ namespace Fentaria.Identity.Business
             try
             {
                 _SqlServerComando = _SqlServerBaseDatos.GetStoredProcCommand("SincronizarPersonal", BaseDatosOrigen);
-                ((System.Data.SqlClient.SqlCommand)(_SqlServerComando)).CommandType = CommandType.StoredProcedure;
-                ((System.Data.SqlClient.SqlCommand)(_SqlServerComando)).CommandTimeout = 0;
+                _SqlServerComando.CommandType = CommandType.StoredProcedure;
+                _SqlServerComando.CommandTimeout = 0;
                 _SqlServerBaseDatos.ExecuteNonQuery(_SqlServerComando);
                 return true;
             }
@@ -521,8 +521,8 @@ namespace Fentaria.Identity.Business
                 _SqlServerComando = _SqlServerBaseDatos.GetStoredProcCommand("BuscarNumeroCarnet",
                                                       (personal.IdPersonal == 0) ? null : (object)personal.IdPersonal,
                                                       NumeroCarnet);
-                ((System.Data.SqlClient.SqlCommand)(_SqlServerComando)).CommandType = CommandType.StoredProcedure;
-                ((System.Data.SqlClient.SqlCommand)(_SqlServerComando)).CommandTimeout = 0;
+                _SqlServerComando.CommandType = CommandType.StoredProcedure;
+                _SqlServerComando.CommandTimeout = 0;
                
                 return _SqlServerBaseDatos.ExecuteDataSet(_SqlServerComando).Tables[0].Rows.Count == 0;          
             }
@@ -547,8 +547,8 @@ namespace Fentaria.Identity.Business
                 _SqlServerComando = _SqlServerBaseDatos.GetStoredProcCommand("BuscarCantidadMarcajeDia",
                                                       DateTime.Now.ToString("dd/MM/yyyy"),
                                                       Cedula, IdPersonal);
-                ((System.Data.SqlClient.SqlCommand)(_SqlServerComando)).CommandType = CommandType.StoredProcedure;
-                ((System.Data.SqlClient.SqlCommand)(_SqlServerComando)).CommandTimeout = 0;
+                _SqlServerComando.CommandType = CommandType.StoredProcedure;
+                _SqlServerComando.CommandTimeout = 0;
 
                 DataTable datos = _SqlServerBaseDatos.ExecuteDataSet(_SqlServerComando).Tables[0];
                 if (datos.Rows.Count > 0)
