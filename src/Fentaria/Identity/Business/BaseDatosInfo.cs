@@ -108,11 +108,11 @@ namespace Fentaria.Identity.Business
                 string Comando = "";
                 while (!srScript.EndOfStream)
                 {
-                    string linea2 = srScript.ReadLine().Replace("#DATABASENAME#", BaseDatosInstalacion);
-                    if (linea2.Length >= 3 && linea2.Substring(0, 3) == "USE")
-                        Comando = linea2;
+                    string linea = srScript.ReadLine().Replace("#DATABASENAME#", BaseDatosInstalacion);
+                    if (linea.Length >= 3 && linea.Substring(0, 3) == "USE")
+                        Comando = linea;
                     else
-                        if (linea2.Trim().ToUpper().Equals("GO"))
+                        if (linea.Trim().ToUpper().Equals("GO"))
                         {
                             comandoSQLFinal = true;
                             var queryString = Comando + " " + strComandoSQL.ToString();
@@ -122,7 +122,7 @@ namespace Fentaria.Identity.Business
                         else
                         {
                             comandoSQLFinal = false;
-                            strComandoSQL.AppendLine(linea2);
+                            strComandoSQL.AppendLine(linea);
                         }
                 }
                 if (!comandoSQLFinal)
