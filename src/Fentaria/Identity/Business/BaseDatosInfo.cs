@@ -65,9 +65,8 @@ namespace Fentaria.Identity.Business
                     {
                         ListaConfiguracionTienda.Add(Linea);
                     }
-                    string CadenaConexion = string.Format("Data Source={0};Initial Catalog={1};User Id={2};Password={3};",
+                    return string.Format("Data Source={0};Initial Catalog={1};User Id={2};Password={3};",
                         ListaConfiguracionTienda[1], ListaConfiguracionTienda[0], ListaConfiguracionTienda[3], Util.DesencriptarConexion(ListaConfiguracionTienda[4]));
-                    return CadenaConexion;
                 }
 
             }
@@ -223,13 +222,13 @@ namespace Fentaria.Identity.Business
             int destHeight = (int)(sourceHeight * nPercent);
 
             Bitmap b = new Bitmap(destWidth, destHeight);
-            Graphics g = Graphics.FromImage((Image)b);
+            Graphics g = Graphics.FromImage(b);
             g.InterpolationMode = System.Drawing.Drawing2D.InterpolationMode.HighQualityBicubic;
 
             g.DrawImage(imgToResize, 0, 0, destWidth, destHeight);
             g.Dispose();
 
-            return (Image)b;
+            return b;
         }
 
         public static void AddAndSaveOneConnectionStringSettings(Configuration configuration,
