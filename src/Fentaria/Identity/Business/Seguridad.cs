@@ -50,7 +50,7 @@ namespace Fentaria.Identity.Business
                 DataTable dt = _SqlServerBaseDatos.ExecuteDataSet(_SqlServerComando).Tables[0];
                 if (dt.Rows.Count == 0) return null;
 
-                DatosSeguridad datosSeguridad = new DatosSeguridad
+                return new DatosSeguridad
                 {
                     IdSeguridad = Convert.ToInt32(dt.Rows[0]["IdSeguridad"].ToString()),
                     IdPersonal = IdPersonal,
@@ -59,8 +59,6 @@ namespace Fentaria.Identity.Business
                     FechaUltimoAcceso = dt.Rows[0]["FechaUltimoAcceso"] != DBNull.Value ? (DateTime?)dt.Rows[0]["FechaUltimoAcceso"] : null,
                     Rol = (EnumRol)Convert.ToInt32(dt.Rows[0]["IdRol"])
                 };
-
-                return datosSeguridad;
             }
             catch (Exception ex)
             {
