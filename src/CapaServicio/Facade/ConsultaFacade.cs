@@ -47,7 +47,6 @@ namespace CapaServicio.Facade
 		}
 		public ReporteDto BuscarReporte(long id)
 		{
-			var miReporteDto = new ReporteDto();
 			try
 			{
 				return _daoConsultas.BuscarReporte(id);
