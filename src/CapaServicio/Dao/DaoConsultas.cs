@@ -140,11 +140,11 @@ namespace CapaServicio.Dao
                 _SqlServerComando = _SqlServerBaseDatos.GetStoredProcCommand("dbo.ListarParametrosFunciones",Funcion);
                 _SqlServerBaseDatos.ExecuteNonQuery(_SqlServerComando);
 
-              var ds  = _SqlServerBaseDatos.ExecuteDataSet(_SqlServerComando).Tables[0];
+              var tabla  = _SqlServerBaseDatos.ExecuteDataSet(_SqlServerComando).Tables[0];
 
-              if (ds.Rows.Count == 0)
+              if (tabla.Rows.Count == 0)
 		        {
-                    return ds.Rows.Cast<DataRow>()
+                    return tabla.Rows.Cast<DataRow>()
                                             .Select(dr => new ReporteDto()
                                             {
                                                   ParametroFuncion = "",
@@ -153,7 +153,7 @@ namespace CapaServicio.Dao
 
 		        }
               else
-                   return ds.Rows.Cast<DataRow>()
+                   return tabla.Rows.Cast<DataRow>()
                                             .Select(dr => new ReporteDto()
                                             {
                                                   ParametroFuncion = dr["ParameterName"].ToString(),
