@@ -245,7 +245,7 @@ namespace Fentaria.Identity.Business
                                          Cargo = (dr["IdCargo"] == DBNull.Value) ? null : CargoSqlServer.Listar(Convert.ToInt32(dr["IdCargo"].ToString()))
                                          , Patron = PatronSqlServer.ListarPatrones(Convert.ToInt32(dr["IdPersonal"].ToString()))
                                          , NumeroCarnet = (dr["NumeroCarnet"] == DBNull.Value) ? null : dr["NumeroCarnet"].ToString(),
-                                         Nacionalidad = (dr["Nacionalidad"] == DBNull.Value) ? 0 : (EnumNacionalidad)Convert.ToInt32(dr["Nacionalidad"].ToString()),
+                                         Nacionalidad = (dr["Nacionalidad"] == DBNull.Value) ? EnumNacionalidad.NACIONAL : (EnumNacionalidad)Convert.ToInt32(dr["Nacionalidad"].ToString()),
                                          UsuarioAplicacion = dr["IndUsuarioAplicacion"] == DBNull.Value ? false : (Convert.ToInt32(dr["IndUsuarioAplicacion"])==1 ? true:false),
                                          MarcajeInterdiario = (bool)dr["MarcajeInterdiario"],
                                          SeguridadInfo = SeguridadSqlServer.BuscarPorId(Convert.ToInt32(dr["IdPersonal"].ToString()))
@@ -295,7 +295,7 @@ namespace Fentaria.Identity.Business
                                Cargo = (datos.Rows[0]["IdCargo"] == DBNull.Value) ? null : CargoSqlServer.Listar(Convert.ToInt32(datos.Rows[0]["IdCargo"].ToString())),
                                Patron = PatronSqlServer.ListarPatrones(Convert.ToInt32(datos.Rows[0]["IdPersonal"].ToString())),
                                NumeroCarnet = (datos.Rows[0]["NumeroCarnet"] == DBNull.Value) ? null : datos.Rows[0]["NumeroCarnet"].ToString(),
-                               Nacionalidad = (datos.Rows[0]["Nacionalidad"] == DBNull.Value) ? 0 : (EnumNacionalidad)Convert.ToInt32(datos.Rows[0]["Nacionalidad"].ToString()),
+                               Nacionalidad = (datos.Rows[0]["Nacionalidad"] == DBNull.Value) ? EnumNacionalidad.NACIONAL : (EnumNacionalidad)Convert.ToInt32(datos.Rows[0]["Nacionalidad"].ToString()),
                                MarcajeInterdiario = (bool)datos.Rows[0]["MarcajeInterdiario"]
                            };
             }
@@ -469,7 +469,7 @@ namespace Fentaria.Identity.Business
                         Mano = (dr["IdMano"] != DBNull.Value) ? (EnumMano)Convert.ToInt32(dr["IdMano"].ToString()) : (EnumMano?)null,
                         Dedo = (dr["IdDedo"] != DBNull.Value) ? (EnumDedo)Convert.ToInt32(dr["IdDedo"].ToString()) : (EnumDedo?)null,                        
                         Template = (dr["Patron"] == DBNull.Value) ? null : (byte[])dr["Patron"],
-                        Nacionalidad = (dr["Nacionalidad"] == DBNull.Value) ? 0 : (EnumNacionalidad)Convert.ToInt32(dr["Nacionalidad"].ToString()),
+                        Nacionalidad = (dr["Nacionalidad"] == DBNull.Value) ? EnumNacionalidad.NACIONAL : (EnumNacionalidad)Convert.ToInt32(dr["Nacionalidad"].ToString()),
                         MarcajeInterdiario = (bool)dr["MarcajeInterdiario"]
                     }).ToList();
             }
