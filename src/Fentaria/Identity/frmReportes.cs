@@ -119,30 +119,30 @@ namespace Fentaria.Identity
             };
 
 
-            ((GridViewTemplate)frmCatalogo.gridBusqueda.MasterTemplate).Columns["IdPersonal"].IsVisible = false;
-            ((GridViewTemplate)frmCatalogo.gridBusqueda.MasterTemplate).Columns["FechaIngreso"].IsVisible = false;
-            ((GridViewTemplate)frmCatalogo.gridBusqueda.MasterTemplate).Columns["FechaNacimiento"].IsVisible = false;
-            ((GridViewTemplate)frmCatalogo.gridBusqueda.MasterTemplate).Columns["Direccion"].IsVisible = false;
-            ((GridViewTemplate)frmCatalogo.gridBusqueda.MasterTemplate).Columns["Telefono"].IsVisible = false;
-            ((GridViewTemplate)frmCatalogo.gridBusqueda.MasterTemplate).Columns["Celular"].IsVisible = false;
-            ((GridViewTemplate)frmCatalogo.gridBusqueda.MasterTemplate).Columns["UsaCarnet"].IsVisible = false;
+            frmCatalogo.gridBusqueda.MasterTemplate.Columns["IdPersonal"].IsVisible = false;
+            frmCatalogo.gridBusqueda.MasterTemplate.Columns["FechaIngreso"].IsVisible = false;
+            frmCatalogo.gridBusqueda.MasterTemplate.Columns["FechaNacimiento"].IsVisible = false;
+            frmCatalogo.gridBusqueda.MasterTemplate.Columns["Direccion"].IsVisible = false;
+            frmCatalogo.gridBusqueda.MasterTemplate.Columns["Telefono"].IsVisible = false;
+            frmCatalogo.gridBusqueda.MasterTemplate.Columns["Celular"].IsVisible = false;
+            frmCatalogo.gridBusqueda.MasterTemplate.Columns["UsaCarnet"].IsVisible = false;
 
-            ((GridViewTemplate)frmCatalogo.gridBusqueda.MasterTemplate).Columns["Fotografia"].IsVisible = false;
-            ((GridViewTemplate)frmCatalogo.gridBusqueda.MasterTemplate).Columns["FechaUltimaEntrada"].IsVisible = false;
-            ((GridViewTemplate)frmCatalogo.gridBusqueda.MasterTemplate).Columns["FechaUltimaSalida"].IsVisible = false;
-            ((GridViewTemplate)frmCatalogo.gridBusqueda.MasterTemplate).Columns["NumeroCarnet"].IsVisible = false;
-            ((GridViewTemplate)frmCatalogo.gridBusqueda.MasterTemplate).Columns["Nacionalidad"].IsVisible = false;
+            frmCatalogo.gridBusqueda.MasterTemplate.Columns["Fotografia"].IsVisible = false;
+            frmCatalogo.gridBusqueda.MasterTemplate.Columns["FechaUltimaEntrada"].IsVisible = false;
+            frmCatalogo.gridBusqueda.MasterTemplate.Columns["FechaUltimaSalida"].IsVisible = false;
+            frmCatalogo.gridBusqueda.MasterTemplate.Columns["NumeroCarnet"].IsVisible = false;
+            frmCatalogo.gridBusqueda.MasterTemplate.Columns["Nacionalidad"].IsVisible = false;
 
-            ((GridViewTemplate)frmCatalogo.gridBusqueda.MasterTemplate).Columns["Activo"].IsVisible = false;
-            ((GridViewTemplate)frmCatalogo.gridBusqueda.MasterTemplate).Columns["Cargo"].IsVisible = false;
-            ((GridViewTemplate)frmCatalogo.gridBusqueda.MasterTemplate).Columns["Patron"].IsVisible = false;
-            ((GridViewTemplate)frmCatalogo.gridBusqueda.MasterTemplate).Columns["UsuarioAplicacion"].IsVisible = false;
-            ((GridViewTemplate)frmCatalogo.gridBusqueda.MasterTemplate).Columns["SeguridadInfo"].IsVisible = false;
-            ((GridViewTemplate)frmCatalogo.gridBusqueda.MasterTemplate).Columns["MarcajeInterdiario"].IsVisible = false;
+            frmCatalogo.gridBusqueda.MasterTemplate.Columns["Activo"].IsVisible = false;
+            frmCatalogo.gridBusqueda.MasterTemplate.Columns["Cargo"].IsVisible = false;
+            frmCatalogo.gridBusqueda.MasterTemplate.Columns["Patron"].IsVisible = false;
+            frmCatalogo.gridBusqueda.MasterTemplate.Columns["UsuarioAplicacion"].IsVisible = false;
+            frmCatalogo.gridBusqueda.MasterTemplate.Columns["SeguridadInfo"].IsVisible = false;
+            frmCatalogo.gridBusqueda.MasterTemplate.Columns["MarcajeInterdiario"].IsVisible = false;
 
-            ((GridViewTemplate)frmCatalogo.gridBusqueda.MasterTemplate).Columns["Cedula"].Width = 200;
-            ((GridViewTemplate)frmCatalogo.gridBusqueda.MasterTemplate).Columns["Nombres"].Width = 200;
-            ((GridViewTemplate)frmCatalogo.gridBusqueda.MasterTemplate).Columns["Apellidos"].Width = 150;
+            frmCatalogo.gridBusqueda.MasterTemplate.Columns["Cedula"].Width = 200;
+            frmCatalogo.gridBusqueda.MasterTemplate.Columns["Nombres"].Width = 200;
+            frmCatalogo.gridBusqueda.MasterTemplate.Columns["Apellidos"].Width = 150;
             
 
             frmCatalogo.ShowDialog();
