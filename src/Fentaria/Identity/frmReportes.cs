@@ -260,11 +260,9 @@ namespace Fentaria.Identity
                 _xml = "";
                 _sql = "";
                 _imprimirDirecto = false;
-                int id = 0;
-                id = Convert.ToInt32(cmbMarca.SelectedValue);
-                var reporte = new ReporteDto();
+                int id = Convert.ToInt32(cmbMarca.SelectedValue);
                 _consultaFacade = new ConsultaFacade();
-                reporte = _consultaFacade.BuscarReporte(id);
+                var reporte = _consultaFacade.BuscarReporte(id);
 
                 this._xml = reporte.Xml;
                 this._sql = reporte.StringSql;
