@@ -72,7 +72,7 @@ namespace Fentaria.Identity.Tests
                 reportes.Show();
                 Action imprimir = () => Clic(reportes, "rdImprimir_Click");
                 Assert.Contains("Debe escoger un reporte.", string.Concat(Responder(imprimir)));
-                Campo<RadDropDownList>(reportes, "cmbMarca").SelectedValue = reporte.Id;
+                Campo<RadDropDownList>(reportes, "cmbReporte").SelectedValue = reporte.Id;
                 Atender(() => Clic(reportes, "btnBuscarTrabajador_Click"),
                     f => f is frmCatalogo catalogo ? Elegir(catalogo, p => ((DatosPersonal)p).Cedula == _guiones) : null);
                 Assert.Equal((_guiones, "PRUEBA T" + _guiones), (Ctl(reportes, "txtDoc").Text, Ctl(reportes, "txtNombre").Text));

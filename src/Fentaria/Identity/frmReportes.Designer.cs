@@ -23,7 +23,7 @@ namespace Fentaria.Identity
             this.btnBuscarTrabajador = new Telerik.WinControls.UI.RadButton();
             this.radGroupBox1 = new Telerik.WinControls.UI.RadGroupBox();
             this.lblReporte = new Telerik.WinControls.UI.RadLabel();
-            this.cmbMarca = new Telerik.WinControls.UI.RadDropDownList();
+            this.cmbReporte = new Telerik.WinControls.UI.RadDropDownList();
             this.lblDesde = new Telerik.WinControls.UI.RadLabel();
             this.fechaDesde = new Telerik.WinControls.UI.RadDateTimePicker();
             this.radLabel1 = new Telerik.WinControls.UI.RadLabel();
@@ -40,7 +40,7 @@ namespace Fentaria.Identity
             ((System.ComponentModel.ISupportInitialize)(this.radGroupBox1)).BeginInit();
             this.radGroupBox1.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.lblReporte)).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)(this.cmbMarca)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.cmbReporte)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.lblDesde)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.fechaDesde)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.radLabel1)).BeginInit();
@@ -148,7 +148,7 @@ namespace Fentaria.Identity
             // 
             this.radGroupBox1.AccessibleRole = System.Windows.Forms.AccessibleRole.Grouping;
             this.radGroupBox1.Controls.Add(this.lblReporte);
-            this.radGroupBox1.Controls.Add(this.cmbMarca);
+            this.radGroupBox1.Controls.Add(this.cmbReporte);
             this.radGroupBox1.Controls.Add(this.lblDesde);
             this.radGroupBox1.Controls.Add(this.fechaDesde);
             this.radGroupBox1.Controls.Add(this.radLabel1);
@@ -169,16 +169,16 @@ namespace Fentaria.Identity
             this.lblReporte.TabIndex = 0;
             this.lblReporte.Text = "Reporte";
             // 
-            // cmbMarca
+            // cmbReporte
             // 
-            this.cmbMarca.DropDownStyle = Telerik.WinControls.RadDropDownStyle.DropDownList;
-            this.cmbMarca.Location = new System.Drawing.Point(95, 25);
-            this.cmbMarca.Name = "cmbMarca";
-            this.cmbMarca.Size = new System.Drawing.Size(430, 24);
-            this.cmbMarca.TabIndex = 1;
-            this.cmbMarca.Text = "<Seleccione>";
-            this.cmbMarca.ThemeName = "TelerikMetroBlue";
-            this.cmbMarca.SelectedValueChanged += new System.EventHandler(this.cmbMarca_SelectedValueChanged);
+            this.cmbReporte.DropDownStyle = Telerik.WinControls.RadDropDownStyle.DropDownList;
+            this.cmbReporte.Location = new System.Drawing.Point(95, 25);
+            this.cmbReporte.Name = "cmbReporte";
+            this.cmbReporte.Size = new System.Drawing.Size(430, 24);
+            this.cmbReporte.TabIndex = 1;
+            this.cmbReporte.Text = "<Seleccione>";
+            this.cmbReporte.ThemeName = "TelerikMetroBlue";
+            this.cmbReporte.SelectedValueChanged += new System.EventHandler(this.cmbReporte_SelectedValueChanged);
             // 
             // lblDesde
             // 
@@ -250,7 +250,7 @@ namespace Fentaria.Identity
             this.radGroupBox1.ResumeLayout(false);
             this.radGroupBox1.PerformLayout();
             ((System.ComponentModel.ISupportInitialize)(this.lblReporte)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.cmbMarca)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.cmbReporte)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.lblDesde)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.fechaDesde)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.radLabel1)).EndInit();

@@ -50,7 +50,7 @@ namespace Fentaria.Identity
         private FastReport.DevComponents.DotNetBar.Wizard wizard1;
         private Telerik.WinControls.UI.RadGroupBox radGroupBox1;
         private Telerik.WinControls.UI.RadLabel lblReporte;
-        private Telerik.WinControls.UI.RadDropDownList cmbMarca;
+        private Telerik.WinControls.UI.RadDropDownList cmbReporte;
         private Telerik.WinControls.UI.RadLabel radLabel1;
         private Telerik.WinControls.UI.RadMenuItem radMenuItem1;
         string path = Application.StartupPath + @"\TxtXml.txt";
@@ -64,10 +64,10 @@ namespace Fentaria.Identity
 
         private void rdImprimir_Click(object sender, EventArgs e)
         {
-            if (cmbMarca.Text == @"<Seleccione>")
+            if (cmbReporte.Text == @"<Seleccione>")
             {
                 RadMessageBox.Show("Debe escoger un reporte.", @"FENTARIA", MessageBoxButtons.OK, RadMessageIcon.Exclamation);
-                cmbMarca.Focus();
+                cmbReporte.Focus();
                 return;
             }
 
@@ -83,7 +83,7 @@ namespace Fentaria.Identity
 
         }
 
-        private void cmbMarca_SelectedValueChanged(object sender, EventArgs e)
+        private void cmbReporte_SelectedValueChanged(object sender, EventArgs e)
         {
             CargaValue();
 
@@ -165,11 +165,11 @@ namespace Fentaria.Identity
             this.fechaHasta.Value = DateTime.Now;
 
             _primerValorSelectReporte = true;
-            this.cmbMarca.DataSource = consulta.ListarReporte();
-            this.cmbMarca.DisplayMember = "NombreMostrar";
-            this.cmbMarca.ValueMember = "Id";
-            this.cmbMarca.Text = "<Seleccione>";
-            this.cmbMarca.SelectedIndex = -1;
+            this.cmbReporte.DataSource = consulta.ListarReporte();
+            this.cmbReporte.DisplayMember = "NombreMostrar";
+            this.cmbReporte.ValueMember = "Id";
+            this.cmbReporte.Text = "<Seleccione>";
+            this.cmbReporte.SelectedIndex = -1;
 
             _primerValorSelectReporte = false;
 
@@ -260,7 +260,7 @@ namespace Fentaria.Identity
                 _xml = "";
                 _sql = "";
                 _imprimirDirecto = false;
-                int id = Convert.ToInt32(cmbMarca.SelectedValue);
+                int id = Convert.ToInt32(cmbReporte.SelectedValue);
                 _consultaFacade = new ConsultaFacade();
                 var reporte = _consultaFacade.BuscarReporte(id);
 
