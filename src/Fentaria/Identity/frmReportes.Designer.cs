@@ -13,7 +13,7 @@ namespace Fentaria.Identity
             this.components = new System.ComponentModel.Container();
             this.rdPersonal = new Telerik.WinControls.UI.RadMenu();
             this.rdImprimir = new Telerik.WinControls.UI.RadMenuItem();
-            this.rdSincronizar = new Telerik.WinControls.UI.RadMenuItem();
+            this.rdLimpiar = new Telerik.WinControls.UI.RadMenuItem();
             this.rdPersonalSalir = new Telerik.WinControls.UI.RadMenuItem();
             this.grupoInfo = new Telerik.WinControls.UI.RadGroupBox();
             this.lblDoc = new Telerik.WinControls.UI.RadLabel();
@@ -53,7 +53,7 @@ namespace Fentaria.Identity
             // 
             this.rdPersonal.Items.AddRange(new Telerik.WinControls.RadItem[] {
             this.rdImprimir,
-            this.rdSincronizar,
+            this.rdLimpiar,
             this.rdPersonalSalir});
             this.rdPersonal.Location = new System.Drawing.Point(0, 0);
             this.rdPersonal.Name = "rdPersonal";
@@ -70,11 +70,11 @@ namespace Fentaria.Identity
             this.rdImprimir.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageBeforeText;
             this.rdImprimir.Click += new System.EventHandler(this.rdImprimir_Click);
             // 
-            // rdSincronizar
+            // rdLimpiar
             // 
-            this.rdSincronizar.Name = "rdSincronizar";
-            this.rdSincronizar.Text = "Limpiar";
-            this.rdSincronizar.Click += new System.EventHandler(this.rdSincronizar_Click);
+            this.rdLimpiar.Name = "rdLimpiar";
+            this.rdLimpiar.Text = "Limpiar";
+            this.rdLimpiar.Click += new System.EventHandler(this.rdLimpiar_Click);
             // 
             // rdPersonalSalir
             // 

@@ -34,7 +34,7 @@ namespace Fentaria.Identity
         DateTime FechaHasta;
         private System.ComponentModel.IContainer components;
         private Telerik.WinControls.UI.RadMenuItem rdImprimir;
-        private Telerik.WinControls.UI.RadMenuItem rdSincronizar;
+        private Telerik.WinControls.UI.RadMenuItem rdLimpiar;
         private Telerik.WinControls.UI.RadMenuItem rdPersonalSalir;
         private System.Windows.Forms.ErrorProvider errProvider;
         private Telerik.WinControls.UI.RadMenu rdPersonal;
@@ -94,7 +94,7 @@ namespace Fentaria.Identity
             this.Dispose();
         }
 
-        private void rdSincronizar_Click(object sender, EventArgs e)
+        private void rdLimpiar_Click(object sender, EventArgs e)
         {
             txtDoc.Text = "";
             txtNombre.Text = "";
