@@ -140,7 +140,7 @@ namespace CapaPresentacion.Formularios
                 {
                     txtRuta.Text = "";
                     txtRuta.Text = Reporte.FileName.Substring(0, Reporte.FileName.LastIndexOf('\\')) + "\\\\";
-                    txtNombreFisico.Text = Reporte.FileName.Substring(Reporte.FileName.LastIndexOf('\\') + 1, Reporte.FileName.ToString().Length - Reporte.FileName.LastIndexOf('\\') - 1);
+                    txtNombreFisico.Text = Reporte.FileName.Substring(Reporte.FileName.LastIndexOf('\\') + 1, Reporte.FileName.Length - Reporte.FileName.LastIndexOf('\\') - 1);
                 }
 
                 Reporte.Dispose();
@@ -158,7 +158,6 @@ namespace CapaPresentacion.Formularios
             try
             {
                 _consultaFacade = new ConsultaFacade();
-                ReporteDto Temp = new ReporteDto();
                 List<ReporteDto> total = _consultaFacade.ListarReporte();
 
                 var catalogo = new frmCatalogo { gridBusqueda = { DataSource = total } };
@@ -180,8 +179,7 @@ namespace CapaPresentacion.Formularios
                 catalogo.gridBusqueda.MasterTemplate.Columns["TipoListado"].IsVisible = false;
                 catalogo.gridBusqueda.MasterTemplate.Columns["Modulo"].IsVisible = false;
 
-                GridViewTextBoxColumn Nombre = new GridViewTextBoxColumn();
-                Nombre = (GridViewTextBoxColumn)catalogo.gridBusqueda.MasterTemplate.Columns["NombreMostrar"];
+                GridViewTextBoxColumn Nombre = (GridViewTextBoxColumn)catalogo.gridBusqueda.MasterTemplate.Columns["NombreMostrar"];
                 Nombre.HeaderText = "Reporte";
                 Nombre.AllowFiltering = true;
                 Nombre.TextAlignment = System.Drawing.ContentAlignment.MiddleLeft;
@@ -199,7 +197,6 @@ namespace CapaPresentacion.Formularios
                 }
 
                 _idBusqueda = Convert.ToInt32(catalogo.gridBusqueda.CurrentRow.Cells["Id"].Value);
-                Temp.Id = _idBusqueda;
 
                 foreach (var item in total.Where(x => x.Id == _idBusqueda))
                 {
@@ -517,8 +514,7 @@ namespace CapaPresentacion.Formularios
         {
             txtStringValores.Text = txtSql.Text.Trim();
             // A procedure without parentheses is kept whole.
-            string psf = txtStringValores.Text.IndexOf("(") < 0 ? txtStringValores.Text : txtStringValores.Text.Substring(0, txtStringValores.Text.IndexOf("("));
-            txtStringValores.Text = psf;
+            txtStringValores.Text = txtStringValores.Text.IndexOf("(") < 0 ? txtStringValores.Text : txtStringValores.Text.Substring(0, txtStringValores.Text.IndexOf("("));
         }
 
         protected override void Dispose(bool disposing)
