@@ -253,24 +253,24 @@ namespace CapaPresentacion.Formularios
                 String parametros = PasarParametrosDetalles(txtSql.Text.Trim());
                 Visible = false;
 
-                frmReporteParametro Cls = new frmReporteParametro
+                frmReporteParametro frmParametro = new frmReporteParametro
                 {
                     Parametros = parametros
                 };
 
                 if (txtStringValores.Text.Length > 0)
                 {
-                    Cls.CambiarFuncion = true;
+                    frmParametro.CambiarFuncion = true;
                 }
                 else
                 {
-                    Cls.CambiarFuncion = false;
+                    frmParametro.CambiarFuncion = false;
                 }
 
-                Cls.IdReporte = _id;
-                Cls.ShowDialog();
+                frmParametro.IdReporte = _id;
+                frmParametro.ShowDialog();
 
-                if (Cls.ActualizoL)
+                if (frmParametro.ActualizoL)
                 {
                     SustituirParametrosxValores();
                 }
@@ -295,8 +295,8 @@ namespace CapaPresentacion.Formularios
             {
                 Visible = false;
 
-                var Cls = new frmVariablesFunciones { Origen = "REPORTE" };
-                Cls.ShowDialog();
+                var frmFunciones = new frmVariablesFunciones { Origen = "REPORTE" };
+                frmFunciones.ShowDialog();
 
                 if (!string.IsNullOrEmpty(Modulo.ValorGenerico))
                 {
