@@ -25,7 +25,7 @@ namespace CapaPresentacion.Formularios
         #region Variables de trabajo
         Report Reporte;
         ReporteDto _reporteDto;
-        MaestroFacade _claseFacade;
+        MaestroFacade _maestroFacade;
         ConsultaFacade _consultaFacade;
         int _id;
         int _idBusqueda;
@@ -84,7 +84,7 @@ namespace CapaPresentacion.Formularios
             try
             {
                 _consultaFacade = new ConsultaFacade();
-                _claseFacade = new MaestroFacade();
+                _maestroFacade = new MaestroFacade();
 
                 btnImprimir.Visibility = Telerik.WinControls.ElementVisibility.Collapsed;
                 btnGuardar.Enabled = false;
@@ -418,7 +418,7 @@ namespace CapaPresentacion.Formularios
                 chkImpresora.Enabled = false;
                 errorProvider.Clear();
 
-                _claseFacade.RegistrarReporte(ref _reporteDto);
+                _maestroFacade.RegistrarReporte(ref _reporteDto);
                 _id = _reporteDto.Id;
 
                 RadMessageBox.Show("Se ha guardado satisfactoriamente.", "FENTARIA", MessageBoxButtons.OK, RadMessageIcon.Info);
