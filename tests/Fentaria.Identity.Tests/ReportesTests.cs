@@ -146,7 +146,7 @@ namespace Fentaria.Identity.Tests
                 Assert.Contains("<Column Name=$HoraEntrada$", Ctl(reporteador, "txtXml").Text);
 
                 // Mono's open-file dialog: the file name typed in its box, then Open.
-                Atender(() => Clic(reporteador, "btnCargarDetalleNomina_Click"), f => f.GetType().Name == "DialogForm" ? () =>
+                Atender(() => Clic(reporteador, "btnCargarArchivo_Click"), f => f.GetType().Name == "DialogForm" ? () =>
                 {
                     f.Controls.OfType<ComboBox>().Single(c => c.DropDownStyle == ComboBoxStyle.DropDown).Text = diseno;
                     f.Controls.OfType<Button>().Single(b => b.Text == "Open").PerformClick();

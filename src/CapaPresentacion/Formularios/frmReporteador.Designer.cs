@@ -29,7 +29,7 @@ namespace CapaPresentacion.Formularios
             this.txtNombreFisico = new Telerik.WinControls.UI.RadTextBoxControl();
             this.lblRuta = new Telerik.WinControls.UI.RadLabel();
             this.txtRuta = new Telerik.WinControls.UI.RadTextBoxControl();
-            this.btnCargarDetalleNomina = new Telerik.WinControls.UI.RadButton();
+            this.btnCargarArchivo = new Telerik.WinControls.UI.RadButton();
             this.lblStringSql = new Telerik.WinControls.UI.RadLabel();
             this.txtSql = new Telerik.WinControls.UI.RadTextBoxControl();
             this.btnSql = new Telerik.WinControls.UI.RadButton();
@@ -57,7 +57,7 @@ namespace CapaPresentacion.Formularios
             ((System.ComponentModel.ISupportInitialize)(this.txtNombreFisico)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.lblRuta)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.txtRuta)).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)(this.btnCargarDetalleNomina)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.btnCargarArchivo)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.lblStringSql)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.txtSql)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.btnSql)).BeginInit();
@@ -226,16 +226,16 @@ namespace CapaPresentacion.Formularios
             this.txtRuta.ThemeName = "TelerikMetroBlue";
             this.txtRuta.TabIndex = 10;
             // 
-            // btnCargarDetalleNomina
+            // btnCargarArchivo
             // 
-            this.btnCargarDetalleNomina.Enabled = false;
-            this.btnCargarDetalleNomina.Location = new System.Drawing.Point(630, 189);
-            this.btnCargarDetalleNomina.Name = "btnCargarDetalleNomina";
-            this.btnCargarDetalleNomina.Size = new System.Drawing.Size(120, 24);
-            this.btnCargarDetalleNomina.Text = "Cargar archivo";
-            this.btnCargarDetalleNomina.ThemeName = "TelerikMetroBlue";
-            this.btnCargarDetalleNomina.TabIndex = 11;
-            this.btnCargarDetalleNomina.Click += new System.EventHandler(this.btnCargarDetalleNomina_Click);
+            this.btnCargarArchivo.Enabled = false;
+            this.btnCargarArchivo.Location = new System.Drawing.Point(630, 189);
+            this.btnCargarArchivo.Name = "btnCargarArchivo";
+            this.btnCargarArchivo.Size = new System.Drawing.Size(120, 24);
+            this.btnCargarArchivo.Text = "Cargar archivo";
+            this.btnCargarArchivo.ThemeName = "TelerikMetroBlue";
+            this.btnCargarArchivo.TabIndex = 11;
+            this.btnCargarArchivo.Click += new System.EventHandler(this.btnCargarArchivo_Click);
             // 
             // lblStringSql
             // 
@@ -405,7 +405,7 @@ namespace CapaPresentacion.Formularios
             this.Controls.Add(this.btnSql);
             this.Controls.Add(this.txtSql);
             this.Controls.Add(this.lblStringSql);
-            this.Controls.Add(this.btnCargarDetalleNomina);
+            this.Controls.Add(this.btnCargarArchivo);
             this.Controls.Add(this.txtRuta);
             this.Controls.Add(this.lblRuta);
             this.Controls.Add(this.txtNombreFisico);
@@ -439,7 +439,7 @@ namespace CapaPresentacion.Formularios
             ((System.ComponentModel.ISupportInitialize)(this.txtNombreFisico)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.lblRuta)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.txtRuta)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.btnCargarDetalleNomina)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.btnCargarArchivo)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.lblStringSql)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.txtSql)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.btnSql)).EndInit();

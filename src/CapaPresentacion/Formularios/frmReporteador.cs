@@ -46,7 +46,7 @@ namespace CapaPresentacion.Formularios
         private RadButton btnParametros;
         private RadTextBoxControl txtRuta;
         private RadLabel lblRuta;
-        private RadButton btnCargarDetalleNomina;
+        private RadButton btnCargarArchivo;
         private RadLabel lblXml;
         private RadLabel radLabel2;
         private RadTextBoxControl txtNombre;
@@ -334,7 +334,7 @@ namespace CapaPresentacion.Formularios
             }
         }
 
-        private void btnCargarDetalleNomina_Click(object sender, EventArgs e)
+        private void btnCargarArchivo_Click(object sender, EventArgs e)
         {
             try
             {
@@ -451,14 +451,14 @@ namespace CapaPresentacion.Formularios
             txtRuta.Enabled = false;
             cmbModulo.Enabled = false;
             btnReporte.Enabled = false;
-            btnCargarDetalleNomina.Enabled = false;
+            btnCargarArchivo.Enabled = false;
             btnParametros.Enabled = false;
             btnSql.Enabled = false;
             chkImpresora.Enabled = false;
             btnSql.Enabled = false;
             chkEdicion.Enabled = false;
             chkTipoListado.Enabled = false;
-            btnCargarDetalleNomina.Enabled = false;
+            btnCargarArchivo.Enabled = false;
             btnSql.Enabled = false;
             btnEliminarXml.Enabled = false;
             chkEdicionXml.Enabled = false;
@@ -475,12 +475,12 @@ namespace CapaPresentacion.Formularios
             btnParametros.Enabled = true;
             cmbModulo.Enabled = true;
             btnReporte.Enabled = true;
-            btnCargarDetalleNomina.Enabled = true;
+            btnCargarArchivo.Enabled = true;
             chkImpresora.Enabled = true;
             btnSql.Enabled = true;
             chkEdicion.Enabled = true;
             chkTipoListado.Enabled = true;
-            btnCargarDetalleNomina.Enabled = true;
+            btnCargarArchivo.Enabled = true;
             btnSql.Enabled = true;
             btnEliminarXml.Enabled = true;
             chkEdicionXml.Enabled = true;
