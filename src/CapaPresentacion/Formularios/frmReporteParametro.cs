@@ -59,7 +59,7 @@ namespace CapaPresentacion.Formularios
                 limpiar();
                 cmbSecuencia.Value=Convert.ToInt32(gridTablas.CurrentRow.Cells[1].Value);
                 txtEtiqueta.Text = gridTablas.CurrentRow.Cells[2].Value == null ? "" : gridTablas.CurrentRow.Cells[2].Value.ToString();
-                txtDescripcion.Text = gridTablas.CurrentRow.Cells[3].Value == null ? "" : gridTablas.CurrentRow.Cells[3].Value.ToString().ToString();
+                txtDescripcion.Text = gridTablas.CurrentRow.Cells[3].Value == null ? "" : gridTablas.CurrentRow.Cells[3].Value.ToString();
                 // Selecting by the stored id rather than the text raises
                 // cmbTipo_SelectedIndexChanged, which sets the mask and clears txtValor, and this
                 // happens before the value from cell 13 is loaded.
@@ -348,7 +348,7 @@ namespace CapaPresentacion.Formularios
             for (int f = 0; f < gridTablas.Rows.Count; f++)
             {
             }
-            return doc.InnerXml.ToString();
+            return doc.InnerXml;
         }
 
         private void limpiar()
