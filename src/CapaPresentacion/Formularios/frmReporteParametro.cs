@@ -342,8 +342,8 @@ namespace CapaPresentacion.Formularios
             doc = new XmlDocument();
             XmlNode dec = doc.CreateXmlDeclaration("1.0", "ISO-8859-15", null);
             doc.AppendChild(dec);
-            XmlNode element1 = doc.CreateElement("ROOT");
-            doc.AppendChild(element1);
+            XmlNode raiz = doc.CreateElement("ROOT");
+            doc.AppendChild(raiz);
 
             for (int f = 0; f < gridTablas.Rows.Count; f++)
             {
