@@ -104,49 +104,49 @@ namespace CapaPresentacion.Formularios
 
                 //listo cada funcion con sus respectivos parametros
 
-                foreach (var obj in _consultaFacade.ListarFuncionesReportesBD())
+                foreach (var funcion in _consultaFacade.ListarFuncionesReportesBD())
                 {
                     // "EXECUTE dbo." is 12 characters, so Substring(12) below recovers just
-                    // obj.Funcion to look up its parameters. For example, function fnX with
+                    // funcion.Funcion to look up its parameters. For example, function fnX with
                     // parameters @a (date) and @b (int) becomes "EXECUTE dbo.fnX('@a',@b)".
                     _variableDto.Funcion = string.Format("EXECUTE dbo.");
 
                     //le asigno a la variable Funcion tipo string la funcion y los parametros que debe combinar
 
-                    _variableDto.Funcion = _variableDto.Funcion + obj.Funcion;
+                    _variableDto.Funcion = _variableDto.Funcion + funcion.Funcion;
 
-                    // sw is the zero-based position of the current parameter. It picks "(" for the
+                    // indiceParametro is the zero-based position of the current parameter. It picks "(" for the
                     // first parameter and "," after that, and it is compared with the parameter
                     // count to know when to close the parenthesis.
-                    var sw = 0; //swiche del foreach del sp en especifico
+                    var indiceParametro = 0; //swiche del foreach del sp en especifico
 
                     //cuento cada parametro que tiene la funcion para luego tener una condicion en el foreach y saber donde finalizar
 
                     int contadorparametros = _consultaFacade.ListarParametrosFuncionesReporteBD(_variableDto.Funcion.Substring(12, _variableDto.Funcion.Length - 12)).Count;
 
                     // ReSharper disable once ForeachCanBePartlyConvertedToQuery
-                    foreach (var objfuncion in _consultaFacade.ListarParametrosFuncionesReporteBD(_variableDto.Funcion.Substring(12, _variableDto.Funcion.Length - 12)))
+                    foreach (var parametro in _consultaFacade.ListarParametrosFuncionesReporteBD(_variableDto.Funcion.Substring(12, _variableDto.Funcion.Length - 12)))
                     {
                         //variable host
 
-                        _variableDto.ParametroFuncion = objfuncion.ParametroFuncion;
+                        _variableDto.ParametroFuncion = parametro.ParametroFuncion;
 
                         //variable de tipo de campo
 
-                        _variableDto.ParametroFuncionTipo = objfuncion.ParametroFuncionTipo;
+                        _variableDto.ParametroFuncionTipo = parametro.ParametroFuncionTipo;
 
                         //validamos si el parametro es de tipo fecha(en este caso es el con tipo date en la base de datos) se le coloca ''
 
-                        if (objfuncion.ParametroFuncionTipo == "date")
+                        if (parametro.ParametroFuncionTipo == "date")
                         {
                             // Only parameters whose type is exactly "date" get quotes, and every
                             // other type is appended bare.
-                            _variableDto.ParametroFuncion = string.Format("'{0}'", objfuncion.ParametroFuncion);
+                            _variableDto.ParametroFuncion = string.Format("'{0}'", parametro.ParametroFuncion);
                         }
 
                         //validamos si es el primer parametro que esta en la funcion le coloco '(' si no coloco ','
 
-                        if (sw == 0)
+                        if (indiceParametro == 0)
                         {
                             _variableDto.Funcion = string.Format("{0}{1}{2}", _variableDto.Funcion, "(", _variableDto.ParametroFuncion);
                         }
@@ -157,7 +157,7 @@ namespace CapaPresentacion.Formularios
 
                         //Aqui valido la condicion que comente arriba el valor de los parametros de una funcion siempre tendra final cerrando el parentesis 
 
-                        if (sw == contadorparametros - 1)
+                        if (indiceParametro == contadorparametros - 1)
                         {
                             // A function with no parameters never enters this loop. The ")" check
                             // after the loop then sees no closing parenthesis and appends "()",
@@ -165,7 +165,7 @@ namespace CapaPresentacion.Formularios
                             _variableDto.Funcion = string.Format("{0}{1}", _variableDto.Funcion, ")");
                         }
 
-                        sw++;
+                        indiceParametro++;
                     }
 
                     //Luego de validarlo toda la funcion con su nombre y parametros se la asigno a la celda correspondiente y pasamos a la siguente fila
