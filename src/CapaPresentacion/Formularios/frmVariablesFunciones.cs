@@ -109,7 +109,7 @@ namespace CapaPresentacion.Formularios
                     // "EXECUTE dbo." is 12 characters, so Substring(12) below recovers just
                     // funcion.Funcion to look up its parameters. For example, function fnX with
                     // parameters @a (date) and @b (int) becomes "EXECUTE dbo.fnX('@a',@b)".
-                    _variableDto.Funcion = string.Format("EXECUTE dbo.");
+                    _variableDto.Funcion = "EXECUTE dbo.";
 
                     //le asigno a la variable Funcion tipo string la funcion y los parametros que debe combinar
 
