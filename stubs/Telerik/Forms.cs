@@ -25,7 +25,7 @@ namespace Telerik.WinControls.UI
 
         public string ThemeName { get; set; }
         public Color BackColorRadialCenter { get; set; }
-        public ImageAlign BackgroundImageAlignment { get; set; }
+        public ContentAlignment BackgroundImageAlignment { get; set; }
         public SizeGripDisplay SizeGripDisplay
         {
             get { return SizeGripStyle == SizeGripStyle.Hide ? SizeGripDisplay.Hide : SizeGripDisplay.Auto; }
@@ -117,17 +117,5 @@ namespace Telerik.WinControls.UI
             using (var path = _shape.CreatePath(new Rectangle(0, 0, Width, Height)))
                 Region = new Region(path);
         }
-    }
-}
-
-namespace System.Windows.Forms
-{
-    /// <summary>
-    /// Alignment of a RadForm background image (the frmMarcaje designer names it in this namespace;
-    /// the WinForms reference assemblies have no such type).
-    /// </summary>
-    public enum ImageAlign
-    {
-        MiddleCenter
     }
 }

@@ -416,7 +416,7 @@ namespace Fentaria.Identity
             this.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
             this.AutoValidate = System.Windows.Forms.AutoValidate.EnableAllowFocusChange;
             this.BackColorRadialCenter = System.Drawing.Color.Gray;
-            this.BackgroundImageAlignment = System.Windows.Forms.ImageAlign.MiddleCenter;
+            this.BackgroundImageAlignment = System.Drawing.ContentAlignment.MiddleCenter;
             this.BackgroundImageLayout = System.Windows.Forms.ImageLayout.None;
             this.ClientSize = new System.Drawing.Size(881, 755);
             this.ControlBox = false;
