@@ -138,7 +138,7 @@ namespace Fentaria.Identity
             this.grid.TabIndex = 3653;
             this.grid.Text = "radGridView1";
             this.grid.ThemeName = "TelerikMetro";
-            this.grid.CellValueChanged += new Telerik.WinControls.UI.GridViewCellEventHandler(this.rdUltimoMarcaje_CellValueChanged);
+            this.grid.CellValueChanged += new Telerik.WinControls.UI.GridViewCellEventHandler(this.grid_CellValueChanged);
             // 
             // btnAdministracion
             // 

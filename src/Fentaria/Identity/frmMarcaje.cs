@@ -834,7 +834,7 @@ namespace Fentaria.Identity
             base.OnFormClosing(e);
         }
 
-        private void rdUltimoMarcaje_CellValueChanged(object sender, GridViewCellEventArgs e)
+        private void grid_CellValueChanged(object sender, GridViewCellEventArgs e)
         {
 
         }
